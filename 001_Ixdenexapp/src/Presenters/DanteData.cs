@@ -1,4 +1,3 @@
-using Ixdenex.tools;
 
 namespace Ixdenex.app.Presenters
 {
