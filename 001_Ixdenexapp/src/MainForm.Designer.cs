@@ -98,7 +98,9 @@ namespace Ixdenex.app
             this.danteViewTool = new System.Windows.Forms.ToolStripButton();
             this.mainViewTool = new System.Windows.Forms.ToolStripButton();
             this.panelDante = new System.Windows.Forms.Panel();
+#if !MONO
             this.elementHost1 = new System.Windows.Forms.Integration.ElementHost();
+#endif
             this.statusStrip.SuspendLayout();
             this.pnlGpio.SuspendLayout();
             this.panelMenu.SuspendLayout();
@@ -1967,12 +1969,15 @@ namespace Ixdenex.app
             // panelDante
             // 
             this.panelDante.BackColor = System.Drawing.Color.White;
+#if !MONO
             this.panelDante.Controls.Add(this.elementHost1);
+#endif
             this.panelDante.Location = new System.Drawing.Point(263, 214);
             this.panelDante.Name = "panelDante";
             this.panelDante.Size = new System.Drawing.Size(515, 330);
             this.panelDante.TabIndex = 47;
             this.panelDante.Visible = false;
+#if !MONO
             // 
             // elementHost1
             // 
@@ -1987,6 +1992,7 @@ namespace Ixdenex.app
             this.elementHost1.TabIndex = 45;
             this.elementHost1.Text = "elementHost1";
             this.elementHost1.Child = null;
+#endif
             // 
             // MainForm
             // 

@@ -13,22 +13,15 @@ using Ixdenex.app.View.SimpleView;
 using Ixdenex.bas;
 using Ixdenex.bas.Configuration;
 using Ixdenex.bas.Configuration.BasicConfig;
-using Ixdenex.bas.Configuration.NetConfig;
-using Ixdenex.bas.Configuration.SysConfig;
 using Ixdenex.bas.Core;
 using Ixdenex.bas.Core.Protocal;
-using Ixdenex.bas.Jammer;
 using Ixdenex.bas.Manager;
-using Ixdenex.bas.Settings.System;
 using Ixdenex.bas.Tools;
 using Ixdenex.bas.Tools.Downloader;
-using Ixdenex.bas.Tools.XmlProcess;
 using Ixdenex.gui.Controls;
 using Ixdenex.gui.Controls.Popup;
 using Ixdenex.gui.Lib;
 using Ixdenex.gui.UserControls;
-using Ixdenex.gui.UserControls.Chart_View.page;
-using Ixdenex.bas.Core.EventModel;
 using Ixdenex.bas.Core.Socket;
 using Ixdenex.bas.NetData;
 
@@ -675,9 +668,13 @@ namespace Ixdenex.app
         private ToolStripButton danteViewTool;
         private ToolStripButton mainViewTool;
         private Panel panelDante;
+#if !MONO
         private DanteUi.UserControl1 danteControl;
+#endif
         private LoginView _myLoginView;
+#if !MONO
         private System.Windows.Forms.Integration.ElementHost elementHost1;
+#endif
         private SceneView _sceneView;
         #endregion
     }

@@ -1,0 +1,69 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Ixdenex.gui.Lib;
+
+namespace Ixdenex.gui.Controls
+{
+    /// <summary>
+    /// Status label drawn as a progress bar with MyText over it: DisBackColor and BackImage as the
+    /// bar, ProcessImage (or a ProBackColor → ProBackColor1 gradient) as the filled part, MyText
+    /// centred in FdisColor. Double-click works with DoubleClickEnabled.
+    /// </summary>
+    public class MyToolStripLabel : ToolStripLabel
+    {
+        private string _myText = "";
+        private float _value;
+        private float _minValue;
+        private float _maxValue = 100F;
+        private Image _backImage;
+        private Image _processImage;
+        private Color _disBackColor = Color.FromArgb(154, 154, 157);
+        private Color _fdisColor = Color.Green;
+        private Color _proBackColor = Color.Green;
+        private Color _proBackColor1 = Color.Green;
+
+        /// <summary>Text drawn over the bar.</summary>
+        public string MyText { get { return _myText; } set { _myText = value; Invalidate(); } }
+
+        [DefaultValue(0F)]
+        public float Value { get { return _value; } set { _value = value; Invalidate(); } }
+
+        [DefaultValue(0F)]
+        public float MinValue { get { return _minValue; } set { _minValue = value; Invalidate(); } }
+
+        [DefaultValue(100F)]
+        public float MaxValue { get { return _maxValue; } set { _maxValue = value; Invalidate(); } }
+
+        public Image BackImage { get { return _backImage; } set { _backImage = value; Invalidate(); } }
+
+        public Image ProcessImage { get { return _processImage; } set { _processImage = value; Invalidate(); } }
+
+        /// <summary>Back colour of the bar.</summary>
+        public Color DisBackColor { get { return _disBackColor; } set { _disBackColor = value; Invalidate(); } }
+
+        /// <summary>Colour of MyText.</summary>
+        public Color FdisColor { get { return _fdisColor; } set { _fdisColor = value; Invalidate(); } }
+
+        /// <summary>Start colour of the filled part when there is no ProcessImage.</summary>
+        public Color ProBackColor { get { return _proBackColor; } set { _proBackColor = value; Invalidate(); } }
+
+        /// <summary>End colour of the filled part when there is no ProcessImage.</summary>
+        public Color ProBackColor1 { get { return _proBackColor1; } set { _proBackColor1 = value; Invalidate(); } }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            Graphics g = e.Graphics;
+            Rectangle r = new Rectangle(Point.Empty, Size);
+            ProgressPainter.Draw(g, r, _disBackColor, _backImage,
+                ProgressPainter.Fraction(_value, _minValue, _maxValue), _processImage,
+                _proBackColor, _proBackColor1);
+            if (!string.IsNullOrEmpty(_myText))
+            {
+                using (StringFormat sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+                using (SolidBrush b = new SolidBrush(_fdisColor))
+                    g.DrawString(_myText, Font, b, r, sf);
+            }
+        }
+    }
+}

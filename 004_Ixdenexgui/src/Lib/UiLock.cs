@@ -1,0 +1,27 @@
+using System;
+
+namespace Ixdenex.gui.Lib
+{
+    /// <summary>
+    /// The program-wide lock. While IsLocked, every gui input control ignores user input unless
+    /// its IgnoreLock is true.
+    /// </summary>
+    public static class UiLock
+    {
+        private static bool _isLocked;
+
+        public static event EventHandler LockChanged;
+
+        public static bool IsLocked
+        {
+            get { return _isLocked; }
+            set
+            {
+                if (_isLocked == value)
+                    return;
+                _isLocked = value;
+                LockChanged?.Invoke(null, EventArgs.Empty);
+            }
+        }
+    }
+}
