@@ -15,7 +15,6 @@ using System.Windows.Threading;
 using System.Xml.Linq;
 using DanteDll;
 using DanteUi.ViewModel;
-using Ixdenex.bas.Core;
 using Control = System.Windows.Controls.Control;
 
 #endregion
@@ -1090,7 +1089,7 @@ namespace DanteUi
         {
             // The check image marks connected cells. DrawRoute skips drawing it while it is null.
             imagese = new BitmapImage(
-                new Uri(AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "Images\\greencheck.png", UriKind.Relative));
+                new Uri(AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "Images\\greencheck.png", UriKind.Absolute));
             ////向ObservableCollection添加事件
             devices.CollectionChanged += Devices_CollectionChanged;
             MouseDown += DanteRouteControl_MouseDown;
@@ -1135,6 +1134,12 @@ namespace DanteUi
 
         private void UserControl1_MouseDoubleClick(object sender, MouseButtonEventArgs e)
         {
+            // A double click on a device name opens that device's settings window.
+            int i = GetDeviceControlIndex(e.GetPosition(this));
+            if (i >= 0)
+            {
+                new DeviceView(devices[i].DevModel).ShowDialog();
+            }
         }
 
         private void DanteRouteControl_MouseMove(object sender, MouseEventArgs e)

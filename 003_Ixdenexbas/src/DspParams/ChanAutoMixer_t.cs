@@ -13,6 +13,8 @@ namespace Ixdenex.bas.DspParams
             Gain = ParamTable.Get<int>(prefix + "gain");
             Priority = ParamTable.Get<int>(prefix + "priority");
             AutoMix = ParamTable.Get<bool>(prefix + "on");
+            Comp_t.Range(Gain, -7200, 1200);
+            Comp_t.Range(Priority, 1, 9);
         }
 
         public NotifyValue<int> MixInMeter { get; private set; }

@@ -4,7 +4,8 @@ namespace Ixdenex.bas.DspParams
 {
     /// <summary>
     /// The compressor parameters of one channel. prefix is the channel's address, such as "in3"
-    /// or "out2". Threshold, gain and meters are in hundredths of dB.
+    /// or "out2". Threshold and ratio are in tenths (dB, :1), attack and decay in ms, gain and
+    /// meters in hundredths of dB; the ranges are those the view's knobs and boxes offer.
     /// </summary>
     public class Comp_t
     {
@@ -19,6 +20,11 @@ namespace Ixdenex.bas.DspParams
             CDecay = ParamTable.Get<int>(p + "decay");
             CGain = ParamTable.Get<int>(p + "gain");
             Bypass = ParamTable.Get<bool>(p + "bypass");
+            Range(CThresHold, -480, 0);
+            Range(CRatio, 10, 200);
+            Range(CAttack, 1, 240);
+            Range(CDecay, 1, 240);
+            Range(CGain, -2400, 3000);
         }
 
         public NotifyValue<int> GR { get; private set; }
@@ -29,5 +35,11 @@ namespace Ixdenex.bas.DspParams
         public NotifyValue<int> CDecay { get; private set; }
         public NotifyValue<int> CGain { get; private set; }
         public NotifyValue<bool> Bypass { get; private set; }
+
+        internal static void Range(NotifyValue<int> cell, int min, int max)
+        {
+            cell.Min = min;
+            cell.Max = max;
+        }
     }
 }

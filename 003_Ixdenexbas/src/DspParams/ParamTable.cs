@@ -21,6 +21,9 @@ namespace Ixdenex.bas.DspParams
         }
 
         private static readonly Dictionary<string, Entry> Entries = new Dictionary<string, Entry>();
+        // Values the device reported for addresses that no cell was asked for yet; Get<T> starts
+        // the cell from them, so the cell gets the type its first user asks for.
+        private static readonly Dictionary<string, int> Pending = new Dictionary<string, int>();
         private static string _applying;
 
         /// <summary>Raised with the address and the new value when the program changes a parameter.</summary>
@@ -33,6 +36,12 @@ namespace Ixdenex.bas.DspParams
             if (!Entries.TryGetValue(address, out entry))
             {
                 NotifyValue<T> cell = new NotifyValue<T>();
+                int pending;
+                if (Pending.TryGetValue(address, out pending))
+                {
+                    cell.Value = FromInt<T>(pending);
+                    Pending.Remove(address);
+                }
                 entry = new Entry
                 {
                     Cell = cell,
@@ -51,8 +60,8 @@ namespace Ixdenex.bas.DspParams
             Entry entry;
             if (!Entries.TryGetValue(address, out entry))
             {
-                Get<int>(address);
-                entry = Entries[address];
+                Pending[address] = value;
+                return;
             }
             string old = _applying;
             _applying = address;
@@ -69,7 +78,7 @@ namespace Ixdenex.bas.DspParams
         /// <summary>The current value of every known address.</summary>
         public static Dictionary<string, int> Snapshot()
         {
-            Dictionary<string, int> values = new Dictionary<string, int>();
+            Dictionary<string, int> values = new Dictionary<string, int>(Pending);
             foreach (KeyValuePair<string, Entry> pair in Entries)
             {
                 values[pair.Key] = pair.Value.Read();

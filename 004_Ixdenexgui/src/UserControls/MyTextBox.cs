@@ -141,7 +141,7 @@ namespace Ixdenex.gui.UserControls
         }
 
         /// <summary>Parses the typed text and writes it into Value, limited to its range.</summary>
-        protected void Commit()
+        private void Commit()
         {
             long raw;
             if (_value != null && !_textBox.ReadOnly && !UiLock.IsLocked

@@ -10,7 +10,8 @@ namespace Ixdenex.gui.UserControls
     /// <summary>
     /// Rotary knob bound to a NotifyValue&lt;int&gt;. Dragging up/down or turning the wheel writes
     /// Value; a change of Value turns the knob. The range is Value.min/Value.max where those are
-    /// set, else the stops given to InitTurnKnob, else [MaxValue - StepCount·StepValue, MaxValue].
+    /// set, else the stops given to InitTurnKnob; otherwise the top is MaxValue and the bottom is
+    /// StepCount·StepValue below the top.
     /// </summary>
     public class TurnKnob : GuiControlBase
     {
@@ -60,7 +61,7 @@ namespace Ixdenex.gui.UserControls
             }
         }
 
-        /// <summary>Number of steps of StepValue that make up the range below MaxValue.</summary>
+        /// <summary>Number of steps of StepValue that make up the range below its top.</summary>
         public int StepCount
         {
             get { return _stepCount; }
@@ -162,7 +163,7 @@ namespace Ixdenex.gui.UserControls
             {
                 if (_value.min != int.MinValue)
                     return _value.min;
-                return _stops != null ? _stops[0] : _maxValue - _stepCount * _stepValue;
+                return _stops != null ? _stops[0] : RangeMax - _stepCount * _stepValue;
             }
         }
 

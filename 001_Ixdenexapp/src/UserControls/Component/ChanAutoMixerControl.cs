@@ -6,8 +6,6 @@ namespace Ixdenex.app.UserControls.Component
     using System.Windows.Forms;
     using Ixdenex.app.Properties;
     using Ixdenex.bas;
-    using Ixdenex.bas.Command;
-    using Ixdenex.bas.ConstDefine;
     using Ixdenex.bas.DspParams;
     using Ixdenex.bas.NetData;
     using Ixdenex.gui.UserControls;

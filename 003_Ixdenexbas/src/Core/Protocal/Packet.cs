@@ -12,6 +12,21 @@ namespace Ixdenex.bas.Core.Protocal
     /// </summary>
     public class Packet
     {
+        private const int ValuesPerPacket = 100;
+
+        // Commands. A request and its answer are named in pairs; the device pushes CPU, GPIO,
+        // VALUES (meters) and LICENCE by itself.
+        public const string Search = "SEARCH", Found = "FOUND";
+        public const string Login = "LOGIN", LoginAck = "LOGIN_ACK", Logout = "LOGOUT";
+        public const string Ping = "PING", Pong = "PONG";
+        public const string GetNet = "GETNET", Net = "NET", SetNet = "SETNET", SetNetAck = "SETNET_ACK";
+        public const string Alias = "ALIAS", AliasAck = "ALIAS_ACK", Info = "INFO";
+        public const string GetParams = "GETPARAMS", SetParams = "SET", Values = "VALUES", Reset = "RESET";
+        public const string GetScenes = "GETSCENES", Scenes = "SCENES", Recall = "RECALL", SaveScene = "SAVESCENE";
+        public const string Cpu = "CPU", Gpio = "GPIO", Licence = "LICENCE";
+        public const string UpgBegin = "UPG_BEGIN", UpgData = "UPG_DATA", UpgEnd = "UPG_END", UpgAck = "UPG_ACK";
+        public const string CentralCtrl = "CC", CentralCtrlAck = "CC_ACK", Dante = "DANTE";
+
         public Packet(string cmd)
         {
             Cmd = cmd;
@@ -20,7 +35,6 @@ namespace Ixdenex.bas.Core.Protocal
 
         public string Cmd { get; private set; }
 
-        /// <summary>The arguments in the order they were added.</summary>
         public Dictionary<string, string> Args { get; private set; }
 
         public Packet Set(string key, object value)
@@ -42,6 +56,30 @@ namespace Ixdenex.bas.Core.Protocal
             int value;
             int.TryParse(Get(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out value);
             return value;
+        }
+
+        /// <summary>Packets of cmd holding the values, split small enough for one datagram each.</summary>
+        public static IEnumerable<Packet> Split(string cmd, IEnumerable<KeyValuePair<string, int>> values)
+        {
+            Packet packet = new Packet(cmd);
+            foreach (KeyValuePair<string, int> pair in values)
+            {
+                packet.Set(pair.Key, pair.Value);
+                if (packet.Args.Count == ValuesPerPacket)
+                {
+                    yield return packet;
+                    packet = new Packet(cmd);
+                }
+            }
+            if (packet.Args.Count > 0)
+                yield return packet;
+        }
+
+        /// <summary>The "result" argument; fail when it is missing or unknown.</summary>
+        public StrCode GetResult()
+        {
+            StrCode result;
+            return Enum.TryParse(Get("result"), out result) ? result : StrCode.fail;
         }
 
         public byte[] ToBytes()

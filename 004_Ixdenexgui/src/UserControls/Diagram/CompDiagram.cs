@@ -13,7 +13,7 @@ namespace Ixdenex.gui.UserControls.Diagram
     /// <summary>
     /// Compressor transfer curve: output level over input level in dB. Below the threshold the
     /// output equals the input; above it the output rises by 1/ratio per dB. Threshold comes from
-    /// CompParam.CThresHold (hundredths of dB) and ratio from CompParam.CRatio (tenths, as the
+    /// CompParam.CThresHold (tenths of dB) and ratio from CompParam.CRatio (tenths, as the
     /// compressor view shows it); the curve is redrawn when either changes.
     /// </summary>
     public class CompDiagram : Control
@@ -214,7 +214,7 @@ namespace Ixdenex.gui.UserControls.Diagram
 
             if (_compParam == null)
                 return;
-            float threshold = _compParam.CThresHold.Value / 100f;
+            float threshold = _compParam.CThresHold.Value / 10f;
             float ratio = Math.Max(1f, _compParam.CRatio.Value / 10f);
             Func<float, float> output = x => x <= threshold ? x : threshold + (x - threshold) / ratio;
             List<PointF> points = new List<PointF> { new PointF(px(xMin), py(output(xMin))) };

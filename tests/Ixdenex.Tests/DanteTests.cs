@@ -1,0 +1,82 @@
+using System.Linq;
+using DanteDll;
+using Xunit;
+
+namespace Ixdenex.Tests
+{
+    /// <summary>
+    /// DanteUi's WPF-free part (Network, Device, ConnectBase, DataPack) against the stand-in
+    /// Dante network of Config/dante-network.xml. The models of Device need WPF, so they are not
+    /// touched here.
+    /// </summary>
+    public class DanteTests
+    {
+        [Fact]
+        public void RetrieveDevices_KeepsOneInstancePerName()
+        {
+            Network network = new Network(100, 100);
+            network.RetrieveDevices();
+            Device first = network.Devices.First(d => d.GetName() == "StageBox-8");
+
+            network.RetrieveDevices();
+
+            Assert.Equal(3, network.Devices.Count);
+            Assert.Same(first, network.Devices.First(d => d.GetName() == "StageBox-8"));
+            Assert.Same(first, network.GetDevice("StageBox-8", true));
+            Assert.Equal("Mic 1", first.GetChannel(false, 1).label);
+            Assert.Equal("", network.GetDevice("IX-DSP-1616", true).GetChannel(false, 3).label);
+        }
+
+        [Fact]
+        public void RetrieveConnects_ReportsOnlyChanges_AndGetConnectFollowsSubscriptions()
+        {
+            Network network = new Network(100, 100);
+            network.RetrieveDevices();
+            Assert.True(network.RetrieveConnects());
+            Assert.False(network.RetrieveConnects());
+            // Settings: StageBox-8 channel "02" feeds receive channel 2 of IX-DSP-1616.
+            Assert.NotNull(network.GetConnect(new ConnectBase("StageBox-8", 2, "IX-DSP-1616", 2)));
+            Assert.Null(network.GetConnect(new ConnectBase("StageBox-8", 1, "IX-DSP-1616", 2)));
+
+            var route = new ConnectBase("StageBox-8", 3, "IX-DSP-1616", 3);
+            network.CNetwork.Subscribe(route.dst, route.dstChId, route.src, "03");
+            Assert.Null(network.GetConnect(route));
+            Assert.True(network.RetrieveConnects());
+            Assert.NotNull(network.GetConnect(route));
+
+            network.Unsubscribe(route);
+            Assert.True(network.RetrieveConnects());
+            Assert.Null(network.GetConnect(route));
+        }
+
+        [Fact]
+        public void Rename_DeviceReappearsUnderNewName()
+        {
+            Network network = new Network(100, 100);
+            network.RetrieveDevices();
+            Device amp = network.GetDevice("Amp-4", true);
+
+            Assert.True(amp.Rename("Amp-4b"));
+            network.RetrieveDevices();
+            Device renamed = network.GetDevice("Amp-4b", false);
+            renamed.Rename("Amp-4");
+
+            Assert.DoesNotContain(amp, network.Devices);
+            Assert.Contains(renamed, network.Devices);
+            Assert.Equal(3, network.Devices.Count);
+        }
+
+        [Fact]
+        public void ToStruct_ZeroFillsShortReply()
+        {
+            // AvailCount 2, CurrentValue 24, rate {16, 24}: the rest of rate[8] is not sent.
+            byte[] data = { 2, 0, 0, 0, 24, 0, 0, 0, 16, 0, 0, 0, 24, 0, 0, 0 };
+
+            var encoding = (DanteEncoding)DataPack.ToStruct(data, typeof(DanteEncoding));
+
+            Assert.Equal(8, encoding.rate.Length);
+            Assert.Equal(0, encoding.rate[2]);
+            Assert.Equal(1, System.Array.IndexOf(encoding.rate, encoding.CurrentValue));
+        }
+    }
+}
