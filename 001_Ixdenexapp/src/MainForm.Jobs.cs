@@ -61,6 +61,8 @@ namespace Ixdenex.app
                 side.Visible = side.Controls.Count > 0;
             statusStrip.Visible = true;
             toolStripLicenceStatus.Visible = true;
+            // The licence text takes the room left, so the DSP load after it stays on the strip.
+            toolStripLicenceStatus.Spring = true;
             progressBarInfoOem.Visible = _isOem;
             SetLockImg(UiLock.IsLocked);
         }
@@ -70,6 +72,9 @@ namespace Ixdenex.app
             // The designer starts the window minimised and out of the taskbar while it is built.
             ShowInTaskbar = true;
             WindowState = FormWindowState.Normal;
+            // Under Mono the ShowInTaskbar change recreates the window without marking the form
+            // created, so children added later would get no window.
+            CreateControl();
             ChangeLanguage();
             ChangeFontSize(Controls);
 
@@ -103,9 +108,11 @@ namespace Ixdenex.app
                 DevManager.LoginOff();
             }
             DeviceConfig.SaveSysConfig();
+            // The popups own the search, login and scene views.
+            _searchPopup.Dispose();
+            _loginPopup.Dispose();
+            _sceneViewPopup.Dispose();
             _devListView.Dispose();
-            _devListViewOem?.Dispose();
-            _myLoginView.Dispose();
         }
 
         /// <summary>
@@ -195,9 +202,8 @@ namespace Ixdenex.app
                 panelOutput.SetBounds(quickOutputPanel.Right, rowTop, Math.Max(0, right - quickOutputPanel.Right), panelOutput.Height);
             }
 
-            Control detail = _panelDetail as Control;
-            if (detail != null && detail.Parent == this)
-                detail.SetBounds(0, panelMenu.Bottom, width, Math.Max(0, rowTop - panelMenu.Bottom - LayoutGap));
+            if (_panelDetail != null && _panelDetail.Parent == this)
+                _panelDetail.SetBounds(0, panelMenu.Bottom, width, Math.Max(0, rowTop - panelMenu.Bottom - LayoutGap));
             if (panelDante.Visible)
                 panelDante.SetBounds(0, panelMenu.Bottom, width, bottom - panelMenu.Bottom);
 #if !MONO
@@ -457,15 +463,22 @@ namespace Ixdenex.app
             {
                 Text = Regex.Replace(toolStrip_DevSet.Text, @"\(&.\)|&|\.+$", ""),
                 Font = DevManager.GlobalFont,
+                BackColor = setting.BackColor,
                 FormBorderStyle = FormBorderStyle.FixedDialog,
                 StartPosition = FormStartPosition.Manual,
                 MaximizeBox = false,
                 MinimizeBox = false,
-                ShowInTaskbar = false,
-                ClientSize = setting.Size
+                ShowInTaskbar = false
             };
             frame.Controls.Add(setting);
+            // Shown first: DevSetting scales itself to the font, and the frame fits the result.
             setting.Show();
+            Button close = new Button { Text = Resources.CCForm_Close, Size = new Size(90, 28), BackColor = SystemColors.Control };
+            close.Location = new Point(setting.Width - close.Width - 12, setting.Height + 4);
+            close.Click += (s, a) => frame.Close();
+            frame.Controls.Add(close);
+            frame.CancelButton = close;
+            frame.ClientSize = new Size(setting.Width, close.Bottom + 8);
             // Closing the frame closes DevSetting, which then leaves DevManager's events.
             frame.FormClosing += (s, a) => setting.Close();
             frame.Location = new Point(Left + (Width - frame.Width) / 2, Top + (Height - frame.Height) / 2);
@@ -535,6 +548,9 @@ namespace Ixdenex.app
             System.Threading.Thread.CurrentThread.CurrentUICulture = culture;
             Resources.Culture = culture;
             ChangeLanguage();
+            // The licence text is set when the device reports; a shown one is translated here.
+            if (toolStripLicenceStatus.Text.Length > 0)
+                toolStripLicenceStatus.Text = Resources.RegisterForm_KeyLock;
             _devListView.ChangeLanguage();
             _devListViewOem?.ChangeLanguage();
             ChangeViewsLanguage();

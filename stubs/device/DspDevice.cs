@@ -110,9 +110,10 @@ namespace Ixdenex.Stubs.Device
                     p[ch + name] = 0;
                 }
                 p[ch + "gen.freq"] = 1000;
-                p[ch + "gen.level"] = -2000;
-                p[ch + "meterref"] = i;
-                p[ch + "outref"] = i;
+                p[ch + "gen.level"] = -200;
+                // The routers start on the analog input, not on the test signal (channel + input count).
+                p[ch + "meterref"] = i + inputs;
+                p[ch + "outref"] = i + inputs;
                 AddComp(p, ch);
                 p[ch + "am.inmeter"] = -6000;
                 p[ch + "am.gainmeter"] = 0;
@@ -134,8 +135,8 @@ namespace Ixdenex.Stubs.Device
 
         private static void AddComp(Dictionary<string, int> p, string ch)
         {
-            p[ch + "comp.thr"] = -2000;
-            p[ch + "comp.ratio"] = 200;
+            p[ch + "comp.thr"] = -200;
+            p[ch + "comp.ratio"] = 40;
             p[ch + "comp.attack"] = 10;
             p[ch + "comp.decay"] = 100;
             p[ch + "comp.gain"] = 0;
@@ -324,7 +325,6 @@ namespace Ixdenex.Stubs.Device
                     return;
                 }
                 _cpuLoad = Math.Max(500, Math.Min(9500, _cpuLoad + _random.Next(-300, 301)));
-                _gpio[_random.Next(_gpio.Length)] = (byte)_random.Next(5);
                 List<string> meters = _params.Keys.Where(IsMeter).ToList();
                 foreach (string address in meters)
                 {

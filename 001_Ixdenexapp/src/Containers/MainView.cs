@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Ixdenex.app.Presenters;
 using Ixdenex.app.Service;
@@ -68,7 +69,7 @@ namespace Ixdenex.app.Containers
                     // Its Dante channel is fixed when it is built, so it is built again.
                     Close(view);
                     _views.Insert(i, CreateView(typeof(InputSourceView)));
-                    AddView(_views[i]);
+                    Controls.Add(_views[i]);
                 }
                 else
                 {
@@ -136,7 +137,7 @@ namespace Ixdenex.app.Containers
         {
             BaseView view = CreateView(kind);
             _views.Add(view);
-            AddView(view);
+            Controls.Add(view);
             LayoutViews();
             ViewsChanged?.Invoke(this, EventArgs.Empty);
         }
@@ -149,6 +150,9 @@ namespace Ixdenex.app.Containers
             {
                 CurrentIoView.CurrentInNumber = SelectedChannel - 1;
                 InputSourceView isv = new InputSourceView();
+                // The designer keeps the Dante panel beside the view; shown, it covers the analogue
+                // input settings (it has its own mute and invert).
+                isv.Controls["dantePanel"].Location = isv.Controls["panel_Input"].Location;
                 isv.Init();
                 isv.ViewData = CreateData(kind);
                 isv.SetView(EViewType.In);
@@ -177,11 +181,6 @@ namespace Ixdenex.app.Containers
             return new MixerRouteViewData(SelectedChannel);
         }
 
-        private void AddView(BaseView view)
-        {
-            Controls.Add(view);
-        }
-
         private void Close(BaseView view)
         {
             _views.Remove(view);
@@ -190,6 +189,16 @@ namespace Ixdenex.app.Containers
                 DantePresenters.RemoveView(isv);
             view.ChannelChosen -= SelectChannel;
             view.ViewDispose();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                foreach (InputSourceView isv in _views.OfType<InputSourceView>())
+                    DantePresenters.RemoveView(isv);
+            }
+            base.Dispose(disposing);
         }
 
         /// <summary>Places the views left to right (a maximised one keeps its place for its return).</summary>

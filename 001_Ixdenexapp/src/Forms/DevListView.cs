@@ -11,7 +11,7 @@ namespace Ixdenex.app.Forms
     /// The search popup: searches the network, lists the processors found and hands the one the
     /// user picks to the login popup (DevicePicked). It also holds the UI lock switch.
     /// </summary>
-    public class DevListView : UserControl
+    public class DevListView : PopupView
     {
         private readonly Button _btnSearch;
         private readonly Button _btnLogin;
@@ -23,7 +23,7 @@ namespace Ixdenex.app.Forms
             BackColor = Color.FromArgb(52, 52, 53);
             _btnSearch = new Button { Location = new Point(8, 8), Size = new Size(118, 26), BackColor = SystemColors.Control };
             _btnLogin = new Button { Location = new Point(134, 8), Size = new Size(118, 26), BackColor = SystemColors.Control };
-            _lstDevices = new ListBox { Location = new Point(8, 42), Size = new Size(244, 170), IntegralHeight = false };
+            _lstDevices = new ListBox { Location = new Point(8, 42), Size = new Size(244, 170), IntegralHeight = false, BackColor = SystemColors.Window, ForeColor = SystemColors.WindowText };
             _btnSearch.Click += (s, e) => Search();
             _btnLogin.Click += (s, e) => PickSelected();
             _lstDevices.DoubleClick += (s, e) => PickSelected();

@@ -1,9 +1,7 @@
-using System;
 using System.Drawing;
 using System.Net;
 using System.Windows.Forms;
 using Ixdenex.app.Properties;
-using Ixdenex.bas.Core.Protocal;
 using Ixdenex.bas.Manager;
 using Ixdenex.gui.Controls.Popup;
 
@@ -13,7 +11,7 @@ namespace Ixdenex.app.Forms
     /// The login popup: the device's address, user name and password; Login asks the device
     /// (DevManager.Login) and a refused login shows why.
     /// </summary>
-    public class LoginView : UserControl
+    public class LoginView : PopupView
     {
         private readonly Label _lblIp;
         private readonly Label _lblUser;
@@ -39,11 +37,9 @@ namespace Ixdenex.app.Forms
             _txtPwd = new TextBox { Location = new Point(92, 64), Size = new Size(140, 21), UseSystemPasswordChar = true };
             _btnLogin = new Button { Location = new Point(132, 98), Size = new Size(100, 26), BackColor = SystemColors.Control, ForeColor = SystemColors.ControlText };
             _btnLogin.Click += (s, e) => Login();
-            _txtPwd.KeyDown += (s, e) =>
-            {
-                if (e.KeyCode == Keys.Enter)
-                    Login();
-            };
+            // Under Mono a click into a box of a popup does not move the focus by itself.
+            foreach (TextBox box in new[] { _txtIp, _txtUser, _txtPwd })
+                box.MouseDown += (s, e) => ((TextBox)s).Focus();
             Controls.AddRange(new Control[] { _lblIp, _lblUser, _lblPwd, _txtIp, _txtUser, _txtPwd, _btnLogin });
             ChangeLanguage();
             DevManager.DeviceLogined += DevManager_DeviceLogined;
@@ -75,6 +71,17 @@ namespace Ixdenex.app.Forms
             _lblUser.Text = Resources.UserForm_UserName;
             _lblPwd.Text = Resources.UserForm_Pwd;
             _btnLogin.Text = Resources.DevForm_Connect;
+        }
+
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            // Enter logs in; the popup would otherwise take it and close.
+            if (keyData == Keys.Enter)
+            {
+                Login();
+                return true;
+            }
+            return base.ProcessDialogKey(keyData);
         }
 
         protected override void Dispose(bool disposing)
@@ -120,7 +127,7 @@ namespace Ixdenex.app.Forms
             if (!_waiting)
                 return;
             _waiting = false;
-            MessageBoxEx2.Show(e.Result == StrCode.PwdError ? Resources.UserForm_PassWordError : Resources.MianForm_LoginFailed);
+            MessageBoxEx2.Show(Resources.MianForm_LoginFailed);
         }
 
         private void ClosePopup()

@@ -11,7 +11,7 @@ namespace Ixdenex.app.Forms
     /// The scene popup: the scenes of the logged-in device; a double-click or Recall applies the
     /// selected one. The selection is also the slot the toolbar's save button writes to.
     /// </summary>
-    public class SceneView : UserControl
+    public class SceneView : PopupView
     {
         private readonly Label _lblTitle;
         private readonly ListBox _lstScenes;
@@ -23,7 +23,7 @@ namespace Ixdenex.app.Forms
             BackColor = Color.FromArgb(52, 52, 53);
             ForeColor = Color.White;
             _lblTitle = new Label { Location = new Point(8, 8), Size = new Size(204, 20) };
-            _lstScenes = new ListBox { Location = new Point(8, 30), Size = new Size(204, 156), IntegralHeight = false };
+            _lstScenes = new ListBox { Location = new Point(8, 30), Size = new Size(204, 156), IntegralHeight = false, BackColor = SystemColors.Window, ForeColor = SystemColors.WindowText };
             _btnRecall = new Button { Location = new Point(112, 194), Size = new Size(100, 26), BackColor = SystemColors.Control, ForeColor = SystemColors.ControlText };
             _lstScenes.DoubleClick += (s, e) => Recall();
             _btnRecall.Click += (s, e) => Recall();

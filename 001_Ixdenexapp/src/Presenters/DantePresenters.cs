@@ -5,6 +5,7 @@ using Ixdenex.app.View.SimpleView;
 using Ixdenex.bas.Core.Protocal;
 using Ixdenex.bas.DspParams;
 using Ixdenex.bas.Manager;
+using Ixdenex.bas.NetData;
 
 namespace Ixdenex.app.Presenters
 {
@@ -63,8 +64,8 @@ namespace Ixdenex.app.Presenters
             DevManager.DanteRequest(EMsgDante.SetRoute, rx);
         }
 
-        /// <summary>Asks for the Dante devices and the receive routes. The device answers its whole list whatever the start index.</summary>
-        public static void DanteGetDinfo(int start)
+        /// <summary>Asks for the Dante devices and the receive routes (the callers pass 0; the device answers with its whole list).</summary>
+        public static void DanteGetDinfo(int index)
         {
             DevManager.DanteRequest(EMsgDante.GetDinfo, null);
             DevManager.DanteRequest(EMsgDante.GetRx, null);
@@ -76,7 +77,7 @@ namespace Ixdenex.app.Presenters
             Views.Add(view);
             if (_devices != null)
                 FillTree(view, null);
-            else if (DevManager.ConnState && Ixdenex.bas.NetData.BasicConfig.ModuleInfo.IsHaveDante)
+            else if (DevManager.ConnState && BasicConfig.ModuleInfo.IsHaveDante)
                 DanteGetDinfo(0);
         }
 

@@ -195,7 +195,8 @@ namespace Ixdenex.bas.Manager
         private static void OnReceived(byte[] data, IPEndPoint from)
         {
             Packet packet = Packet.Parse(data);
-            if (packet != null)
+            // Devices answer from their port; anything else is not a device.
+            if (packet != null && from.Port == DevicePort)
                 Dispatch(() => Handle(packet, from.Address));
         }
 

@@ -137,8 +137,6 @@ namespace Ixdenex.app.View.SimpleView
             int outs = CurrentIoView.ChannelCount(EViewType.Out);
             Color text = Color.White;
             TextFormatFlags center = TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter;
-            TextRenderer.DrawText(g, Resources.AllMixerView_Input + "\\" + Resources.AllMixerView_Output, Font,
-                new Rectangle(0, 0, HeaderWidth, HeaderHeight), text, center);
             for (int o = 1; o <= outs + 2; o++)
             {
                 string head = o <= outs ? o.ToString() : o == outs + 1 ? "USB" : "TEL";

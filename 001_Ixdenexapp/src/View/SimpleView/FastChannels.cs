@@ -15,15 +15,24 @@ namespace Ixdenex.app.View.SimpleView
     public class FastChannels : UserControl
     {
         private readonly ContextMenuStrip _menu = new ContextMenuStrip();
+        private EViewType _inOrOut;
 
         public FastChannels()
         {
             Cursor = Cursors.Hand;
-            _menu.ItemClicked += Menu_ItemClicked;
         }
 
         /// <summary>The side whose channels are listed.</summary>
-        public EViewType InOrOut { get; set; }
+        public EViewType InOrOut
+        {
+            get { return _inOrOut; }
+            set
+            {
+                _inOrOut = value;
+                // The list is built again for the new side on the next click.
+                _menu.Items.Clear();
+            }
+        }
 
         protected override void OnClick(EventArgs e)
         {
@@ -32,16 +41,17 @@ namespace Ixdenex.app.View.SimpleView
                 return;
             BaseView view = OwnerView;
             int current = view != null && view.ViewData != null ? view.ViewData.ChanNumber : 0;
-            _menu.Items.Clear();
-            for (int ch = 1; ch <= CurrentIoView.ChannelCount(InOrOut); ch++)
+            if (_menu.Items.Count == 0)
             {
-                ToolStripMenuItem item = new ToolStripMenuItem(CurrentIoView.ChannelName(InOrOut, ch))
+                for (int ch = 1; ch <= CurrentIoView.ChannelCount(InOrOut); ch++)
                 {
-                    Tag = ch,
-                    Checked = ch == current
-                };
-                _menu.Items.Add(item);
+                    ToolStripMenuItem item = new ToolStripMenuItem(CurrentIoView.ChannelName(InOrOut, ch)) { Tag = ch };
+                    item.Click += Item_Click;
+                    _menu.Items.Add(item);
+                }
             }
+            foreach (ToolStripMenuItem item in _menu.Items)
+                item.Checked = (int)item.Tag == current;
             _menu.Show(this, 0, Height);
         }
 
@@ -56,11 +66,11 @@ namespace Ixdenex.app.View.SimpleView
             }
         }
 
-        private void Menu_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        private void Item_Click(object sender, EventArgs e)
         {
             BaseView view = OwnerView;
             if (view != null)
-                view.OnChannelChosen(InOrOut, (int)e.ClickedItem.Tag);
+                view.OnChannelChosen(InOrOut, (int)((ToolStripItem)sender).Tag);
         }
 
         protected override void Dispose(bool disposing)

@@ -18,7 +18,10 @@ namespace Ixdenex.bas.Core.Socket
         /// <summary>Binds to local (port 0 picks a free port) and starts receiving.</summary>
         public UdpLink(IPEndPoint local)
         {
-            _client = new Sockets.UdpClient(local);
+            _client = new Sockets.UdpClient(local.AddressFamily);
+            // Mono shares a UDP port between sockets by default; a port in use must fail here.
+            _client.Client.SetSocketOption(Sockets.SocketOptionLevel.Socket, Sockets.SocketOptionName.ReuseAddress, false);
+            _client.Client.Bind(local);
             _client.EnableBroadcast = true;
             _thread = new Thread(ReceiveLoop) { IsBackground = true, Name = "UdpLink" };
             _thread.Start();
