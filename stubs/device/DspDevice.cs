@@ -105,15 +105,16 @@ namespace Ixdenex.Stubs.Device
             for (int i = 1; i <= inputs; i++)
             {
                 string ch = "in" + i + ".";
-                foreach (string name in new[] { "sens", "phant", "invert", "mute", "gen.on", "gen.type" })
+                foreach (string name in new[] { "sens", "phant", "invert", "mute", "gen.type" })
                 {
                     p[ch + name] = 0;
                 }
+                // The analog input is the source at start, not the test signal.
+                p[ch + "analog"] = 1;
                 p[ch + "gen.freq"] = 1000;
                 p[ch + "gen.level"] = -200;
-                // The routers start on the analog input, not on the test signal (channel + input count).
-                p[ch + "meterref"] = i + inputs;
-                p[ch + "outref"] = i + inputs;
+                p[ch + "meterref"] = i;
+                p[ch + "outref"] = i;
                 AddComp(p, ch);
                 p[ch + "am.inmeter"] = -6000;
                 p[ch + "am.gainmeter"] = 0;

@@ -116,7 +116,7 @@ namespace Ixdenex.Tests
             Click(Field<RadioCheckButton>(view, "radioCheckButton_TestSign"));
 
             Assert.True(Field<RadioCheckButton>(view, "radioCheckButton_Sine").Enabled);
-            AssertDevice("in4.gen.on", 0);
+            AssertDevice("in4.analog", 0);
             AssertDevice("in4.phant", 0);
         }
 

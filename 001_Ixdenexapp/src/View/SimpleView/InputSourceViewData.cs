@@ -22,7 +22,7 @@ namespace Ixdenex.app.View.SimpleView
             Phant = ParamTable.Get<bool>(p + "phant");
             Invert = ParamTable.Get<bool>(p + "invert");
             Mute = ParamTable.Get<bool>(p + "mute");
-            GAvail = ParamTable.Get<bool>(p + "gen.on");
+            GAvail = ParamTable.Get<bool>(p + "analog");
             GType = ParamTable.Get<GenType>(p + "gen.type");
             GFreq = ParamTable.Get<int>(p + "gen.freq");
             GLevel = ParamTable.Get<int>(p + "gen.level");
