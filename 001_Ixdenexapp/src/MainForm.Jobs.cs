@@ -59,6 +59,8 @@ namespace Ixdenex.app
             // The USB, play and TEL panels have no content yet; empty, they stay hidden.
             foreach (Control side in new Control[] { panelTel, panelPlay, panel_USB })
                 side.Visible = side.Controls.Count > 0;
+            // AddControl only sizes what it puts into the mixer area; a maximised view starts at its corner.
+            pnlMixer.ControlAdded += (s, e) => e.Control.Location = Point.Empty;
             statusStrip.Visible = true;
             toolStripLicenceStatus.Visible = true;
             // The licence text takes the room left, so the DSP load after it stays on the strip.
@@ -85,6 +87,7 @@ namespace Ixdenex.app
             DevManager.DeviceLogined += DevManager_DeviceLogined;
             DevManager.DeviceLogoff += DevManager_DeviceLogoff;
             DevManager.LinkLost += DevManager_LinkLost;
+            DevManager.SetAliased += DevManager_SetAliased;
             UiLock.LockChanged += UiLock_LockChanged;
             FormClosed += MainForm_FormClosed;
             UiLock_LockChanged(null, EventArgs.Empty);
@@ -101,6 +104,7 @@ namespace Ixdenex.app
             DevManager.DeviceLogined -= DevManager_DeviceLogined;
             DevManager.DeviceLogoff -= DevManager_DeviceLogoff;
             DevManager.LinkLost -= DevManager_LinkLost;
+            DevManager.SetAliased -= DevManager_SetAliased;
             UiLock.LockChanged -= UiLock_LockChanged;
             if (DevManager.ConnState)
             {
@@ -256,6 +260,14 @@ namespace Ixdenex.app
             _devListView.LogoutSelf = false;
             toolStripLicenceStatus.Text = "";
             label_DSPStatus.Text = "DSP:";
+            // Without a device there are no GPIO levels: the LEDs go grey.
+            UpdateGpioLevelData(null, new NetEventArgs(new List<byte>(new byte[8])));
+            ChangeLanguage();
+        }
+
+        private void DevManager_SetAliased(object sender, NetEventArgs e)
+        {
+            // A renamed device shows its new alias in the title.
             ChangeLanguage();
         }
 

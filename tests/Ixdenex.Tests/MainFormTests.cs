@@ -109,6 +109,7 @@ namespace Ixdenex.Tests
             Assert.False(DevManager.ConnState);
             Assert.Equal(Resources.MainForm_StatusUnLogin, Get<ToolStripStatusLabel>(_form, "labelUserStatus").Text);
             Assert.Null(Get<ReConnectForm>(_form, "_rForm"));
+            Assert.All(Get<List<CheckedButton>>(_form, "_btnGpioStatus"), b => Assert.Equal(System.Drawing.Color.Gray, b.UnEnabledColor));
         }
 
         [Fact]
@@ -179,7 +180,19 @@ namespace Ixdenex.Tests
             Call(_form, "DevSetMenuItem_Click", null, EventArgs.Empty);
             Form frame = _form.OwnedForms.Single();
             DevSetting setting = frame.Controls.OfType<DevSetting>().Single();
-            Assert.True(Pump(() => Get<IpTextBox>(setting, "ipTextBox_IP").text == "192.168.1.100"));
+            IpTextBox ip = Get<IpTextBox>(setting, "ipTextBox_IP");
+            Assert.True(Pump(() => ip.text == "192.168.1.100"));
+            // The designer's black address box shows its digits light, the last one inside the box.
+            TextBox[] octets = ip.Controls.OfType<TextBox>().ToArray();
+            Assert.True(octets[0].ForeColor.GetBrightness() - octets[0].BackColor.GetBrightness() > 0.5f);
+            Assert.True(octets[3].Right <= ip.ClientSize.Width);
+            // A rename shows in the title.
+            foreach (string name in new[] { "Stage DSP", "DSP-Stub" })
+            {
+                Get<TextBox>(setting, "_dNameBox").Text = name;
+                Get<Button>(setting, "_btnApply4").PerformClick();
+                Assert.True(Pump(() => _form.Text == name));
+            }
             Get<IpTextBox>(setting, "ipTextBox_Mask").text = "255.0.255.0";
             Get<Button>(setting, "_btnApply4").PerformClick();
             Assert.Equal(new[] { Resources.NetCfgErrorMsg4 }, _messages);
@@ -247,11 +260,14 @@ namespace Ixdenex.Tests
         [Fact]
         public void LostLink_OpensTheReconnectWindow_WhichLogsInAgain()
         {
+            Call(_form, "ChangeLanguageMenuItem_Click", Get<ToolStripItem>(_form, "ToolStripMenuItem_EN"), EventArgs.Empty);
             LoginAdmin();
             _stub.Stop();
             try
             {
                 Assert.True(Pump(() => !DevManager.ConnState && Get<ReConnectForm>(_form, "_rForm") != null, 8000));
+                // The logoff the link timer raises keeps the chosen language.
+                Assert.Equal("File(&F)", Get<ToolStripItem>(_form, "ToolStripMenuItem_File").Text);
             }
             finally
             {

@@ -23,6 +23,7 @@ namespace Ixdenex.Tests
     /// The module views as the main window's detail area builds them, logged in to the processor
     /// stand-in: what a user does in a view reaches the device.
     /// </summary>
+    [Collection("Views")]
     public class ViewTests : IClassFixture<ViewTests.Device>, IDisposable
     {
         private const int Port = 50181;
@@ -118,6 +119,12 @@ namespace Ixdenex.Tests
             Assert.True(Field<RadioCheckButton>(view, "radioCheckButton_Sine").Enabled);
             AssertDevice("in4.analog", 0);
             AssertDevice("in4.phant", 0);
+
+            // A typed frequency is limited to the generator's range.
+            MyTextBox freq = Field<MyTextBox>(view, "myTextBox_Freq");
+            freq.Controls[0].Text = "30000";
+            Invoke(freq, "TextBox_Leave");
+            AssertDevice("in4.gen.freq", 20000);
         }
 
         [Fact]
@@ -229,17 +236,24 @@ namespace Ixdenex.Tests
         {
             using (MainForm form = new MainForm())
             {
+                // Shown, so the buttons count the strips as visible.
                 // 16 strips of 66 px (1056 px) in a 300 px panel.
+                form.Show();
                 form.panelInput.Width = 300;
                 foreach (int expected in new[] { 300, 600, 756, 756 })
                 {
                     Invoke(form, "InDown_Click");
                     Assert.Equal(-expected, form.panelInput.GetScrollPosition());
+                    // Down turns off on the last page, up is on once scrolled.
+                    Assert.Equal(expected < 756, Field<Control>(form, "inDown").Enabled);
+                    Assert.True(Field<Control>(form, "inUp").Enabled);
                 }
                 foreach (int expected in new[] { 456, 156, 0 })
                 {
                     Invoke(form, "InUp_Click");
                     Assert.Equal(-expected, form.panelInput.GetScrollPosition());
+                    Assert.Equal(expected > 0, Field<Control>(form, "inUp").Enabled);
+                    Assert.True(Field<Control>(form, "inDown").Enabled);
                 }
             }
         }

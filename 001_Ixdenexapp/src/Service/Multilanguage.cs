@@ -13,7 +13,9 @@ namespace Ixdenex.app.Service
         public static void ChangeLanguage(Form form)
         {
             ComponentResourceManager resources = new ComponentResourceManager(form.GetType());
-            CultureInfo culture = CultureInfo.CurrentUICulture;
+            // The chosen language, not the thread's: under Mono a device event posted from a timer
+            // thread runs with that thread's culture.
+            CultureInfo culture = Properties.Resources.Culture ?? CultureInfo.CurrentUICulture;
             resources.ApplyResources(form, "$this", culture);
             ApplyControls(resources, form.Controls, culture);
         }

@@ -24,7 +24,11 @@ namespace Ixdenex.gui.Controls
                      ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
             _tree = new TreeView { BorderStyle = BorderStyle.None, PathSeparator = ":" };
             _tree.NodeMouseDoubleClick += Tree_NodeMouseDoubleClick;
-            ToolStripControlHost host = new ToolStripControlHost(_tree) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false };
+            // TopLeft: Mono centres the tree by its old height otherwise, hiding the first rows.
+            ToolStripControlHost host = new ToolStripControlHost(_tree)
+            {
+                Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, ControlAlign = ContentAlignment.TopLeft
+            };
             _dropDown = new ToolStripDropDown { Padding = Padding.Empty };
             _dropDown.Items.Add(host);
         }

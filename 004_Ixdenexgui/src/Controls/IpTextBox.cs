@@ -111,13 +111,22 @@ namespace Ixdenex.gui.Controls
             LayoutBoxes();
         }
 
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            // A form scaled to its font also scales these boxes; they are placed again afterwards.
+            LayoutBoxes();
+        }
+
         private void ApplyColors()
         {
             BackColor = _tbackColor;
+            // Digits the background would hide (a dark box keeping a dark ForeColor) take the dots' colour.
+            Color digits = Math.Abs(ForeColor.GetBrightness() - _tbackColor.GetBrightness()) < 0.3f ? _sprColor : ForeColor;
             foreach (TextBox box in _boxes)
             {
                 box.BackColor = _tbackColor;
-                box.ForeColor = ForeColor;
+                box.ForeColor = digits;
             }
             foreach (Label dot in _dots)
             {

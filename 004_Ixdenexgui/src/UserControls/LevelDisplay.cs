@@ -1,10 +1,8 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using Ixdenex.bas.NetData;
-using Ixdenex.gui.Lib;
 
 namespace Ixdenex.gui.UserControls
 {
@@ -15,39 +13,17 @@ namespace Ixdenex.gui.UserControls
     /// display units while the points are raw (see ValueText.RangeScale). Values may change on
     /// any thread.
     /// </summary>
-    public class LevelDisplay : GuiControlBase
+    public class LevelDisplay : ScaleControlBase
     {
-        private NotifyValue<int> _value;
         private float[] _dividedPoints = new float[0];
         private float _minValue = -48;
         private float _maxValue;
         private float _currentValue;
         private int _valueDecimalOffset;
-        private MarkAlign _markAlign;
-        private int _markWidth = 20;
         private bool _isUpToDown;
         private Image _downToUpImage;
         private Image _upToDownImage;
         private Image _meterBackImage;
-
-        /// <summary>The metered value; while null, CurrentValue is shown.</summary>
-        [Browsable(false)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public NotifyValue<int> Value
-        {
-            get { return _value; }
-            set
-            {
-                if (_value == value)
-                    return;
-                if (_value != null)
-                    _value.PropertyChanged -= Value_PropertyChanged;
-                _value = value;
-                if (_value != null)
-                    _value.PropertyChanged += Value_PropertyChanged;
-                Invalidate();
-            }
-        }
 
         /// <summary>Scale points, raw units.</summary>
         public float[] DividedPoints
@@ -86,19 +62,6 @@ namespace Ixdenex.gui.UserControls
             set { _valueDecimalOffset = value; Invalidate(); }
         }
 
-        public MarkAlign MarkAlign
-        {
-            get { return _markAlign; }
-            set { _markAlign = value; Invalidate(); }
-        }
-
-        /// <summary>Width of the label column.</summary>
-        public int MarkWidth
-        {
-            get { return _markWidth; }
-            set { _markWidth = value; Invalidate(); }
-        }
-
         /// <summary>The bar hangs from the top (gain reduction).</summary>
         public bool IsUpToDown
         {
@@ -124,15 +87,10 @@ namespace Ixdenex.gui.UserControls
             set { _meterBackImage = value; Invalidate(); }
         }
 
-        private void Value_PropertyChanged(object sender, PropertyChangedEventArgs e)
-        {
-            RunOnUi(Invalidate);
-        }
-
         protected override void PaintContent(Graphics g)
         {
             Rectangle bar, marks;
-            ScaleMarks.Split(ClientRectangle, _markAlign, _markWidth, out bar, out marks);
+            SplitScale(out bar, out marks);
             if (bar.Width <= 0 || bar.Height <= 0)
                 return;
 
@@ -141,7 +99,8 @@ namespace Ixdenex.gui.UserControls
             float hi = _maxValue * k;
             float span = hi - lo;
             Func<float, float> fraction = v => span <= 0 ? 0f : Math.Max(0f, Math.Min(1f, (v - lo) / span));
-            float raw = _value != null ? _value.Value : _currentValue;
+            NotifyValue<int> value = Value;
+            float raw = value != null ? value.Value : _currentValue;
             float f = fraction(raw);
 
             if (_meterBackImage != null)
@@ -179,15 +138,8 @@ namespace Ixdenex.gui.UserControls
             {
                 float y = bar.Bottom - 1 - fraction(p) * (bar.Height - 1);
                 string label = ((decimal)p / div).ToString("0.##", CultureInfo.InvariantCulture);
-                ScaleMarks.Draw(g, _markAlign, bar, marks, y, label, Font, ForeColor);
+                ScaleMarks.Draw(g, MarkAlign, bar, marks, y, label, Font, ForeColor);
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && _value != null)
-                _value.PropertyChanged -= Value_PropertyChanged;
-            base.Dispose(disposing);
         }
     }
 }

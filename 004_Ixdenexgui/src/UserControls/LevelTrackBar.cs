@@ -1,11 +1,8 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using Ixdenex.bas.NetData;
-using Ixdenex.gui.Lib;
 
 namespace Ixdenex.gui.UserControls
 {
@@ -16,39 +13,17 @@ namespace Ixdenex.gui.UserControls
     /// the range). Labels show point / k; a drag writes values on a grid of k / 10^ValueDecimalOffset
     /// (0.1 dB for hundredths and 1 decimal).
     /// </summary>
-    public class LevelTrackBar : GuiControlBase
+    public class LevelTrackBar : ScaleControlBase
     {
-        private NotifyValue<int> _value;
         private int[] _dividedPoints = new int[0];
         private int _minValue = -72;
         private int _maxValue = 12;
         private int _currentValue;
         private int _valueDecimalOffset;
-        private MarkAlign _markAlign;
-        private int _markWidth = 20;
         private Image _buttonImage;
         private Rectangle _backImage;
         private bool _dragging;
         private int _grabOffset;
-
-        /// <summary>The bound value; while null, CurrentValue is shown.</summary>
-        [Browsable(false)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public NotifyValue<int> Value
-        {
-            get { return _value; }
-            set
-            {
-                if (_value == value)
-                    return;
-                if (_value != null)
-                    _value.PropertyChanged -= Value_PropertyChanged;
-                _value = value;
-                if (_value != null)
-                    _value.PropertyChanged += Value_PropertyChanged;
-                Invalidate();
-            }
-        }
 
         /// <summary>Scale points, raw units.</summary>
         public int[] DividedPoints
@@ -83,19 +58,6 @@ namespace Ixdenex.gui.UserControls
         {
             get { return _valueDecimalOffset; }
             set { _valueDecimalOffset = value; }
-        }
-
-        public MarkAlign MarkAlign
-        {
-            get { return _markAlign; }
-            set { _markAlign = value; Invalidate(); }
-        }
-
-        /// <summary>Width of the label column.</summary>
-        public int MarkWidth
-        {
-            get { return _markWidth; }
-            set { _markWidth = value; Invalidate(); }
         }
 
         /// <summary>Only Vertical is laid out (the only one the views use).</summary>
@@ -140,7 +102,7 @@ namespace Ixdenex.gui.UserControls
             get
             {
                 Rectangle bar, marks;
-                ScaleMarks.Split(ClientRectangle, _markAlign, _markWidth, out bar, out marks);
+                SplitScale(out bar, out marks);
                 return bar;
             }
         }
@@ -179,13 +141,13 @@ namespace Ixdenex.gui.UserControls
 
         private int ShownValue
         {
-            get { return _value != null ? _value.Value : _currentValue; }
+            get { return Value != null ? Value.Value : _currentValue; }
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
-            if (IsInputLocked || !Enabled || e.Button != MouseButtons.Left || _value == null)
+            if (IsInputLocked || !Enabled || e.Button != MouseButtons.Left || Value == null)
                 return;
             Rectangle bar = Bar;
             float y = YOf(ShownValue, bar);
@@ -193,15 +155,15 @@ namespace Ixdenex.gui.UserControls
             // Grabbing the thumb keeps it under the pointer; a click on the track moves it there.
             _grabOffset = Math.Abs(e.Y - y) <= th / 2f ? (int)Math.Round(e.Y - y) : 0;
             _dragging = true;
-            _value.Value = RawAt(e.Y - _grabOffset, bar);
+            Value.Value = RawAt(e.Y - _grabOffset, bar);
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
-            if (!_dragging || IsInputLocked || _value == null)
+            if (!_dragging || IsInputLocked || Value == null)
                 return;
-            _value.Value = RawAt(e.Y - _grabOffset, Bar);
+            Value.Value = RawAt(e.Y - _grabOffset, Bar);
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
@@ -210,15 +172,10 @@ namespace Ixdenex.gui.UserControls
             base.OnMouseUp(e);
         }
 
-        private void Value_PropertyChanged(object sender, PropertyChangedEventArgs e)
-        {
-            RunOnUi(Invalidate);
-        }
-
         protected override void PaintContent(Graphics g)
         {
             Rectangle bar, marks;
-            ScaleMarks.Split(ClientRectangle, _markAlign, _markWidth, out bar, out marks);
+            SplitScale(out bar, out marks);
             if (bar.Width <= 0 || bar.Height <= 0)
                 return;
             float bottom, top;
@@ -237,7 +194,7 @@ namespace Ixdenex.gui.UserControls
             foreach (int p in _dividedPoints.Distinct())
             {
                 string label = ((decimal)p / k).ToString("0.##", CultureInfo.InvariantCulture);
-                ScaleMarks.Draw(g, _markAlign, bar, marks, YOf(p, bar), label, Font, ForeColor);
+                ScaleMarks.Draw(g, MarkAlign, bar, marks, YOf(p, bar), label, Font, ForeColor);
             }
 
             Size thumb = ThumbSize(bar);
@@ -252,13 +209,6 @@ namespace Ixdenex.gui.UserControls
                 using (Brush b = new SolidBrush(Enabled ? Color.Silver : Color.Gray))
                     g.FillRectangle(b, dest);
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && _value != null)
-                _value.PropertyChanged -= Value_PropertyChanged;
-            base.Dispose(disposing);
         }
     }
 }

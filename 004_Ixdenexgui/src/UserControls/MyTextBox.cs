@@ -16,12 +16,13 @@ namespace Ixdenex.gui.UserControls
     public class MyTextBox : UserControl
     {
         private readonly TextBox _textBox;
-        private NotifyValue<int> _value;
+        private readonly BoundValue _binding;
         private int _decimalOffset;
         private bool _showInvert;
 
         public MyTextBox()
         {
+            _binding = new BoundValue(this, ShowValue);
             SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer, true);
             _textBox = new TextBox { BorderStyle = BorderStyle.None, Location = new Point(2, 2) };
             _textBox.KeyDown += TextBox_KeyDown;
@@ -50,18 +51,8 @@ namespace Ixdenex.gui.UserControls
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public NotifyValue<int> Value
         {
-            get { return _value; }
-            set
-            {
-                if (_value == value)
-                    return;
-                if (_value != null)
-                    _value.PropertyChanged -= Value_PropertyChanged;
-                _value = value;
-                if (_value != null)
-                    _value.PropertyChanged += Value_PropertyChanged;
-                ShowValue();
-            }
+            get { return _binding.Value; }
+            set { _binding.Value = value; }
         }
 
         /// <summary>Implied decimals of the raw value.</summary>
@@ -144,10 +135,10 @@ namespace Ixdenex.gui.UserControls
         private void Commit()
         {
             long raw;
-            if (_value != null && !_textBox.ReadOnly && !UiLock.IsLocked
+            if (Value != null && !_textBox.ReadOnly && !UiLock.IsLocked
                 && ValueText.TryParse(_textBox.Text, _decimalOffset, out raw))
             {
-                _value.Value = ValueText.Clamp(_showInvert ? -raw : raw, _value.min, _value.max);
+                Value.Value = ValueText.Clamp(_showInvert ? -raw : raw, Value.min, Value.max);
             }
             // The text is rewritten even when the value did not change (a limited or invalid entry).
             ShowValue();
@@ -155,21 +146,13 @@ namespace Ixdenex.gui.UserControls
 
         private void ShowValue()
         {
-            if (_value == null)
+            if (Value == null)
             {
                 _textBox.Text = "";
                 return;
             }
-            long raw = _value.Value;
+            long raw = Value.Value;
             _textBox.Text = ValueText.Format(_showInvert ? -raw : raw, _decimalOffset);
-        }
-
-        private void Value_PropertyChanged(object sender, PropertyChangedEventArgs e)
-        {
-            if (InvokeRequired && IsHandleCreated)
-                BeginInvoke(new Action(ShowValue));
-            else
-                ShowValue();
         }
 
         private void TextBox_KeyDown(object sender, KeyEventArgs e)
@@ -252,8 +235,8 @@ namespace Ixdenex.gui.UserControls
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && _value != null)
-                _value.PropertyChanged -= Value_PropertyChanged;
+            if (disposing)
+                _binding.Release();
             base.Dispose(disposing);
         }
     }

@@ -11,6 +11,13 @@ namespace Ixdenex.app.View.SimpleView
         /// <summary>Highest stored sensitivity preset (the -24 dBu button).</summary>
         private const int SensitivityMax = 42;
 
+        /// <summary>Generator frequency range, Hz.</summary>
+        private const int GenFreqMin = 20;
+        private const int GenFreqMax = 20000;
+
+        /// <summary>Lowest generator level, tenths of dB (-60.0); the highest is 0.</summary>
+        private const int GenLevelMin = -600;
+
         public InputSourceViewData(int chan)
         {
             ChanNumber = chan;
@@ -25,7 +32,11 @@ namespace Ixdenex.app.View.SimpleView
             GAvail = ParamTable.Get<bool>(p + "analog");
             GType = ParamTable.Get<GenType>(p + "gen.type");
             GFreq = ParamTable.Get<int>(p + "gen.freq");
+            GFreq.min = GenFreqMin;
+            GFreq.max = GenFreqMax;
             GLevel = ParamTable.Get<int>(p + "gen.level");
+            GLevel.min = GenLevelMin;
+            GLevel.max = 0;
             MeterRefInRouterValue = ParamTable.Get<int>(p + "meterref");
             OutputRefInRouterValue = ParamTable.Get<int>(p + "outref");
         }

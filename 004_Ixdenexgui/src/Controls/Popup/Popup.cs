@@ -41,6 +41,16 @@ namespace Ixdenex.gui.Controls.Popup
             Content.Focus();
         }
 
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            // Under Mono the open popup sees every key before the focused control: it would close
+            // on Enter or Left and take Tab. Keys typed in the content go to the content (a login
+            // on Enter, Tab to the next box); Esc still closes.
+            if (keyData != Keys.Escape && Content.ContainsFocus)
+                return false;
+            return base.ProcessDialogKey(keyData);
+        }
+
         protected override void OnClosing(ToolStripDropDownClosingEventArgs e)
         {
             if (e.CloseReason == ToolStripDropDownCloseReason.AppClicked && IsOverSender(Cursor.Position))
