@@ -50,11 +50,6 @@ namespace Ixdenex.app
             toolStrip_OpenAll.Click += OpenAll_Click;
             toolStrip_OpenInput.Click += OpenInput_Click;
             toolStrip_OpenOutput.Click += OpenOutput_Click;
-            toolStrip_OpenSearchList.Click += OpenSearchList_Click;
-
-            // Set before the handler that stores it is attached, so start-up writes nothing.
-            ToolStripMenuItem.Checked = DeviceConfig.SysConfig.IsSimpleMode;
-            ToolStripMenuItem.CheckedChanged += SimpleMode_CheckedChanged;
 
             // The USB, play and TEL panels have no content yet; empty, they stay hidden.
             foreach (Control side in new Control[] { panelTel, panelPlay, panel_USB })
@@ -75,7 +70,9 @@ namespace Ixdenex.app
             ShowInTaskbar = true;
             WindowState = FormWindowState.Normal;
             // Under Mono the ShowInTaskbar change recreates the window without marking the form
-            // created, so children added later would get no window.
+            // created, so children added later would get no window. CreateControl raises Load
+            // again there, so the handler leaves first: the body runs once.
+            Load -= MainFormLoad;
             CreateControl();
             ChangeLanguage();
             ChangeFontSize(Controls);
@@ -210,9 +207,6 @@ namespace Ixdenex.app
                 _panelDetail.SetBounds(0, panelMenu.Bottom, width, Math.Max(0, rowTop - panelMenu.Bottom - LayoutGap));
             if (panelDante.Visible)
                 panelDante.SetBounds(0, panelMenu.Bottom, width, bottom - panelMenu.Bottom);
-#if !MONO
-            elementHost1.Size = panelDante.ClientSize;
-#endif
             if (pnlMixer.Visible)
             {
                 // The geometry of ToolStrip_full_Click and AddControl.
@@ -361,7 +355,9 @@ namespace Ixdenex.app
             {
                 int split = line.IndexOf('=');
                 int value;
-                if (split > 0 && int.TryParse(line.Substring(split + 1).Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out value))
+                // Readings (meters, gain reduction) are the device's own: they are never sent.
+                if (split > 0 && int.TryParse(line.Substring(split + 1).Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out value)
+                    && !ParamTable.IsReading(line.Substring(0, split).Trim()))
                     values[line.Substring(0, split).Trim()] = value;
             }
             DevManager.LoadParams(values);
@@ -370,7 +366,7 @@ namespace Ixdenex.app
                 ParamTable.SetFromDevice(pair.Key, pair.Value);
         }
 
-        /// <summary>Writes the device's current parameters as sorted "address=value" lines.</summary>
+        /// <summary>Writes the parameters that a user sets as sorted "address=value" lines.</summary>
         private void SaveParamFile(string file)
         {
             try
@@ -504,12 +500,6 @@ namespace Ixdenex.app
             ToolStripButton1_Click(ConnectBtn, e);
         }
 
-        private void SimpleMode_CheckedChanged(object sender, EventArgs e)
-        {
-            DeviceConfig.SysConfig.IsSimpleMode = ToolStripMenuItem.Checked;
-            DeviceConfig.SaveSysConfig();
-        }
-
         #endregion
 
         #region Windows menu
@@ -539,15 +529,6 @@ namespace Ixdenex.app
             Form_Resize(this, EventArgs.Empty);
         }
 
-        /// <summary>Hidden item: shows or hides the device list (the search popup).</summary>
-        private void OpenSearchList_Click(object sender, EventArgs e)
-        {
-            if (_searchPopup.Visible)
-                _searchPopup.Close();
-            else
-                SearchBtn_Click(SearchBtn, e);
-        }
-
         #endregion
 
         #region Language and help
@@ -566,6 +547,10 @@ namespace Ixdenex.app
             _devListView.ChangeLanguage();
             _devListViewOem?.ChangeLanguage();
             ChangeViewsLanguage();
+#if !MONO
+            if (danteControl != null)
+                danteControl.ChangeLang();
+#endif
         }
 
         /// <summary>Hidden item: opens the help file when it ships, otherwise the About box.</summary>

@@ -351,7 +351,7 @@ namespace DanteUi
 
         #region Private Methods
 
-        private void ChangeLang()
+        public void ChangeLang()
         {
             // Reads the Language element of Config\sys.xml next to the executable. A missing file
             // or element throws here.

@@ -8,6 +8,7 @@ using System.Net;
 using System.Threading;
 using Ixdenex.bas.Core.Protocal;
 using Ixdenex.bas.Core.Socket;
+using Ixdenex.bas.DspParams;
 using Ixdenex.bas.Manager;
 
 namespace Ixdenex.Stubs.Device
@@ -144,11 +145,6 @@ namespace Ixdenex.Stubs.Device
             p[ch + "comp.bypass"] = 1;
             p[ch + "comp.gr"] = 0;
             p[ch + "comp.outmeter"] = -6000;
-        }
-
-        private static bool IsMeter(string address)
-        {
-            return address.EndsWith("meter") || address.EndsWith(".gr");
         }
 
         private void OnReceived(byte[] data, IPEndPoint from)
@@ -326,7 +322,7 @@ namespace Ixdenex.Stubs.Device
                     return;
                 }
                 _cpuLoad = Math.Max(500, Math.Min(9500, _cpuLoad + _random.Next(-300, 301)));
-                List<string> meters = _params.Keys.Where(IsMeter).ToList();
+                List<string> meters = _params.Keys.Where(ParamTable.IsReading).ToList();
                 foreach (string address in meters)
                 {
                     // Levels somewhere in -60..0 dB, gain reductions in -12..0 dB (1/100 dB).

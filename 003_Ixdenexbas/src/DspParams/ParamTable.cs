@@ -75,15 +75,29 @@ namespace Ixdenex.bas.DspParams
             }
         }
 
-        /// <summary>The current value of every known address.</summary>
+        /// <summary>The current value of every known address that a user sets (readings left out).</summary>
         public static Dictionary<string, int> Snapshot()
         {
-            Dictionary<string, int> values = new Dictionary<string, int>(Pending);
+            Dictionary<string, int> values = new Dictionary<string, int>();
+            foreach (KeyValuePair<string, int> pair in Pending)
+            {
+                if (!IsReading(pair.Key))
+                    values[pair.Key] = pair.Value;
+            }
             foreach (KeyValuePair<string, Entry> pair in Entries)
             {
-                values[pair.Key] = pair.Value.Read();
+                if (!IsReading(pair.Key))
+                    values[pair.Key] = pair.Value.Read();
             }
             return values;
+        }
+
+        /// <summary>
+        /// A meter or gain-reduction address: the device pushes its value and no user sets it.
+        /// </summary>
+        public static bool IsReading(string address)
+        {
+            return address.EndsWith("meter") || address.EndsWith(".gr");
         }
 
         private static void OnCellChanged(string address, PropertyChangedEventArgs e)

@@ -686,7 +686,6 @@ namespace Ixdenex.app.View.SimpleView
             checkedButton_Invert.MyText = Properties.Resources.InputSourceView_Invert;
             checkedButton_Mute.MyText = Properties.Resources.InputSourceView_Mute;
             checkedButton_Phant.MyText = Properties.Resources.InputSourceView_Phant;
-            radioCheckButton_AnalogSign.MyText = Properties.Resources.InputSourceView_AnalogSign;
             radioCheckButton_Pink.MyText = Properties.Resources.InputSourceView_Pink;
             radioCheckButton_Sine.MyText = Properties.Resources.InputSourceView_Sine;
             radioCheckButton_TestSign.MyText = Properties.Resources.InputSourceView_TestSign;
