@@ -1,11 +1,10 @@
 namespace Ixdenex.gui
 {
-    /// <summary>Side of the processor a view or strip shows. Each side has a short and a long name.</summary>
+    /// <summary>Side of the processor a view or strip shows.</summary>
     public enum EViewType
     {
         In,
         Input = In,
-        Out,
-        Output = Out
+        Out
     }
 }

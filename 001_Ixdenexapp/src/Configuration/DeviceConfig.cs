@@ -9,8 +9,7 @@ namespace Ixdenex.app.Configuration
     {
         private static readonly XmlSerializer _serializer = new XmlSerializer(typeof(SysConfigInfo));
 
-        /// <summary>Path of the settings file (tests point it elsewhere).</summary>
-        public static string FilePath { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "sys.xml");
+        public static string FilePath { get; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "sys.xml");
 
         public static SysConfigInfo SysConfig { get; set; } = new SysConfigInfo();
 

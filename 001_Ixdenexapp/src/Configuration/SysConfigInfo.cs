@@ -20,8 +20,6 @@ namespace Ixdenex.app.Configuration
         public string InViewColor { get; set; } = "9,23,38";
         /// <summary>Sensitivity steps, "start:step:count:direction" (direction 0 = decreasing).</summary>
         public string SenConf { get; set; } = "24:6:17:0";
-        /// <summary>State of the Simple-mode menu item.</summary>
-        public bool IsSimpleMode { get; set; }
         /// <summary>Address the device search is sent to.</summary>
         public string SearchAddress { get; set; } = "";
         /// <summary>UDP port of the devices.</summary>

@@ -40,12 +40,6 @@ namespace Ixdenex.app.Containers
         /// <summary>1-based selected channel, 0 while none is selected.</summary>
         public int SelectedChannel { get; private set; }
 
-        /// <summary>The open module views, left to right.</summary>
-        public IList<BaseView> Views
-        {
-            get { return _views.AsReadOnly(); }
-        }
-
         /// <summary>
         /// Selects a channel: the open views switch to it; when none of that side is open, the
         /// channel's module views open.

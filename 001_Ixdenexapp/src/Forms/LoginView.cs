@@ -3,7 +3,6 @@ using System.Net;
 using System.Windows.Forms;
 using Ixdenex.app.Properties;
 using Ixdenex.bas.Manager;
-using Ixdenex.gui.Controls.Popup;
 
 namespace Ixdenex.app.Forms
 {
@@ -128,19 +127,6 @@ namespace Ixdenex.app.Forms
                 return;
             _waiting = false;
             MessageBoxEx2.Show(Resources.MianForm_LoginFailed);
-        }
-
-        private void ClosePopup()
-        {
-            for (Control parent = Parent; parent != null; parent = parent.Parent)
-            {
-                Popup popup = parent as Popup;
-                if (popup != null)
-                {
-                    popup.Close();
-                    return;
-                }
-            }
         }
     }
 }

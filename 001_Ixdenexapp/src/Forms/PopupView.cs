@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using Ixdenex.bas.Manager;
+using Ixdenex.gui.Controls.Popup;
 
 namespace Ixdenex.app.Forms
 {
@@ -20,6 +21,19 @@ namespace Ixdenex.app.Forms
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             return false;
+        }
+
+        protected void ClosePopup()
+        {
+            for (Control parent = Parent; parent != null; parent = parent.Parent)
+            {
+                Popup popup = parent as Popup;
+                if (popup != null)
+                {
+                    popup.Close();
+                    return;
+                }
+            }
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Ixdenex.app.Properties;
 using Ixdenex.bas.Manager;
-using Ixdenex.gui.Controls.Popup;
 
 namespace Ixdenex.app.Forms
 {
@@ -78,15 +77,7 @@ namespace Ixdenex.app.Forms
             if (id < 0)
                 return;
             DevManager.CurrentPresetInfo.Recall(id);
-            for (Control parent = Parent; parent != null; parent = parent.Parent)
-            {
-                Popup popup = parent as Popup;
-                if (popup != null)
-                {
-                    popup.Close();
-                    return;
-                }
-            }
+            ClosePopup();
         }
     }
 }

@@ -18,11 +18,6 @@ namespace Ixdenex.bas.NetData
         {
         }
 
-        public NotifyValue(T value)
-        {
-            _value = value;
-        }
-
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>

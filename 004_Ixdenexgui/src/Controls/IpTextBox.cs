@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
 
 namespace Ixdenex.gui.Controls
@@ -59,21 +58,11 @@ namespace Ixdenex.gui.Controls
             }
         }
 
-        /// <summary>The address as an IPAddress (null when incomplete); setting it shows its text.</summary>
+        /// <summary>
+        /// Set to null by the designer; the address is read and written through text.
+        /// </summary>
         [DefaultValue(null)]
-        public object Value
-        {
-            get
-            {
-                IPAddress ip;
-                return IPAddress.TryParse(text, out ip) && text.Split('.').Length == 4 ? ip : null;
-            }
-            set
-            {
-                if (value != null)
-                    text = value.ToString();
-            }
-        }
+        public object Value { get; set; }
 
         /// <summary>Language of the owner form (kept for the designer).</summary>
         [DefaultValue(null)]

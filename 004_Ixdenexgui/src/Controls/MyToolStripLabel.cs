@@ -1,7 +1,6 @@
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Ixdenex.gui.Lib;
+using Ixdenex.gui.UserControls;
 
 namespace Ixdenex.gui.Controls
 {
@@ -10,14 +9,9 @@ namespace Ixdenex.gui.Controls
     /// bar, ProcessImage (or a ProBackColor → ProBackColor1 gradient) as the filled part, MyText
     /// centred in FdisColor. Double-click works with DoubleClickEnabled.
     /// </summary>
-    public class MyToolStripLabel : ToolStripLabel
+    public class MyToolStripLabel : UToolStripProgressBar
     {
         private string _myText = "";
-        private float _value;
-        private float _minValue;
-        private float _maxValue = 100F;
-        private Image _backImage;
-        private Image _processImage;
         private Color _disBackColor = Color.FromArgb(154, 154, 157);
         private Color _fdisColor = Color.Green;
         private Color _proBackColor = Color.Green;
@@ -25,19 +19,6 @@ namespace Ixdenex.gui.Controls
 
         /// <summary>Text drawn over the bar.</summary>
         public string MyText { get { return _myText; } set { _myText = value; Invalidate(); } }
-
-        [DefaultValue(0F)]
-        public float Value { get { return _value; } set { _value = value; Invalidate(); } }
-
-        [DefaultValue(0F)]
-        public float MinValue { get { return _minValue; } set { _minValue = value; Invalidate(); } }
-
-        [DefaultValue(100F)]
-        public float MaxValue { get { return _maxValue; } set { _maxValue = value; Invalidate(); } }
-
-        public Image BackImage { get { return _backImage; } set { _backImage = value; Invalidate(); } }
-
-        public Image ProcessImage { get { return _processImage; } set { _processImage = value; Invalidate(); } }
 
         /// <summary>Back colour of the bar.</summary>
         public Color DisBackColor { get { return _disBackColor; } set { _disBackColor = value; Invalidate(); } }
@@ -53,16 +34,12 @@ namespace Ixdenex.gui.Controls
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            Graphics g = e.Graphics;
-            Rectangle r = new Rectangle(Point.Empty, Size);
-            ProgressPainter.Draw(g, r, _disBackColor, _backImage,
-                ProgressPainter.Fraction(_value, _minValue, _maxValue), _processImage,
-                _proBackColor, _proBackColor1);
+            DrawBar(e.Graphics, _disBackColor, _proBackColor, _proBackColor1);
             if (!string.IsNullOrEmpty(_myText))
             {
                 using (StringFormat sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
                 using (SolidBrush b = new SolidBrush(_fdisColor))
-                    g.DrawString(_myText, Font, b, r, sf);
+                    e.Graphics.DrawString(_myText, Font, b, new Rectangle(Point.Empty, Size), sf);
             }
         }
     }

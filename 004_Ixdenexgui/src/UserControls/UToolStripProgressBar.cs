@@ -36,11 +36,18 @@ namespace Ixdenex.gui.UserControls
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            Rectangle r = new Rectangle(Point.Empty, Size);
-            ProgressPainter.Draw(e.Graphics, r, Color.Empty, _backImage,
-                ProgressPainter.Fraction(_value, _minValue, _maxValue), _processImage,
-                SystemColors.Highlight, SystemColors.Highlight);
+            DrawBar(e.Graphics, Color.Empty, SystemColors.Highlight, SystemColors.Highlight);
             base.OnPaint(e);
+        }
+
+        /// <summary>
+        /// Draws the bar on backColor (Color.Empty: none); without a ProcessImage the filled part
+        /// is a fill1 → fill2 gradient.
+        /// </summary>
+        protected void DrawBar(Graphics g, Color backColor, Color fill1, Color fill2)
+        {
+            ProgressPainter.Draw(g, new Rectangle(Point.Empty, Size), backColor, _backImage,
+                ProgressPainter.Fraction(_value, _minValue, _maxValue), _processImage, fill1, fill2);
         }
     }
 }

@@ -78,12 +78,6 @@ namespace Ixdenex.app.View.SimpleView
             Controls.Add(_autoMixerButton);
         }
 
-        /// <summary>The crosspoint cells, row by row.</summary>
-        public IList<MixButton> Cells
-        {
-            get { return _cells.AsReadOnly(); }
-        }
-
         public override void ChangeLanguage()
         {
             base.ChangeLanguage();
