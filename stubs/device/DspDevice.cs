@@ -12,7 +12,9 @@ using Ixdenex.bas.Manager;
 
 namespace Ixdenex.Stubs.Device
 {
-    /// <summary>The processor: start it with Start(port), end it with Stop().</summary>
+    /// <summary>
+    /// The processor: start it with Start(port), end it with Stop().
+    /// </summary>
     public class DspDevice
     {
         private const int SceneCount = 8;
@@ -44,7 +46,9 @@ namespace Ixdenex.Stubs.Device
         private byte[] _upgrade;
         private int _upgradeReceived;
 
-        /// <summary>Reads device.ini beside the program for the address, port and start state.</summary>
+        /// <summary>
+        /// Reads device.ini beside the program for the address, port and start state.
+        /// </summary>
         public DspDevice()
         {
             Dictionary<string, string> settings = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "device.ini"))
@@ -70,13 +74,19 @@ namespace Ixdenex.Stubs.Device
             }
         }
 
-        /// <summary>The address it listens on (device.ini "Address").</summary>
+        /// <summary>
+        /// The address it listens on (device.ini "Address").
+        /// </summary>
         public IPAddress Address { get; set; }
 
-        /// <summary>The port from device.ini ("Port").</summary>
+        /// <summary>
+        /// The port from device.ini ("Port").
+        /// </summary>
         public int Port { get; private set; }
 
-        /// <summary>0 licensed; 1 (the start value) key-locked. Only tests set it.</summary>
+        /// <summary>
+        /// 0 licensed; 1 (the start value) key-locked. Only tests set it.
+        /// </summary>
         public int LicenceStatus { get; set; } = 1;
 
         public int GetParam(string address)
@@ -98,7 +108,9 @@ namespace Ixdenex.Stubs.Device
             _link.Close();
         }
 
-        /// <summary>Every parameter address with its default, built from the module counts.</summary>
+        /// <summary>
+        /// Every parameter address with its default, built from the module counts.
+        /// </summary>
         private static Dictionary<string, int> DefaultParams(int inputs, int outputs)
         {
             Dictionary<string, int> p = new Dictionary<string, int>();
@@ -313,7 +325,9 @@ namespace Ixdenex.Stubs.Device
             return answer;
         }
 
-        /// <summary>Every second while a user is logged in: CPU load, GPIO levels and moving meters.</summary>
+        /// <summary>
+        /// Every second while a user is logged in: CPU load, GPIO levels and moving meters.
+        /// </summary>
         private void Push(object state)
         {
             lock (_sync)

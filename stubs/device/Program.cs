@@ -8,7 +8,9 @@ namespace Ixdenex.Stubs.Device
 {
     internal static class Program
     {
-        /// <summary>Arguments: [port] [address to listen on]; both default to device.ini.</summary>
+        /// <summary>
+        /// Arguments: [port] [address to listen on]; both default to device.ini.
+        /// </summary>
         private static void Main(string[] args)
         {
             DspDevice device = new DspDevice();

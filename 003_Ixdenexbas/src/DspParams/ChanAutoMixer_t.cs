@@ -2,7 +2,9 @@ using Ixdenex.bas.NetData;
 
 namespace Ixdenex.bas.DspParams
 {
-    /// <summary>The auto-mixer parameters of one input channel (levels in hundredths of dB).</summary>
+    /// <summary>
+    /// The auto-mixer parameters of one input channel (levels in hundredths of dB).
+    /// </summary>
     public class ChanAutoMixer_t
     {
         public ChanAutoMixer_t(int channel)

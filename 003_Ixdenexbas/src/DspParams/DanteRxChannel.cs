@@ -1,15 +1,22 @@
 namespace Ixdenex.bas.DspParams
 {
-    /// <summary>A receive channel of the processor's Dante module and the tx channel routed to it.</summary>
     public class DanteRxChannel
     {
-        /// <summary>Rx channel number, 1-based.</summary>
+        /// <summary>
+        /// Rx channel number, 1-based.
+        /// </summary>
         public byte Id { get; set; }
-        /// <summary>0 no route, 1 routed.</summary>
+        /// <summary>
+        /// 0 no route, 1 routed.
+        /// </summary>
         public byte Status { get; set; }
-        /// <summary>Zero-padded UTF-8 name of the transmitting device (16 bytes).</summary>
+        /// <summary>
+        /// Zero-padded UTF-8 name of the transmitting device (16 bytes).
+        /// </summary>
         public byte[] SubDevice { get; set; }
-        /// <summary>Zero-padded UTF-8 name of the transmitting channel (16 bytes).</summary>
+        /// <summary>
+        /// Zero-padded UTF-8 name of the transmitting channel (16 bytes).
+        /// </summary>
         public byte[] SubChannel { get; set; }
     }
 }

@@ -1,6 +1,8 @@
 namespace Ixdenex.bas.DspParams
 {
-    /// <summary>Signal type of the test-signal generator.</summary>
+    /// <summary>
+    /// Signal type of the test-signal generator.
+    /// </summary>
     public enum GenType
     {
         Sine = 0,

@@ -26,10 +26,14 @@ namespace Ixdenex.bas.DspParams
         private static readonly Dictionary<string, int> Pending = new Dictionary<string, int>();
         private static string _applying;
 
-        /// <summary>Raised with the address and the new value when the program changes a parameter.</summary>
+        /// <summary>
+        /// Raised with the address and the new value when the program changes a parameter.
+        /// </summary>
         public static event Action<string, int> UserChanged;
 
-        /// <summary>The cell of an address; the same instance on every call. T is int, bool or an enum.</summary>
+        /// <summary>
+        /// The cell of an address; the same instance on every call. T is int, bool or an enum.
+        /// </summary>
         public static NotifyValue<T> Get<T>(string address)
         {
             Entry entry;
@@ -54,7 +58,9 @@ namespace Ixdenex.bas.DspParams
             return (NotifyValue<T>)entry.Cell;
         }
 
-        /// <summary>Applies a value reported by the device without sending it back.</summary>
+        /// <summary>
+        /// Applies a value reported by the device without sending it back.
+        /// </summary>
         public static void SetFromDevice(string address, int value)
         {
             Entry entry;
@@ -75,7 +81,6 @@ namespace Ixdenex.bas.DspParams
             }
         }
 
-        /// <summary>The current value of every known address.</summary>
         public static Dictionary<string, int> Snapshot()
         {
             Dictionary<string, int> values = new Dictionary<string, int>(Pending);
@@ -90,7 +95,9 @@ namespace Ixdenex.bas.DspParams
         {
             if (e.PropertyName != "Value" || _applying == address)
                 return;
-            UserChanged?.Invoke(address, Entries[address].Read());
+            Action<string, int> userChanged = UserChanged;
+            if (userChanged != null)
+                userChanged(address, Entries[address].Read());
         }
 
         private static int ToInt<T>(T value)

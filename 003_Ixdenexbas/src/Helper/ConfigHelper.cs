@@ -4,7 +4,9 @@ namespace Ixdenex.bas.Helper
 {
     public static class ConfigHelper
     {
-        /// <summary>Parses a colour stored as "R,G,B" in the settings.</summary>
+        /// <summary>
+        /// Parses a colour stored as "R,G,B" in the settings.
+        /// </summary>
         public static Color GetColor(string rgb)
         {
             string[] parts = rgb.Split(',');

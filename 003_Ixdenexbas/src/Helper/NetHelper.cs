@@ -38,7 +38,9 @@ namespace Ixdenex.bas.Helper
             return 0;
         }
 
-        /// <summary>Reads a dotted quad of four numbers 0-255.</summary>
+        /// <summary>
+        /// Reads a dotted quad of four numbers 0-255.
+        /// </summary>
         private static bool TryParse(string text, out uint value)
         {
             value = 0;

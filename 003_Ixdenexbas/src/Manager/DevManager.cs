@@ -20,7 +20,9 @@ namespace Ixdenex.bas.Manager
     /// </summary>
     public static class DevManager
     {
-        /// <summary>Without any packet from the device for this long the link counts as lost.</summary>
+        /// <summary>
+        /// Without any packet from the device for this long the link counts as lost.
+        /// </summary>
         private const int LinkTimeoutMs = 3000;
 
         private static SynchronizationContext _context;
@@ -34,15 +36,18 @@ namespace Ixdenex.bas.Manager
         private static DeviceItem _accepted;
         private static DateTime _lastHeard;
 
-        /// <summary>Where Search sends its request (a device or broadcast address from the settings).</summary>
+        /// <summary>
+        /// Where Search sends its request (a device or broadcast address from the settings).
+        /// </summary>
         public static string SearchAddress { get; set; }
-        /// <summary>The UDP port of the devices.</summary>
         public static int DevicePort { get; set; }
 
         public static Font GlobalFont { get; } = new Font("Microsoft YaHei", 9f);
         public static bool ConnState { get; private set; }
         public static DeviceItem CurrentDevice { get; private set; }
-        /// <summary>The device of the last successful login; kept after logoff.</summary>
+        /// <summary>
+        /// The device of the last successful login; kept after logoff.
+        /// </summary>
         public static DeviceItem LastDevice { get; private set; }
         public static UserInfo CurrentUser { get; private set; }
         public static PresetInfo CurrentPresetInfo { get; private set; }
@@ -50,10 +55,14 @@ namespace Ixdenex.bas.Manager
 
         public static event EventHandler<NetEventArgs> DeviceFound;
         public static event EventHandler<NetEventArgs> DeviceLogined;
-        /// <summary>Result is PwdError, UserError or fail (no answer).</summary>
+        /// <summary>
+        /// Result is PwdError, UserError or fail (no answer).
+        /// </summary>
         public static event EventHandler<NetEventArgs> LoginFailed;
         public static event EventHandler<NetEventArgs> DeviceLogoff;
-        /// <summary>The device stopped answering; DeviceLogoff follows.</summary>
+        /// <summary>
+        /// The device stopped answering; DeviceLogoff follows.
+        /// </summary>
         public static event EventHandler<NetEventArgs> LinkLost;
         public static event EventHandler<NetEventArgs> SetAliased;
         public static event EventHandler<NetEventArgs> GetNetCfged;
@@ -64,7 +73,9 @@ namespace Ixdenex.bas.Manager
         public static event EventHandler<NetEventArgs> GpioLevelChanged;
         public static event EventHandler<NetEventArgs> CentralCtrlSent;
 
-        /// <summary>Captures the calling thread's context for the events and opens the socket.</summary>
+        /// <summary>
+        /// Captures the calling thread's context for the events and opens the socket.
+        /// </summary>
         public static void Init()
         {
             _context = SynchronizationContext.Current;
@@ -105,7 +116,9 @@ namespace Ixdenex.bas.Manager
                 return;
             Send(new Packet(Packet.Logout));
             EndSession();
-            DeviceLogoff?.Invoke(null, new NetEventArgs(null));
+            EventHandler<NetEventArgs> deviceLogoff = DeviceLogoff;
+            if (deviceLogoff != null)
+                deviceLogoff(null, new NetEventArgs(null));
         }
 
         public static void GetNetConfig()
@@ -118,7 +131,9 @@ namespace Ixdenex.bas.Manager
             Send(new Packet(Packet.SetNet).Set("ip", Ascii(info.ncIP)).Set("mask", Ascii(info.ncNetMask)).Set("gw", Ascii(info.ncGateWay)));
         }
 
-        /// <summary>Sends a firmware file; the device's answer raises UpdateDev.</summary>
+        /// <summary>
+        /// Sends a firmware file; the device's answer raises UpdateDev.
+        /// </summary>
         public static void Upgrade(string file)
         {
             if (!ConnState)
@@ -131,22 +146,30 @@ namespace Ixdenex.bas.Manager
                 {
                     data = File.ReadAllBytes(file);
                 }
-                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+                catch (Exception ex)
                 {
-                    Dispatch(() => UpdateDev?.Invoke(null, new NetEventArgs(null, StrCode.fail)));
+                    if (!(ex is IOException || ex is UnauthorizedAccessException))
+                        throw;
+                    Dispatch(() =>
+                    {
+                        EventHandler<NetEventArgs> updateDev = UpdateDev;
+                        if (updateDev != null)
+                            updateDev(null, new NetEventArgs(null, StrCode.fail));
+                    });
                     return;
                 }
                 FileSender.Send(_link, to, data);
             }) { IsBackground = true }.Start();
         }
 
-        /// <summary>The device resets the addresses starting with prefix ("" = all) and reports them.</summary>
+        /// <summary>
+        /// The device resets the addresses starting with prefix ("" = all) and reports them.
+        /// </summary>
         public static void ResetParams(string prefix)
         {
             Send(new Packet(Packet.Reset).Set("prefix", prefix));
         }
 
-        /// <summary>Sets every value on the device (a loaded parameter file).</summary>
         public static void LoadParams(Dictionary<string, int> values)
         {
             foreach (Packet packet in Packet.Split(Packet.SetParams, values))
@@ -161,7 +184,9 @@ namespace Ixdenex.bas.Manager
                 .Set("p1", p1).Set("p2", p2).Set("p3", p3));
         }
 
-        /// <summary>A request to the Dante module; arg is the DanteRxChannel for SetRoute, else null.</summary>
+        /// <summary>
+        /// A request to the Dante module; arg is the DanteRxChannel for SetRoute, else null.
+        /// </summary>
         public static void DanteRequest(EMsgDante sub, object arg)
         {
             Packet packet = new Packet(Packet.Dante).Set("sub", (int)sub);
@@ -216,7 +241,9 @@ namespace Ixdenex.bas.Manager
                 DeviceItem found = new DeviceItem(from, p.Get("alias"), p.Get("mac"));
                 FoundDevices.RemoveAll(d => d.Ip.Equals(from));
                 FoundDevices.Add(found);
-                DeviceFound?.Invoke(null, new NetEventArgs(found));
+                EventHandler<NetEventArgs> deviceFound = DeviceFound;
+                if (deviceFound != null)
+                    deviceFound(null, new NetEventArgs(found));
                 return;
             }
             if (!from.Equals(_deviceIp))
@@ -243,34 +270,50 @@ namespace Ixdenex.bas.Manager
                 case Packet.Net:
                     Protocal.NetCfgInfo info = new Protocal.NetCfgInfo(Encoding.ASCII.GetBytes(p.Get("ip")),
                         Encoding.ASCII.GetBytes(p.Get("mask")), Encoding.ASCII.GetBytes(p.Get("gw")));
-                    GetNetCfged?.Invoke(null, new NetEventArgs(info));
+                    EventHandler<NetEventArgs> getNetCfged = GetNetCfged;
+                    if (getNetCfged != null)
+                        getNetCfged(null, new NetEventArgs(info));
                     break;
                 case Packet.SetNetAck:
-                    SetNetCfged?.Invoke(null, new NetEventArgs(null, p.GetResult()));
+                    EventHandler<NetEventArgs> setNetCfged = SetNetCfged;
+                    if (setNetCfged != null)
+                        setNetCfged(null, new NetEventArgs(null, p.GetResult()));
                     break;
                 case Packet.AliasAck:
                     if (p.GetResult() == StrCode.succ)
                         CurrentDevice.DevInfo.MainCtrlInfo.MainCtrlAlias = p.Get("name");
-                    SetAliased?.Invoke(null, new NetEventArgs(p.Get("name"), p.GetResult()));
+                    EventHandler<NetEventArgs> setAliased = SetAliased;
+                    if (setAliased != null)
+                        setAliased(null, new NetEventArgs(p.Get("name"), p.GetResult()));
                     break;
                 case Packet.Cpu:
                     PresetManager.OnCpuLoad(p.GetInt("load"));
                     break;
                 case Packet.Gpio:
                     List<byte> levels = p.Get("levels").Split(',').Where(s => s.Length > 0).Select(byte.Parse).ToList();
-                    GpioLevelChanged?.Invoke(null, new NetEventArgs(levels));
+                    EventHandler<NetEventArgs> gpioLevelChanged = GpioLevelChanged;
+                    if (gpioLevelChanged != null)
+                        gpioLevelChanged(null, new NetEventArgs(levels));
                     break;
                 case Packet.Licence:
-                    GetLicenced?.Invoke(null, new NetEventArgs(new LicenceInfo { Status = p.GetInt("status") }));
+                    EventHandler<NetEventArgs> getLicenced = GetLicenced;
+                    if (getLicenced != null)
+                        getLicenced(null, new NetEventArgs(new LicenceInfo { Status = p.GetInt("status") }));
                     break;
                 case Packet.UpgAck:
-                    UpdateDev?.Invoke(null, new NetEventArgs(null, p.GetResult()));
+                    EventHandler<NetEventArgs> updateDev = UpdateDev;
+                    if (updateDev != null)
+                        updateDev(null, new NetEventArgs(null, p.GetResult()));
                     break;
                 case Packet.CentralCtrlAck:
-                    CentralCtrlSent?.Invoke(null, new NetEventArgs(null, p.GetResult()));
+                    EventHandler<NetEventArgs> centralCtrlSent = CentralCtrlSent;
+                    if (centralCtrlSent != null)
+                        centralCtrlSent(null, new NetEventArgs(null, p.GetResult()));
                     break;
                 case Packet.Dante:
-                    DanteEvent?.Invoke(null, new NetEventArgs(DanteData(p), p.GetResult(), p.GetInt("sub")));
+                    EventHandler<NetEventArgs> danteEvent = DanteEvent;
+                    if (danteEvent != null)
+                        danteEvent(null, new NetEventArgs(DanteData(p), p.GetResult(), p.GetInt("sub")));
                     break;
             }
         }
@@ -283,7 +326,9 @@ namespace Ixdenex.bas.Manager
             if (result != StrCode.succ)
             {
                 _deviceIp = null;
-                LoginFailed?.Invoke(null, new NetEventArgs(null, result));
+                EventHandler<NetEventArgs> loginFailed = LoginFailed;
+                if (loginFailed != null)
+                    loginFailed(null, new NetEventArgs(null, result));
                 return;
             }
             _accepted = new DeviceItem(from, p.Get("alias"), p.Get("mac"));
@@ -306,10 +351,14 @@ namespace Ixdenex.bas.Manager
             LastDevice = CurrentDevice;
             CurrentUser = new UserInfo(_loginUser);
             ConnState = true;
-            DeviceLogined?.Invoke(null, new NetEventArgs(CurrentDevice));
+            EventHandler<NetEventArgs> deviceLogined = DeviceLogined;
+            if (deviceLogined != null)
+                deviceLogined(null, new NetEventArgs(CurrentDevice));
         }
 
-        /// <summary>The payload of a Dante answer: the devices for GetDinfo, the routes for GetRx.</summary>
+        /// <summary>
+        /// The payload of a Dante answer: the devices for GetDinfo, the routes for GetRx.
+        /// </summary>
         private static object DanteData(Packet p)
         {
             switch ((EMsgDante)p.GetInt("sub"))
@@ -357,7 +406,9 @@ namespace Ixdenex.bas.Manager
                 Send(new Packet(Packet.Ping));
         }
 
-        /// <summary>No answer in time: a pending login fails, a session is lost.</summary>
+        /// <summary>
+        /// No answer in time: a pending login fails, a session is lost.
+        /// </summary>
         private static void OnSilence()
         {
             if (_deviceIp == null || (DateTime.Now - _lastHeard).TotalMilliseconds <= LinkTimeoutMs)
@@ -365,12 +416,18 @@ namespace Ixdenex.bas.Manager
             if (!ConnState)
             {
                 _deviceIp = null;
-                LoginFailed?.Invoke(null, new NetEventArgs(null, StrCode.fail));
+                EventHandler<NetEventArgs> loginFailed = LoginFailed;
+                if (loginFailed != null)
+                    loginFailed(null, new NetEventArgs(null, StrCode.fail));
                 return;
             }
             EndSession();
-            LinkLost?.Invoke(null, new NetEventArgs(null));
-            DeviceLogoff?.Invoke(null, new NetEventArgs(null));
+            EventHandler<NetEventArgs> linkLost = LinkLost;
+            if (linkLost != null)
+                linkLost(null, new NetEventArgs(null));
+            EventHandler<NetEventArgs> deviceLogoff = DeviceLogoff;
+            if (deviceLogoff != null)
+                deviceLogoff(null, new NetEventArgs(null));
         }
 
         private static void EndSession()
@@ -393,7 +450,9 @@ namespace Ixdenex.bas.Manager
             return text == null ? "" : Encoding.UTF8.GetString(text).TrimEnd('\0');
         }
 
-        /// <summary>A name as the zero-padded 16-byte UTF-8 field of the Dante types.</summary>
+        /// <summary>
+        /// A name as the zero-padded 16-byte UTF-8 field of the Dante types.
+        /// </summary>
         private static byte[] Name16(string name)
         {
             byte[] field = new byte[16];

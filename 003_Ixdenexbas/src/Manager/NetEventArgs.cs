@@ -3,7 +3,6 @@ using Ixdenex.bas.Core.Protocal;
 
 namespace Ixdenex.bas.Manager
 {
-    /// <summary>A reply or a pushed message of the device, as handed to the events of DevManager.</summary>
     public class NetEventArgs : EventArgs
     {
         public NetEventArgs(object obj, StrCode result = StrCode.succ, int msgSub = 0)
@@ -13,12 +12,16 @@ namespace Ixdenex.bas.Manager
             MsgSub = msgSub;
         }
 
-        /// <summary>The payload; its type depends on the event.</summary>
+        /// <summary>
+        /// The payload; its type depends on the event.
+        /// </summary>
         public object Obj { get; private set; }
 
         public StrCode Result { get; private set; }
 
-        /// <summary>Sub-message id (EMsgDante for Dante replies).</summary>
+        /// <summary>
+        /// Sub-message id (EMsgDante for Dante replies).
+        /// </summary>
         public int MsgSub { get; private set; }
     }
 }

@@ -4,18 +4,24 @@ using Ixdenex.bas.Core.Protocal;
 
 namespace Ixdenex.bas.Manager
 {
-    /// <summary>The scenes of the logged-in device, read at login.</summary>
+    /// <summary>
+    /// The scenes of the logged-in device, read at login.
+    /// </summary>
     public class PresetInfo
     {
         public List<SceneItem> Scenes { get; } = new List<SceneItem>();
 
-        /// <summary>Asks the device to apply scene id; it reports the new values.</summary>
+        /// <summary>
+        /// Asks the device to apply scene id; it reports the new values.
+        /// </summary>
         public void Recall(int id)
         {
             DevManager.Send(new Packet(Packet.Recall).Set("id", id));
         }
 
-        /// <summary>Stores the device's current parameters into scene id.</summary>
+        /// <summary>
+        /// Stores the device's current parameters into scene id.
+        /// </summary>
         public void SaveAsTopo(int id)
         {
             DevManager.Send(new Packet(Packet.SaveScene).Set("id", id));
@@ -36,7 +42,9 @@ namespace Ixdenex.bas.Manager
 
     public static class PresetManager
     {
-        /// <summary>DSP load pushed by the device: Obj is a byte[4], little-endian int in 1/100 %.</summary>
+        /// <summary>
+        /// DSP load pushed by the device: Obj is a byte[4], little-endian int in 1/100 %.
+        /// </summary>
         public static event EventHandler<NetEventArgs> CpuLoadChanged;
 
         internal static void OnCpuLoad(int load)
@@ -44,7 +52,9 @@ namespace Ixdenex.bas.Manager
             byte[] data = BitConverter.GetBytes(load);
             if (!BitConverter.IsLittleEndian)
                 Array.Reverse(data);
-            CpuLoadChanged?.Invoke(null, new NetEventArgs(data));
+            EventHandler<NetEventArgs> cpuLoadChanged = CpuLoadChanged;
+            if (cpuLoadChanged != null)
+                cpuLoadChanged(null, new NetEventArgs(data));
         }
     }
 }

@@ -11,19 +11,25 @@ namespace Ixdenex.bas.NetData
     {
         public static ModuleConfig ModuleConfig { get; private set; } = new ModuleConfig();
 
-        /// <summary>The same object as ModuleConfig.ModuleInfo.</summary>
+        /// <summary>
+        /// The same object as ModuleConfig.ModuleInfo.
+        /// </summary>
         public static ModuleInfo ModuleInfo
         {
             get { return ModuleConfig.ModuleInfo; }
         }
 
-        /// <summary>Number of input channels (analog and digital).</summary>
+        /// <summary>
+        /// Number of input channels (analog and digital).
+        /// </summary>
         public static int MaxChannelCount
         {
             get { return ModuleInfo.InChnnNum + ModuleInfo.InDigitChnNum; }
         }
 
-        /// <summary>Reads the module file: one element per ModuleInfo field under the root.</summary>
+        /// <summary>
+        /// Reads the module file: one element per ModuleInfo field under the root.
+        /// </summary>
         public static void Load(string path)
         {
             XElement root = XDocument.Load(path).Root;

@@ -10,7 +10,9 @@ namespace Ixdenex.bas.NetData
     public class NotifyValue<T> : INotifyPropertyChanged
     {
         private T _value;
-        /// <summary>Valid range of the value (used by the views and controls that limit it).</summary>
+        /// <summary>
+        /// Valid range of the value (used by the views and controls that limit it).
+        /// </summary>
         public int max = int.MaxValue;
         public int min = int.MinValue;
 
@@ -67,7 +69,9 @@ namespace Ixdenex.bas.NetData
 
         protected void OnPropertyChanged(string name)
         {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
+            PropertyChangedEventHandler propertyChanged = PropertyChanged;
+            if (propertyChanged != null)
+                propertyChanged(this, new PropertyChangedEventArgs(name));
         }
     }
 }

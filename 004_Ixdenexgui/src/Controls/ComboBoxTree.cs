@@ -33,19 +33,24 @@ namespace Ixdenex.gui.Controls
             _dropDown.Items.Add(host);
         }
 
-        /// <summary>Raised when a selectable node is double-clicked.</summary>
+        /// <summary>
+        /// Raised when a selectable node is double-clicked.
+        /// </summary>
         public event TreeNodeMouseClickEventHandler NodeDClicked;
 
-        /// <summary>The nodes of the drop-down tree.</summary>
         public TreeNodeCollection Nodes
         {
             get { return _tree.Nodes; }
         }
 
-        /// <summary>Only nodes without children can be chosen.</summary>
+        /// <summary>
+        /// Only nodes without children can be chosen.
+        /// </summary>
         public bool AbsoluteChildrenSelectableOnly { get; set; }
 
-        /// <summary>Separator of the node path shown after a choice.</summary>
+        /// <summary>
+        /// Separator of the node path shown after a choice.
+        /// </summary>
         public string BranchSeparator
         {
             get { return _tree.PathSeparator; }
@@ -80,7 +85,8 @@ namespace Ixdenex.gui.Controls
                 return;
             Text = e.Node.FullPath;
             _dropDown.Close();
-            NodeDClicked?.Invoke(this, e);
+            if (NodeDClicked != null)
+                NodeDClicked(this, e);
         }
 
         protected override void OnTextChanged(EventArgs e)

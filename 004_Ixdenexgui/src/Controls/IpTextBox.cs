@@ -44,7 +44,9 @@ namespace Ixdenex.gui.Controls
             LayoutBoxes();
         }
 
-        /// <summary>The address "a.b.c.d"; an empty box gives an empty part ("..." when all are empty).</summary>
+        /// <summary>
+        /// The address "a.b.c.d"; an empty box gives an empty part ("..." when all are empty).
+        /// </summary>
         [Browsable(true)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public string text
@@ -59,7 +61,9 @@ namespace Ixdenex.gui.Controls
             }
         }
 
-        /// <summary>The address as an IPAddress (null when incomplete); setting it shows its text.</summary>
+        /// <summary>
+        /// The address as an IPAddress (null when incomplete); setting it shows its text.
+        /// </summary>
         [DefaultValue(null)]
         public object Value
         {
@@ -75,18 +79,24 @@ namespace Ixdenex.gui.Controls
             }
         }
 
-        /// <summary>Language of the owner form (kept for the designer).</summary>
+        /// <summary>
+        /// Language of the owner form (kept for the designer).
+        /// </summary>
         [DefaultValue(null)]
         public string Language { get; set; }
 
-        /// <summary>Colour of the dots.</summary>
+        /// <summary>
+        /// Colour of the dots.
+        /// </summary>
         public Color SprColor
         {
             get { return _sprColor; }
             set { _sprColor = value; ApplyColors(); }
         }
 
-        /// <summary>Background of the boxes.</summary>
+        /// <summary>
+        /// Background of the boxes.
+        /// </summary>
         public Color TbackColor
         {
             get { return _tbackColor; }

@@ -3,7 +3,9 @@ using System.Windows.Forms;
 
 namespace Ixdenex.gui.Controls
 {
-    /// <summary>Group box with a two-line frame: BorderColor outside, InnerborderColor just inside it.</summary>
+    /// <summary>
+    /// Group box with a two-line frame: BorderColor outside, InnerborderColor just inside it.
+    /// </summary>
     public class MyGroupBox : GroupBox
     {
         private Color _borderColor = Color.FromArgb(109, 117, 125);

@@ -23,7 +23,9 @@ namespace Ixdenex.gui.Controls
         private Color _proBackColor = Color.Green;
         private Color _proBackColor1 = Color.Green;
 
-        /// <summary>Text drawn over the bar.</summary>
+        /// <summary>
+        /// Text drawn over the bar.
+        /// </summary>
         public string MyText { get { return _myText; } set { _myText = value; Invalidate(); } }
 
         [DefaultValue(0F)]
@@ -39,16 +41,24 @@ namespace Ixdenex.gui.Controls
 
         public Image ProcessImage { get { return _processImage; } set { _processImage = value; Invalidate(); } }
 
-        /// <summary>Back colour of the bar.</summary>
+        /// <summary>
+        /// Back colour of the bar.
+        /// </summary>
         public Color DisBackColor { get { return _disBackColor; } set { _disBackColor = value; Invalidate(); } }
 
-        /// <summary>Colour of MyText.</summary>
+        /// <summary>
+        /// Colour of MyText.
+        /// </summary>
         public Color FdisColor { get { return _fdisColor; } set { _fdisColor = value; Invalidate(); } }
 
-        /// <summary>Start colour of the filled part when there is no ProcessImage.</summary>
+        /// <summary>
+        /// Start colour of the filled part when there is no ProcessImage.
+        /// </summary>
         public Color ProBackColor { get { return _proBackColor; } set { _proBackColor = value; Invalidate(); } }
 
-        /// <summary>End colour of the filled part when there is no ProcessImage.</summary>
+        /// <summary>
+        /// End colour of the filled part when there is no ProcessImage.
+        /// </summary>
         public Color ProBackColor1 { get { return _proBackColor1; } set { _proBackColor1 = value; Invalidate(); } }
 
         protected override void OnPaint(PaintEventArgs e)

@@ -41,7 +41,9 @@ namespace Ixdenex.gui.Lib
             Bind(v, false, default(T), b);
         }
 
-        /// <summary>As above; while v.Value matches no button, the button of defaultValue shows checked.</summary>
+        /// <summary>
+        /// As above; while v.Value matches no button, the button of defaultValue shows checked.
+        /// </summary>
         public static void BindingRadio<T>(NotifyValue<T> v, T defaultValue, params RadioCheckButton[] b)
         {
             Bind(v, true, defaultValue, b);
@@ -152,7 +154,9 @@ namespace Ixdenex.gui.Lib
             Values[Tuple.Create((object)a, (object)b, (Delegate)bToA, (Delegate)aToB)] = binding;
         }
 
-        /// <summary>Removes the binding made with the same four arguments (same delegate instances).</summary>
+        /// <summary>
+        /// Removes the binding made with the same four arguments (same delegate instances).
+        /// </summary>
         public static void UnBindingValue<TA, TB>(NotifyValue<TA> a, NotifyValue<TB> b, Func<TA, TB, TA> bToA, Func<TA, TB, TB> aToB)
         {
             if (a == null || b == null || bToA == null || aToB == null)

@@ -4,10 +4,14 @@ using System.Drawing.Drawing2D;
 
 namespace Ixdenex.gui.Lib
 {
-    /// <summary>Draws a horizontal progress bar: back colour, back picture, then the filled part.</summary>
+    /// <summary>
+    /// Draws a horizontal progress bar: back colour, back picture, then the filled part.
+    /// </summary>
     internal static class ProgressPainter
     {
-        /// <summary>Fraction 0..1 of value within [min, max].</summary>
+        /// <summary>
+        /// Fraction 0..1 of value within [min, max].
+        /// </summary>
         public static float Fraction(float value, float min, float max)
         {
             if (max <= min)

@@ -20,7 +20,8 @@ namespace Ixdenex.gui.Lib
                 if (_isLocked == value)
                     return;
                 _isLocked = value;
-                LockChanged?.Invoke(null, EventArgs.Empty);
+                if (LockChanged != null)
+                    LockChanged(null, EventArgs.Empty);
             }
         }
     }

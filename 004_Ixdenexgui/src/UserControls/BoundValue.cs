@@ -21,7 +21,9 @@ namespace Ixdenex.gui.UserControls
             _refresh = refresh;
         }
 
-        /// <summary>Rebinding lets go of the previous value and refreshes once.</summary>
+        /// <summary>
+        /// Rebinding lets go of the previous value and refreshes once.
+        /// </summary>
         public NotifyValue<int> Value
         {
             get { return _value; }
@@ -37,7 +39,9 @@ namespace Ixdenex.gui.UserControls
             }
         }
 
-        /// <summary>Stops following the value (the owner is being disposed).</summary>
+        /// <summary>
+        /// Stops following the value (the owner is being disposed).
+        /// </summary>
         public void Release()
         {
             if (_value != null)

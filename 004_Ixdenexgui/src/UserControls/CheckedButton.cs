@@ -14,7 +14,9 @@ namespace Ixdenex.gui.UserControls
         private NotifyValue<bool> _value;
         private bool _isMouseIn;
 
-        /// <summary>The bound value; reassigning unhooks the previous one.</summary>
+        /// <summary>
+        /// The bound value; reassigning unhooks the previous one.
+        /// </summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public NotifyValue<bool> Value
@@ -35,13 +37,19 @@ namespace Ixdenex.gui.UserControls
             }
         }
 
-        /// <summary>Default colour (kept for the designer).</summary>
+        /// <summary>
+        /// Default colour (kept for the designer).
+        /// </summary>
         public Color DefalutColor { get; set; } = Color.Red;
 
-        /// <summary>Fill colour under the mouse when IsChangeMvColor is on.</summary>
+        /// <summary>
+        /// Fill colour under the mouse when IsChangeMvColor is on.
+        /// </summary>
         public Color EnterColor { get; set; } = Color.Gray;
 
-        /// <summary>Fill with EnterColor while the mouse is over the button.</summary>
+        /// <summary>
+        /// Fill with EnterColor while the mouse is over the button.
+        /// </summary>
         [DefaultValue(false)]
         public bool IsChangeMvColor { get; set; }
 

@@ -26,23 +26,27 @@ namespace Ixdenex.gui.UserControls
             UiLock.LockChanged += UiLock_LockChanged;
         }
 
-        /// <summary>Id of the parameter this control stands for (0 = none).</summary>
+        /// <summary>
+        /// Id of the parameter this control stands for (0 = none).
+        /// </summary>
         [DefaultValue(typeof(ushort), "0")]
         public ushort ControlId { get; set; }
 
-        /// <summary>Id of a linked control (0 = none).</summary>
+        /// <summary>
+        /// Id of a linked control (0 = none).
+        /// </summary>
         [DefaultValue(typeof(ushort), "0")]
         public ushort LinkControlId { get; set; }
 
-        /// <summary>The owner paints this control; its own painting is skipped.</summary>
+        /// <summary>
+        /// The owner paints this control; its own painting is skipped.
+        /// </summary>
         [DefaultValue(false)]
         public bool IsExternalPaint { get; set; }
 
-        /// <summary>The value moves in steps.</summary>
         [DefaultValue(false)]
         public bool IsSetp { get; set; }
 
-        /// <summary>The control's caption.</summary>
         public string MyText
         {
             get { return _myText; }
@@ -55,11 +59,9 @@ namespace Ixdenex.gui.UserControls
             }
         }
 
-        /// <summary>The control stays usable while the UI is locked.</summary>
         [DefaultValue(false)]
         public bool IgnoreLock { get; set; }
 
-        /// <summary>True while user input must be ignored because of the UI lock.</summary>
         protected bool IsInputLocked
         {
             get { return UiLock.IsLocked && !IgnoreLock; }
@@ -118,12 +120,13 @@ namespace Ixdenex.gui.UserControls
             base.OnPaint(e);
         }
 
-        /// <summary>The control's own drawing.</summary>
         protected virtual void PaintContent(Graphics g)
         {
         }
 
-        /// <summary>Runs an action on the UI thread (NotifyValues may change on other threads).</summary>
+        /// <summary>
+        /// Runs an action on the UI thread (NotifyValues may change on other threads).
+        /// </summary>
         protected void RunOnUi(Action action)
         {
             if (InvokeRequired && IsHandleCreated)

@@ -25,7 +25,9 @@ namespace Ixdenex.gui.UserControls
         private Image _upToDownImage;
         private Image _meterBackImage;
 
-        /// <summary>Scale points, raw units.</summary>
+        /// <summary>
+        /// Scale points, raw units.
+        /// </summary>
         public float[] DividedPoints
         {
             get { return _dividedPoints; }
@@ -44,7 +46,9 @@ namespace Ixdenex.gui.UserControls
             set { _maxValue = value; Invalidate(); }
         }
 
-        /// <summary>Raw value shown while no Value is bound.</summary>
+        /// <summary>
+        /// Raw value shown while no Value is bound.
+        /// </summary>
         public float CurrentValue
         {
             get { return _currentValue; }
@@ -55,14 +59,18 @@ namespace Ixdenex.gui.UserControls
 
         public bool IsLimitMeterValue { get; set; }
 
-        /// <summary>Decimals of the raw unit: labels show raw / 10^ValueDecimalOffset.</summary>
+        /// <summary>
+        /// Decimals of the raw unit: labels show raw / 10^ValueDecimalOffset.
+        /// </summary>
         public int ValueDecimalOffset
         {
             get { return _valueDecimalOffset; }
             set { _valueDecimalOffset = value; Invalidate(); }
         }
 
-        /// <summary>The bar hangs from the top (gain reduction).</summary>
+        /// <summary>
+        /// The bar hangs from the top (gain reduction).
+        /// </summary>
         public bool IsUpToDown
         {
             get { return _isUpToDown; }

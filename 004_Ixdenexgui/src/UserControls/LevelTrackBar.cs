@@ -25,7 +25,9 @@ namespace Ixdenex.gui.UserControls
         private bool _dragging;
         private int _grabOffset;
 
-        /// <summary>Scale points, raw units.</summary>
+        /// <summary>
+        /// Scale points, raw units.
+        /// </summary>
         public int[] DividedPoints
         {
             get { return _dividedPoints; }
@@ -44,7 +46,9 @@ namespace Ixdenex.gui.UserControls
             set { _maxValue = value; Invalidate(); }
         }
 
-        /// <summary>Raw value shown while no Value is bound.</summary>
+        /// <summary>
+        /// Raw value shown while no Value is bound.
+        /// </summary>
         public int CurrentValue
         {
             get { return _currentValue; }
@@ -53,24 +57,32 @@ namespace Ixdenex.gui.UserControls
 
         public int CurrentValidValue { get; set; }
 
-        /// <summary>Decimals a drag keeps, in display units.</summary>
+        /// <summary>
+        /// Decimals a drag keeps, in display units.
+        /// </summary>
         public int ValueDecimalOffset
         {
             get { return _valueDecimalOffset; }
             set { _valueDecimalOffset = value; }
         }
 
-        /// <summary>Only Vertical is laid out (the only one the views use).</summary>
+        /// <summary>
+        /// Only Vertical is laid out (the only one the views use).
+        /// </summary>
         public Orientation Orientation { get; set; } = Orientation.Vertical;
 
-        /// <summary>The thumb.</summary>
+        /// <summary>
+        /// The thumb.
+        /// </summary>
         public Image ButtonImage
         {
             get { return _buttonImage; }
             set { _buttonImage = value; Invalidate(); }
         }
 
-        /// <summary>Size of the track drawn when there is no BackgroundImage.</summary>
+        /// <summary>
+        /// Size of the track drawn when there is no BackgroundImage.
+        /// </summary>
         public Rectangle BackImage
         {
             get { return _backImage; }
@@ -107,7 +119,9 @@ namespace Ixdenex.gui.UserControls
             }
         }
 
-        /// <summary>Thumb-centre y of the lowest and the highest value.</summary>
+        /// <summary>
+        /// Thumb-centre y of the lowest and the highest value.
+        /// </summary>
         private void Travel(Rectangle bar, out float bottom, out float top)
         {
             int th = ThumbSize(bar).Height;

@@ -29,7 +29,6 @@ namespace Ixdenex.gui.UserControls
 
         #endregion
 
-        /// <summary>The text shown.</summary>
         public string MyText
         {
             get { return _myText; }

@@ -46,7 +46,9 @@ namespace Ixdenex.gui.UserControls
 
         #endregion
 
-        /// <summary>The bound value; null shows an empty box.</summary>
+        /// <summary>
+        /// The bound value; null shows an empty box.
+        /// </summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public NotifyValue<int> Value
@@ -55,27 +57,37 @@ namespace Ixdenex.gui.UserControls
             set { _binding.Value = value; }
         }
 
-        /// <summary>Implied decimals of the raw value.</summary>
+        /// <summary>
+        /// Implied decimals of the raw value.
+        /// </summary>
         public int DecimalOffset
         {
             get { return _decimalOffset; }
             set { _decimalOffset = value; ShowValue(); }
         }
 
-        /// <summary>Shows (and reads) the value negated.</summary>
+        /// <summary>
+        /// Shows (and reads) the value negated.
+        /// </summary>
         public bool ShowInvert
         {
             get { return _showInvert; }
             set { _showInvert = value; ShowValue(); }
         }
 
-        /// <summary>Only a number can be typed.</summary>
+        /// <summary>
+        /// Only a number can be typed.
+        /// </summary>
         public bool IsNumberText { get; set; }
 
-        /// <summary>A decimal point can be typed (with IsNumberText).</summary>
+        /// <summary>
+        /// A decimal point can be typed (with IsNumberText).
+        /// </summary>
         public bool IsFloat { get; set; }
 
-        /// <summary>A minus sign can be typed (with IsNumberText).</summary>
+        /// <summary>
+        /// A minus sign can be typed (with IsNumberText).
+        /// </summary>
         public bool IsNegative { get; set; }
 
         public bool IsRestricted { get; set; }
@@ -100,7 +112,9 @@ namespace Ixdenex.gui.UserControls
             set { _textBox.ReadOnly = value; UpdateTextBoxColors(); }
         }
 
-        /// <summary>Longest text that can be typed; 0 = no limit.</summary>
+        /// <summary>
+        /// Longest text that can be typed; 0 = no limit.
+        /// </summary>
         public int MaxLength
         {
             get { return _textBox.MaxLength == short.MaxValue ? 0 : _textBox.MaxLength; }
@@ -125,13 +139,17 @@ namespace Ixdenex.gui.UserControls
             set { _textBox.SelectionLength = value; }
         }
 
-        /// <summary>Space kept free right of the text (for subclasses' buttons).</summary>
+        /// <summary>
+        /// Space kept free right of the text (for subclasses' buttons).
+        /// </summary>
         protected virtual int TextRightMargin
         {
             get { return 2; }
         }
 
-        /// <summary>Parses the typed text and writes it into Value, limited to its range.</summary>
+        /// <summary>
+        /// Parses the typed text and writes it into Value, limited to its range.
+        /// </summary>
         private void Commit()
         {
             long raw;
@@ -219,7 +237,9 @@ namespace Ixdenex.gui.UserControls
             _textBox.ForeColor = ForeColor;
         }
 
-        /// <summary>A TextBox cannot be transparent: it takes the first solid colour behind it.</summary>
+        /// <summary>
+        /// A TextBox cannot be transparent: it takes the first solid colour behind it.
+        /// </summary>
         private void UpdateTextBoxColors()
         {
             Control c = this;

@@ -17,7 +17,9 @@ namespace Ixdenex.gui.UserControls
             StepVlue = 1;
         }
 
-        /// <summary>Change made by one arrow click.</summary>
+        /// <summary>
+        /// Change made by one arrow click.
+        /// </summary>
         public int StepVlue { get; set; }
 
         protected override int TextRightMargin

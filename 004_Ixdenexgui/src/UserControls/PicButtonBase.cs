@@ -37,7 +37,9 @@ namespace Ixdenex.gui.UserControls
             BackColor = Color.Transparent;
         }
 
-        /// <summary>Visual state; the setter redraws.</summary>
+        /// <summary>
+        /// Visual state; the setter redraws.
+        /// </summary>
         [DefaultValue(false)]
         public bool Checked
         {
@@ -51,28 +53,36 @@ namespace Ixdenex.gui.UserControls
             }
         }
 
-        /// <summary>Caption in the checked state (when ShowMytext is off).</summary>
+        /// <summary>
+        /// Caption in the checked state (when ShowMytext is off).
+        /// </summary>
         public string CheckText
         {
             get { return _checkText; }
             set { _checkText = value; Invalidate(); }
         }
 
-        /// <summary>Caption in the unchecked state (when ShowMytext is off).</summary>
+        /// <summary>
+        /// Caption in the unchecked state (when ShowMytext is off).
+        /// </summary>
         public string UnCheckText
         {
             get { return _unCheckText; }
             set { _unCheckText = value; Invalidate(); }
         }
 
-        /// <summary>Caption while disabled (null = the normal caption).</summary>
+        /// <summary>
+        /// Caption while disabled (null = the normal caption).
+        /// </summary>
         public string UnEnableText
         {
             get { return _unEnableText; }
             set { _unEnableText = value; Invalidate(); }
         }
 
-        /// <summary>Master switch for drawing any caption.</summary>
+        /// <summary>
+        /// Master switch for drawing any caption.
+        /// </summary>
         [DefaultValue(true)]
         public bool ShowText
         {
@@ -80,7 +90,9 @@ namespace Ixdenex.gui.UserControls
             set { _showText = value; Invalidate(); }
         }
 
-        /// <summary>true: the caption is MyText; false: CheckText / UnCheckText by state.</summary>
+        /// <summary>
+        /// true: the caption is MyText; false: CheckText / UnCheckText by state.
+        /// </summary>
         [DefaultValue(true)]
         public bool ShowMytext
         {
@@ -88,7 +100,9 @@ namespace Ixdenex.gui.UserControls
             set { _showMytext = value; Invalidate(); }
         }
 
-        /// <summary>true: draw the state pictures; false: fill with the state colours.</summary>
+        /// <summary>
+        /// true: draw the state pictures; false: fill with the state colours.
+        /// </summary>
         [DefaultValue(true)]
         public bool ShowPic
         {
@@ -96,7 +110,9 @@ namespace Ixdenex.gui.UserControls
             set { _showPic = value; Invalidate(); }
         }
 
-        /// <summary>Use CheckedBackPic in the checked state (otherwise the unchecked picture).</summary>
+        /// <summary>
+        /// Use CheckedBackPic in the checked state (otherwise the unchecked picture).
+        /// </summary>
         [DefaultValue(true)]
         public bool ShowCheckedPic
         {
@@ -104,7 +120,9 @@ namespace Ixdenex.gui.UserControls
             set { _showCheckedPic = value; Invalidate(); }
         }
 
-        /// <summary>Draw a round (LED) shape.</summary>
+        /// <summary>
+        /// Draw a round (LED) shape.
+        /// </summary>
         [DefaultValue(false)]
         public bool ShowRound
         {
@@ -142,13 +160,19 @@ namespace Ixdenex.gui.UserControls
             set { _unCheckedColor = value; Invalidate(); }
         }
 
-        /// <summary>Colour while disabled. The setter does not repaint: callers call Invalidate.</summary>
+        /// <summary>
+        /// Colour while disabled. The setter does not repaint: callers call Invalidate.
+        /// </summary>
         public Color UnEnabledColor { get; set; } = Color.FromArgb(133, 146, 159);
 
-        /// <summary>Optional colours for the disabled look, drawn as equal horizontal bands.</summary>
+        /// <summary>
+        /// Optional colours for the disabled look, drawn as equal horizontal bands.
+        /// </summary>
         public List<Color> UnEnabledColors { get; set; }
 
-        /// <summary>Width of the picture's left and right edges that are not stretched.</summary>
+        /// <summary>
+        /// Width of the picture's left and right edges that are not stretched.
+        /// </summary>
         [DefaultValue(5)]
         public int ImageLeftRightSpiltWidth
         {
@@ -156,7 +180,9 @@ namespace Ixdenex.gui.UserControls
             set { _imageLeftRightSpiltWidth = value; Invalidate(); }
         }
 
-        /// <summary>Stretch the picture keeping its left and right edges unscaled.</summary>
+        /// <summary>
+        /// Stretch the picture keeping its left and right edges unscaled.
+        /// </summary>
         [DefaultValue(true)]
         public bool IsAutoSpiltStretchGb
         {
@@ -164,7 +190,9 @@ namespace Ixdenex.gui.UserControls
             set { _isAutoSpiltStretchGb = value; Invalidate(); }
         }
 
-        /// <summary>Caption alignment; also sets TextHAlign and TextVAlign.</summary>
+        /// <summary>
+        /// Caption alignment; also sets TextHAlign and TextVAlign.
+        /// </summary>
         [DefaultValue(ContentAlignment.MiddleCenter)]
         public ContentAlignment TextAlign
         {
@@ -197,7 +225,9 @@ namespace Ixdenex.gui.UserControls
             set { _textVAlign = value; Invalidate(); }
         }
 
-        /// <summary>The caption for the current state, or null when none is drawn.</summary>
+        /// <summary>
+        /// The caption for the current state, or null when none is drawn.
+        /// </summary>
         protected string CurrentText
         {
             get
@@ -212,7 +242,9 @@ namespace Ixdenex.gui.UserControls
             }
         }
 
-        /// <summary>Fill colour of the current state (used when ShowPic is off or a picture is missing).</summary>
+        /// <summary>
+        /// Fill colour of the current state (used when ShowPic is off or a picture is missing).
+        /// </summary>
         protected virtual Color StateColor
         {
             get
@@ -305,7 +337,9 @@ namespace Ixdenex.gui.UserControls
                 g.FillPath(b, shape);
         }
 
-        /// <summary>Stretches the picture over the rectangle, keeping the left/right edges unscaled when asked.</summary>
+        /// <summary>
+        /// Stretches the picture over the rectangle, keeping the left/right edges unscaled when asked.
+        /// </summary>
         private void DrawStretched(Graphics g, Image img, Rectangle r)
         {
             int edge = ImageLeftRightSpiltWidth;

@@ -9,7 +9,6 @@ namespace Ixdenex.gui.UserControls
     /// </summary>
     public class RadioCheckButton : PicButtonBase
     {
-        /// <summary>The value this button stands for.</summary>
         [DefaultValue(null)]
         public object DesiredValue { get; set; }
     }

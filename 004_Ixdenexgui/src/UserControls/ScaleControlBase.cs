@@ -20,7 +20,9 @@ namespace Ixdenex.gui.UserControls
             _binding = new BoundValue(this, Invalidate);
         }
 
-        /// <summary>The shown value; while null, CurrentValue is shown.</summary>
+        /// <summary>
+        /// The shown value; while null, CurrentValue is shown.
+        /// </summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public NotifyValue<int> Value
@@ -35,14 +37,15 @@ namespace Ixdenex.gui.UserControls
             set { _markAlign = value; Invalidate(); }
         }
 
-        /// <summary>Width of the label column.</summary>
+        /// <summary>
+        /// Width of the label column.
+        /// </summary>
         public int MarkWidth
         {
             get { return _markWidth; }
             set { _markWidth = value; Invalidate(); }
         }
 
-        /// <summary>The bar and the label column of the client area.</summary>
         protected void SplitScale(out Rectangle bar, out Rectangle marks)
         {
             ScaleMarks.Split(ClientRectangle, _markAlign, _markWidth, out bar, out marks);

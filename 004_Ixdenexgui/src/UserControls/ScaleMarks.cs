@@ -4,10 +4,11 @@ using Ixdenex.gui.Lib;
 
 namespace Ixdenex.gui.UserControls
 {
-    /// <summary>Layout and drawing of the vertical scale shared by LevelDisplay and LevelTrackBar.</summary>
+    /// <summary>
+    /// Layout and drawing of the vertical scale shared by LevelDisplay and LevelTrackBar.
+    /// </summary>
     internal static class ScaleMarks
     {
-        /// <summary>Splits the client area into the bar and the label column given by align.</summary>
         public static void Split(Rectangle client, MarkAlign align, int markWidth, out Rectangle bar, out Rectangle marks)
         {
             int w = Math.Max(0, Math.Min(markWidth, client.Width - 2));

@@ -5,7 +5,9 @@ using System.Windows.Forms;
 
 namespace Ixdenex.gui.UserControls
 {
-    /// <summary>Raised after a SmartPanel's content has moved.</summary>
+    /// <summary>
+    /// Raised after a SmartPanel's content has moved.
+    /// </summary>
     public delegate void SlideEventHandler();
 
     /// <summary>
@@ -31,10 +33,14 @@ namespace Ixdenex.gui.UserControls
             FitContent();
         }
 
-        /// <summary>Raised after the content has slid (SlideMoveDistance).</summary>
+        /// <summary>
+        /// Raised after the content has slid (SlideMoveDistance).
+        /// </summary>
         public event SlideEventHandler SlideEvent;
 
-        /// <summary>Border line width (0 = a hairline) when ShowBorder is on.</summary>
+        /// <summary>
+        /// Border line width (0 = a hairline) when ShowBorder is on.
+        /// </summary>
         [DefaultValue(0F)]
         public float BorderWidth
         {
@@ -42,7 +48,9 @@ namespace Ixdenex.gui.UserControls
             set { _borderWidth = value; _content.Invalidate(); }
         }
 
-        /// <summary>Draw a border around the visible area in ForeColor.</summary>
+        /// <summary>
+        /// Draw a border around the visible area in ForeColor.
+        /// </summary>
         [DefaultValue(false)]
         public bool ShowBorder
         {
@@ -50,7 +58,9 @@ namespace Ixdenex.gui.UserControls
             set { _showBorder = value; _content.Invalidate(); }
         }
 
-        /// <summary>Paint the content through an off-screen buffer.</summary>
+        /// <summary>
+        /// Paint the content through an off-screen buffer.
+        /// </summary>
         [DefaultValue(false)]
         public bool IsGetMemoryPaint
         {
@@ -58,7 +68,9 @@ namespace Ixdenex.gui.UserControls
             set { _content.Buffered = value; }
         }
 
-        /// <summary>Current horizontal offset of the content (0 or negative).</summary>
+        /// <summary>
+        /// Current horizontal offset of the content (0 or negative).
+        /// </summary>
         public int GetScrollPosition()
         {
             return _content.Left;
@@ -72,7 +84,8 @@ namespace Ixdenex.gui.UserControls
         public void SlideMoveDistance(int x, int y)
         {
             _content.Left = -Math.Max(0, x);
-            SlideEvent?.Invoke();
+            if (SlideEvent != null)
+                SlideEvent();
         }
 
         protected override ControlCollection CreateControlsInstance()
@@ -86,7 +99,9 @@ namespace Ixdenex.gui.UserControls
             FitContent();
         }
 
-        /// <summary>The content is as high as the panel and as wide as the panel or its children, whichever is wider.</summary>
+        /// <summary>
+        /// The content is as high as the panel and as wide as the panel or its children, whichever is wider.
+        /// </summary>
         private void FitContent()
         {
             if (_content == null)
@@ -138,7 +153,6 @@ namespace Ixdenex.gui.UserControls
             _content.Invalidate();
         }
 
-        /// <summary>The inner panel that slides.</summary>
         private sealed class ContentPanel : Panel
         {
             public ContentPanel(SmartPanel owner)
@@ -164,7 +178,9 @@ namespace Ixdenex.gui.UserControls
             }
         }
 
-        /// <summary>Puts every control added to the SmartPanel into its content panel.</summary>
+        /// <summary>
+        /// Puts every control added to the SmartPanel into its content panel.
+        /// </summary>
         private sealed class SmartControlCollection : ControlCollection
         {
             private readonly SmartPanel _owner;

@@ -41,7 +41,9 @@ namespace Ixdenex.gui.UserControls
             Value = new NotifyValue<int>();
         }
 
-        /// <summary>The bound value; never null (a knob starts with its own cell).</summary>
+        /// <summary>
+        /// The bound value; never null (a knob starts with its own cell).
+        /// </summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public NotifyValue<int> Value
@@ -61,45 +63,59 @@ namespace Ixdenex.gui.UserControls
             }
         }
 
-        /// <summary>Number of steps of StepValue that make up the range below its top.</summary>
+        /// <summary>
+        /// Number of steps of StepValue that make up the range below its top.
+        /// </summary>
         public int StepCount
         {
             get { return _stepCount; }
             set { _stepCount = value; Invalidate(); }
         }
 
-        /// <summary>How far one wheel notch turns the value.</summary>
+        /// <summary>
+        /// How far one wheel notch turns the value.
+        /// </summary>
         public int StepValue
         {
             get { return _stepValue; }
             set { _stepValue = value; Invalidate(); }
         }
 
-        /// <summary>Step of the value when IsStepChangeVale: turned values are min + k·MyStepValue.</summary>
+        /// <summary>
+        /// Step of the value when IsStepChangeVale: turned values are min + k·MyStepValue.
+        /// </summary>
         public int MyStepValue
         {
             get { return _myStepValue; }
             set { _myStepValue = value; }
         }
 
-        /// <summary>Top of the range when Value.max is not set.</summary>
+        /// <summary>
+        /// Top of the range when Value.max is not set.
+        /// </summary>
         public int MaxValue
         {
             get { return _maxValue; }
             set { _maxValue = value; Invalidate(); }
         }
 
-        /// <summary>With CustomVaule &gt; 0, one wheel notch turns the value by CustomVaule.</summary>
+        /// <summary>
+        /// With CustomVaule &gt; 0, one wheel notch turns the value by CustomVaule.
+        /// </summary>
         public bool IsCustom { get; set; }
 
         public int CustomVaule { get; set; }
 
         public bool IsCustChangeValue { get; set; }
 
-        /// <summary>Turned values snap to the MyStepValue grid.</summary>
+        /// <summary>
+        /// Turned values snap to the MyStepValue grid.
+        /// </summary>
         public bool IsStepChangeVale { get; set; }
 
-        /// <summary>Implied decimals of the value, for the tooltip that shows it.</summary>
+        /// <summary>
+        /// Implied decimals of the value, for the tooltip that shows it.
+        /// </summary>
         public int DecimalOffset
         {
             get { return _decimalOffset; }
@@ -108,21 +124,21 @@ namespace Ixdenex.gui.UserControls
 
         public int CurrentValue { get; set; }
 
-        /// <summary>The knob, drawn rotated to the value.</summary>
+        /// <summary>
+        /// The knob, drawn rotated to the value.
+        /// </summary>
         public Image TurnKnobImage
         {
             get { return _turnKnobImage; }
             set { _turnKnobImage = value; Invalidate(); }
         }
 
-        /// <summary>The dial behind the knob.</summary>
         public Image TurnKnobBackGroundImage
         {
             get { return _turnKnobBackGroundImage; }
             set { _turnKnobBackGroundImage = value; Invalidate(); }
         }
 
-        /// <summary>The knob drawn while the control is disabled.</summary>
         public Image UnEnableKnobImage
         {
             get { return _unEnableKnobImage; }
@@ -141,7 +157,9 @@ namespace Ixdenex.gui.UserControls
             ChangeLocation();
         }
 
-        /// <summary>Redraws the knob after its range or steps changed.</summary>
+        /// <summary>
+        /// Redraws the knob after its range or steps changed.
+        /// </summary>
         public void ChangeLocation()
         {
             ShowValue();
@@ -178,7 +196,9 @@ namespace Ixdenex.gui.UserControls
             return best;
         }
 
-        /// <summary>Position of a value on the sweep, 0..1.</summary>
+        /// <summary>
+        /// Position of a value on the sweep, 0..1.
+        /// </summary>
         private float FractionOf(int value)
         {
             if (_stops != null)
@@ -197,7 +217,9 @@ namespace Ixdenex.gui.UserControls
             return Limit(RangeMin + (long)Math.Round(fraction * ((double)RangeMax - RangeMin)));
         }
 
-        /// <summary>Snaps to the step grid (when IsStepChangeVale) and keeps the value in range.</summary>
+        /// <summary>
+        /// Snaps to the step grid (when IsStepChangeVale) and keeps the value in range.
+        /// </summary>
         private int Limit(long value)
         {
             int min = RangeMin;

@@ -35,30 +35,41 @@ namespace Ixdenex.gui.UserControls
         public Color PenLeftColor { get { return _penLeftColor; } set { _penLeftColor = value; Invalidate(); } }
         public Color PenRightColor { get { return _penRightColor; } set { _penRightColor = value; Invalidate(); } }
 
-        /// <summary>Border width (0 = no border).</summary>
+        /// <summary>
+        /// Border width (0 = no border).
+        /// </summary>
         [DefaultValue(1F)]
         public float PenWidth { get { return _penWidth; } set { _penWidth = value; Invalidate(); } }
 
-        /// <summary>Draw a raised 3-D border instead of the coloured sides.</summary>
+        /// <summary>
+        /// Draw a raised 3-D border instead of the coloured sides.
+        /// </summary>
         [DefaultValue(false)]
         public bool IsDisplay3DBoder { get { return _isDisplay3DBoder; } set { _isDisplay3DBoder = value; Invalidate(); } }
 
-        /// <summary>Draw a small open marker in the top-right corner.</summary>
+        /// <summary>
+        /// Draw a small open marker in the top-right corner.
+        /// </summary>
         [DefaultValue(false)]
         public bool IsOpenSign { get { return _isOpenSign; } set { _isOpenSign = value; Invalidate(); } }
 
-        /// <summary>Highlights the border (lighter colours).</summary>
+        /// <summary>
+        /// Highlights the border (lighter colours).
+        /// </summary>
         [DefaultValue(false)]
         public bool Selected { get { return _selected; } set { _selected = value; Invalidate(); } }
 
-        /// <summary>Caption drawn at the top-left ("" = none).</summary>
+        /// <summary>
+        /// Caption drawn at the top-left ("" = none).
+        /// </summary>
         [DefaultValue("")]
         public string ShowText { get { return _showText; } set { _showText = value; Invalidate(); } }
 
-        /// <summary>Background of the caption.</summary>
+        /// <summary>
+        /// Background of the caption.
+        /// </summary>
         public Color TBackColor { get { return _tBackColor; } set { _tBackColor = value; Invalidate(); } }
 
-        /// <summary>Fill colour while disabled.</summary>
         public Color UnEnabledColor { get { return _unEnabledColor; } set { _unEnabledColor = value; Invalidate(); } }
 
         protected override void OnEnabledChanged(EventArgs e)

@@ -5,7 +5,9 @@ using Ixdenex.gui.Lib;
 
 namespace Ixdenex.gui.UserControls
 {
-    /// <summary>Strip item that shows a progress bar: ProcessImage over BackImage up to (Value - MinValue) / (MaxValue - MinValue).</summary>
+    /// <summary>
+    /// Strip item that shows a progress bar: ProcessImage over BackImage up to (Value - MinValue) / (MaxValue - MinValue).
+    /// </summary>
     public class UToolStripProgressBar : ToolStripItem
     {
         private float _value;
@@ -23,10 +25,14 @@ namespace Ixdenex.gui.UserControls
         [DefaultValue(100F)]
         public float MaxValue { get { return _maxValue; } set { _maxValue = value; Invalidate(); } }
 
-        /// <summary>Picture of the empty bar.</summary>
+        /// <summary>
+        /// Picture of the empty bar.
+        /// </summary>
         public Image BackImage { get { return _backImage; } set { _backImage = value; Invalidate(); } }
 
-        /// <summary>Picture of the filled part.</summary>
+        /// <summary>
+        /// Picture of the filled part.
+        /// </summary>
         public Image ProcessImage { get { return _processImage; } set { _processImage = value; Invalidate(); } }
 
         protected override Size DefaultSize

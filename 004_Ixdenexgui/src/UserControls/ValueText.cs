@@ -10,7 +10,9 @@ namespace Ixdenex.gui.UserControls
     /// </summary>
     internal static class ValueText
     {
-        /// <summary>The raw value as text with the given number of implied decimals.</summary>
+        /// <summary>
+        /// The raw value as text with the given number of implied decimals.
+        /// </summary>
         public static string Format(long raw, int decimals)
         {
             if (decimals <= 0)
@@ -19,7 +21,9 @@ namespace Ixdenex.gui.UserControls
             return d.ToString("F" + decimals, CultureInfo.InvariantCulture);
         }
 
-        /// <summary>Parses typed text back into a raw value; false when it is not a number.</summary>
+        /// <summary>
+        /// Parses typed text back into a raw value; false when it is not a number.
+        /// </summary>
         public static bool TryParse(string text, int decimals, out long raw)
         {
             raw = 0;

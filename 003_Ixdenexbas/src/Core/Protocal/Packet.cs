@@ -43,14 +43,18 @@ namespace Ixdenex.bas.Core.Protocal
             return this;
         }
 
-        /// <summary>The value of key, or "" when the packet does not hold it.</summary>
+        /// <summary>
+        /// The value of key, or "" when the packet does not hold it.
+        /// </summary>
         public string Get(string key)
         {
             string value;
             return Args.TryGetValue(key, out value) ? value : "";
         }
 
-        /// <summary>The value of key as an int, or 0 when it is missing or not a number.</summary>
+        /// <summary>
+        /// The value of key as an int, or 0 when it is missing or not a number.
+        /// </summary>
         public int GetInt(string key)
         {
             int value;
@@ -58,24 +62,30 @@ namespace Ixdenex.bas.Core.Protocal
             return value;
         }
 
-        /// <summary>Packets of cmd holding the values, split small enough for one datagram each.</summary>
+        /// <summary>
+        /// Packets of cmd holding the values, split small enough for one datagram each.
+        /// </summary>
         public static IEnumerable<Packet> Split(string cmd, IEnumerable<KeyValuePair<string, int>> values)
         {
+            List<Packet> packets = new List<Packet>();
             Packet packet = new Packet(cmd);
             foreach (KeyValuePair<string, int> pair in values)
             {
                 packet.Set(pair.Key, pair.Value);
                 if (packet.Args.Count == ValuesPerPacket)
                 {
-                    yield return packet;
+                    packets.Add(packet);
                     packet = new Packet(cmd);
                 }
             }
             if (packet.Args.Count > 0)
-                yield return packet;
+                packets.Add(packet);
+            return packets;
         }
 
-        /// <summary>The "result" argument; fail when it is missing or unknown.</summary>
+        /// <summary>
+        /// The "result" argument; fail when it is missing or unknown.
+        /// </summary>
         public StrCode GetResult()
         {
             StrCode result;
@@ -92,7 +102,9 @@ namespace Ixdenex.bas.Core.Protocal
             return Encoding.UTF8.GetBytes(text.ToString());
         }
 
-        /// <summary>Reads a received datagram; null when it is empty.</summary>
+        /// <summary>
+        /// Reads a received datagram; null when it is empty.
+        /// </summary>
         public static Packet Parse(byte[] data)
         {
             string[] parts = Encoding.UTF8.GetString(data).Trim().Split(' ');

@@ -1,6 +1,5 @@
 namespace Ixdenex.bas.Core.Protocal
 {
-    /// <summary>Result codes the device answers with.</summary>
     public enum StrCode
     {
         succ = 0,
@@ -11,7 +10,6 @@ namespace Ixdenex.bas.Core.Protocal
         UserError = 5,
     }
 
-    /// <summary>Sub-messages of the Dante module of the processor.</summary>
     public enum EMsgDante
     {
         GetDinfo = 1,

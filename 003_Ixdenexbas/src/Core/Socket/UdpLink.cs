@@ -15,7 +15,9 @@ namespace Ixdenex.bas.Core.Socket
         private readonly Thread _thread;
         private volatile bool _closed;
 
-        /// <summary>Binds to local (port 0 picks a free port) and starts receiving.</summary>
+        /// <summary>
+        /// Binds to local (port 0 picks a free port) and starts receiving.
+        /// </summary>
         public UdpLink(IPEndPoint local)
         {
             _client = new Sockets.UdpClient(local.AddressFamily);
@@ -60,14 +62,18 @@ namespace Ixdenex.bas.Core.Socket
                 {
                     data = _client.Receive(ref from);
                 }
-                catch (Exception ex) when (ex is Sockets.SocketException || ex is ObjectDisposedException)
+                catch (Exception ex)
                 {
+                    if (!(ex is Sockets.SocketException || ex is ObjectDisposedException))
+                        throw;
                     // Closed, or (on Windows) the ICMP "port unreachable" of an earlier send.
                     if (_closed)
                         return;
                     continue;
                 }
-                Received?.Invoke(data, from);
+                Action<byte[], IPEndPoint> received = Received;
+                if (received != null)
+                    received(data, from);
             }
         }
     }

@@ -28,10 +28,11 @@ namespace Ixdenex.gui.Controls.Popup
             content.SizeChanged += (s, e) => FitContent();
         }
 
-        /// <summary>The hosted control.</summary>
         public Control Content { get; }
 
-        /// <summary>The control (or strip item) that opened the popup; a click on it does not close the popup.</summary>
+        /// <summary>
+        /// The control (or strip item) that opened the popup; a click on it does not close the popup.
+        /// </summary>
         public object ClickSender { get; set; }
 
         protected override void OnOpened(System.EventArgs e)

@@ -37,7 +37,9 @@ namespace Ixdenex.gui.UserControls.Diagram
                      ControlStyles.SupportsTransparentBackColor, true);
         }
 
-        /// <summary>The compressor whose threshold and ratio are drawn; null draws the grid only.</summary>
+        /// <summary>
+        /// The compressor whose threshold and ratio are drawn; null draws the grid only.
+        /// </summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public Comp_t CompParam
@@ -62,7 +64,9 @@ namespace Ixdenex.gui.UserControls.Diagram
             }
         }
 
-        /// <summary>Tick values of the input axis (dB); the y axis uses them too until InitCoordRange.</summary>
+        /// <summary>
+        /// Tick values of the input axis (dB); the y axis uses them too until InitCoordRange.
+        /// </summary>
         public float[] FeqrXPoints
         {
             get { return _xPoints; }
@@ -92,42 +96,54 @@ namespace Ixdenex.gui.UserControls.Diagram
             set { _gridColor = value; Invalidate(); }
         }
 
-        /// <summary>Margin of the sides that carry no labels.</summary>
+        /// <summary>
+        /// Margin of the sides that carry no labels.
+        /// </summary>
         public int GridNotMarkWidth
         {
             get { return _gridNotMarkWidth; }
             set { _gridNotMarkWidth = value; Invalidate(); }
         }
 
-        /// <summary>Space inside the margins around the grid.</summary>
+        /// <summary>
+        /// Space inside the margins around the grid.
+        /// </summary>
         public Padding GridPadding
         {
             get { return _gridPadding; }
             set { _gridPadding = value; Invalidate(); }
         }
 
-        /// <summary>Colour of the curve and the labels.</summary>
+        /// <summary>
+        /// Colour of the curve and the labels.
+        /// </summary>
         public Color LineColor
         {
             get { return _lineColor; }
             set { _lineColor = value; Invalidate(); }
         }
 
-        /// <summary>Sides that carry the scale labels.</summary>
+        /// <summary>
+        /// Sides that carry the scale labels.
+        /// </summary>
         public AnchorStyles MarkAround
         {
             get { return _markAround; }
             set { _markAround = value; Invalidate(); }
         }
 
-        /// <summary>Margin of the sides that carry labels.</summary>
+        /// <summary>
+        /// Margin of the sides that carry labels.
+        /// </summary>
         public Padding MarkPadding
         {
             get { return _markPadding; }
             set { _markPadding = value; Invalidate(); }
         }
 
-        /// <summary>Sets both axes: input from xMin to xMax every xStep, output from yMax to yMin every yStep.</summary>
+        /// <summary>
+        /// Sets both axes: input from xMin to xMax every xStep, output from yMax to yMin every yStep.
+        /// </summary>
         public void InitCoordRange(int xMin, int xMax, int xStep, int yMax, int yMin, int yStep)
         {
             _xPoints = Ticks(xMin, xMax, xStep);
