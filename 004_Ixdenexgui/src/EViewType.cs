@@ -1,6 +1,8 @@
 namespace Ixdenex.gui
 {
-    /// <summary>Side of the processor a view or strip shows.</summary>
+    /// <summary>
+    /// Side of the processor a view or strip shows.
+    /// </summary>
     public enum EViewType
     {
         In,
