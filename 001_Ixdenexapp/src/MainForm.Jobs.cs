@@ -343,7 +343,9 @@ namespace Ixdenex.app
             }
         }
 
-        /// <summary>Sends the "address=value" lines of a file to the device; other lines are skipped.</summary>
+        /// <summary>
+        /// Sends the "address=value" lines of a file to the device; other lines are skipped.
+        /// </summary>
         private void LoadParamFile(string file)
         {
             string[] lines;
@@ -351,7 +353,12 @@ namespace Ixdenex.app
             {
                 lines = File.ReadAllLines(file);
             }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            catch (IOException)
+            {
+                MessageBoxEx2.Show(Resources.SceneLoad_Failed);
+                return;
+            }
+            catch (UnauthorizedAccessException)
             {
                 MessageBoxEx2.Show(Resources.SceneLoad_Failed);
                 return;
@@ -370,7 +377,9 @@ namespace Ixdenex.app
                 ParamTable.SetFromDevice(pair.Key, pair.Value);
         }
 
-        /// <summary>Writes the device's current parameters as sorted "address=value" lines.</summary>
+        /// <summary>
+        /// Writes the device's current parameters as sorted "address=value" lines.
+        /// </summary>
         private void SaveParamFile(string file)
         {
             try
@@ -379,7 +388,11 @@ namespace Ixdenex.app
                     .OrderBy(p => p.Key, StringComparer.Ordinal)
                     .Select(p => p.Key + "=" + p.Value.ToString(CultureInfo.InvariantCulture)));
             }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            catch (IOException ex)
+            {
+                MessageBoxEx2.Show(ex.Message);
+            }
+            catch (UnauthorizedAccessException ex)
             {
                 MessageBoxEx2.Show(ex.Message);
             }
@@ -413,7 +426,9 @@ namespace Ixdenex.app
             }
         }
 
-        /// <summary>Type, code, command and three parameters; Send hands them to the device.</summary>
+        /// <summary>
+        /// Type, code, command and three parameters; Send hands them to the device.
+        /// </summary>
         private Form CreateCentralCtrlDialog()
         {
             Form dialog = new Form
@@ -454,13 +469,17 @@ namespace Ixdenex.app
             return dialog;
         }
 
-        /// <summary>Hidden item: the nearest existing job is the central-control dialog.</summary>
+        /// <summary>
+        /// Hidden item: the nearest existing job is the central-control dialog.
+        /// </summary>
         private void PanelMenuItem_Click(object sender, EventArgs e)
         {
             CCGenMenuItem_Click(sender, e);
         }
 
-        /// <summary>DevSetting is borderless, so it is shown inside a closable frame.</summary>
+        /// <summary>
+        /// DevSetting is borderless, so it is shown inside a closable frame.
+        /// </summary>
         private void DevSetMenuItem_Click(object sender, EventArgs e)
         {
             if (DevManager.CurrentDevice == null)
@@ -498,7 +517,9 @@ namespace Ixdenex.app
             frame.Show(this);
         }
 
-        /// <summary>Hidden item: connecting by address is the login popup.</summary>
+        /// <summary>
+        /// Hidden item: connecting by address is the login popup.
+        /// </summary>
         private void LinkSubMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripButton1_Click(ConnectBtn, e);
@@ -529,7 +550,9 @@ namespace Ixdenex.app
             ShowStrips(false, true);
         }
 
-        /// <summary>Shows the input strips, the output strips or both; the shown ones share the row.</summary>
+        /// <summary>
+        /// Shows the input strips, the output strips or both; the shown ones share the row.
+        /// </summary>
         private void ShowStrips(bool inputs, bool outputs)
         {
             panelInput.Visible = inputs;
@@ -539,7 +562,9 @@ namespace Ixdenex.app
             Form_Resize(this, EventArgs.Empty);
         }
 
-        /// <summary>Hidden item: shows or hides the device list (the search popup).</summary>
+        /// <summary>
+        /// Hidden item: shows or hides the device list (the search popup).
+        /// </summary>
         private void OpenSearchList_Click(object sender, EventArgs e)
         {
             if (_searchPopup.Visible)
@@ -568,7 +593,9 @@ namespace Ixdenex.app
             ChangeViewsLanguage();
         }
 
-        /// <summary>Hidden item: opens the help file when it ships, otherwise the About box.</summary>
+        /// <summary>
+        /// Hidden item: opens the help file when it ships, otherwise the About box.
+        /// </summary>
         private void HelpSubMenuItem_Click(object sender, EventArgs e)
         {
             string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Resources.HelpFileName ?? "");
@@ -578,7 +605,9 @@ namespace Ixdenex.app
                 AboutSubMenuItem_Click(sender, e);
         }
 
-        /// <summary>Hidden item: shows the licence status the device reported.</summary>
+        /// <summary>
+        /// Hidden item: shows the licence status the device reported.
+        /// </summary>
         private void RegisterSubMenuItem_Click(object sender, EventArgs e)
         {
             string state = !DevManager.ConnState ? Resources.MainForm_StatusUnlink
@@ -587,7 +616,9 @@ namespace Ixdenex.app
             MessageBoxEx2.Show(Resources.RegisterForm_State + " " + state);
         }
 
-        /// <summary>Sends a firmware file; the result arrives in DevManager_UpdateDev.</summary>
+        /// <summary>
+        /// Sends a firmware file; the result arrives in DevManager_UpdateDev.
+        /// </summary>
         private void UpgradeSubMenuItem_Click(object sender, EventArgs e)
         {
             if (DevManager.CurrentDevice == null)

@@ -9,7 +9,9 @@ using Ixdenex.gui.UserControls;
 
 namespace Ixdenex.app
 {
-    /// <summary>The channel strips, the module views and the quick module buttons of the main window.</summary>
+    /// <summary>
+    /// The channel strips, the module views and the quick module buttons of the main window.
+    /// </summary>
     public partial class MainForm
     {
         private void DevViewInit()
@@ -54,7 +56,6 @@ namespace Ixdenex.app
             quickOutputPanel.Visible = _isShowQuickControl;
         }
 
-        /// <summary>Applies the current language to the open module views and the mixer (call on a language change).</summary>
         internal void ChangeViewsLanguage()
         {
             _panelDetail.ChangeLanguage();
@@ -73,7 +74,9 @@ namespace Ixdenex.app
             return container;
         }
 
-        /// <summary>The module letter of a quick button whose view exists (M, P or C), else a space.</summary>
+        /// <summary>
+        /// The module letter of a quick button whose view exists (M, P or C), else a space.
+        /// </summary>
         private static char ModuleOf(CheckedButton button)
         {
             string tag = button.Tag as string;
@@ -86,7 +89,9 @@ namespace Ixdenex.app
             return module == 'P' ? typeof(InputSourceView) : typeof(CompressView);
         }
 
-        /// <summary>M opens or closes the mixer; P and C open or close that view of the selected channel.</summary>
+        /// <summary>
+        /// M opens or closes the mixer; P and C open or close that view of the selected channel.
+        /// </summary>
         private void QuickButton_Click(object sender, EventArgs e)
         {
             CheckedButton button = (CheckedButton)sender;
@@ -105,7 +110,9 @@ namespace Ixdenex.app
             UpdateQuickButtons();
         }
 
-        /// <summary>A quick button shows checked while its view is open.</summary>
+        /// <summary>
+        /// A quick button shows checked while its view is open.
+        /// </summary>
         private void UpdateQuickButtons()
         {
             foreach (Control c in quickInputPanel.Controls[0].Controls)

@@ -4,12 +4,16 @@ using System.Xml.Serialization;
 
 namespace Ixdenex.app.Configuration
 {
-    /// <summary>Loads and saves the program's settings file Config\sys.xml beside the exe.</summary>
+    /// <summary>
+    /// Loads and saves the program's settings file Config\sys.xml beside the exe.
+    /// </summary>
     public static class DeviceConfig
     {
         private static readonly XmlSerializer _serializer = new XmlSerializer(typeof(SysConfigInfo));
 
-        /// <summary>Path of the settings file (tests point it elsewhere).</summary>
+        /// <summary>
+        /// Path of the settings file (tests point it elsewhere).
+        /// </summary>
         public static string FilePath { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "sys.xml");
 
         public static SysConfigInfo SysConfig { get; set; } = new SysConfigInfo();

@@ -29,18 +29,20 @@ namespace Ixdenex.app.Containers
             BackColor = Color.FromArgb(36, 36, 37);
         }
 
-        /// <summary>Raised with the newly selected side and channel.</summary>
         public event Action<EViewType, int> ChannelSelected;
 
-        /// <summary>Raised after a view was opened or closed.</summary>
         public event EventHandler ViewsChanged;
 
         public EViewType SelectedSide { get; private set; }
 
-        /// <summary>1-based selected channel, 0 while none is selected.</summary>
+        /// <summary>
+        /// 1-based selected channel, 0 while none is selected.
+        /// </summary>
         public int SelectedChannel { get; private set; }
 
-        /// <summary>The open module views, left to right.</summary>
+        /// <summary>
+        /// The open module views, left to right.
+        /// </summary>
         public IList<BaseView> Views
         {
             get { return _views.AsReadOnly(); }
@@ -79,7 +81,9 @@ namespace Ixdenex.app.Containers
             LayoutViews();
         }
 
-        /// <summary>Opens the view of a kind for the selected channel of a side, or closes it when open.</summary>
+        /// <summary>
+        /// Opens the view of a kind for the selected channel of a side, or closes it when open.
+        /// </summary>
         public void ToggleView(EViewType inOrOut, Type kind)
         {
             if (inOrOut != SelectedSide || SelectedChannel == 0)
@@ -89,7 +93,7 @@ namespace Ixdenex.app.Containers
             {
                 Close(open);
                 LayoutViews();
-                ViewsChanged?.Invoke(this, EventArgs.Empty);
+                if (ViewsChanged != null) ViewsChanged(this, EventArgs.Empty);
             }
             else
             {
@@ -107,10 +111,9 @@ namespace Ixdenex.app.Containers
             foreach (BaseView view in _views.ToArray())
                 Close(view);
             LayoutViews();
-            ViewsChanged?.Invoke(this, EventArgs.Empty);
+            if (ViewsChanged != null) ViewsChanged(this, EventArgs.Empty);
         }
 
-        /// <summary>Applies the current language to the open views.</summary>
         public void ChangeLanguage()
         {
             foreach (BaseView view in _views)
@@ -130,7 +133,7 @@ namespace Ixdenex.app.Containers
                 CloseAllForm();
             SelectedSide = inOrOut;
             SelectedChannel = chan;
-            ChannelSelected?.Invoke(inOrOut, chan);
+            if (ChannelSelected != null) ChannelSelected(inOrOut, chan);
         }
 
         private void Open(Type kind)
@@ -139,10 +142,12 @@ namespace Ixdenex.app.Containers
             _views.Add(view);
             Controls.Add(view);
             LayoutViews();
-            ViewsChanged?.Invoke(this, EventArgs.Empty);
+            if (ViewsChanged != null) ViewsChanged(this, EventArgs.Empty);
         }
 
-        /// <summary>Builds a view for the selected channel in the order the views need.</summary>
+        /// <summary>
+        /// Builds a view for the selected channel in the order the views need.
+        /// </summary>
         private BaseView CreateView(Type kind)
         {
             BaseView view;
@@ -201,7 +206,9 @@ namespace Ixdenex.app.Containers
             base.Dispose(disposing);
         }
 
-        /// <summary>Places the views left to right (a maximised one keeps its place for its return).</summary>
+        /// <summary>
+        /// Places the views left to right (a maximised one keeps its place for its return).
+        /// </summary>
         private void LayoutViews()
         {
             int x = Gap - HorizontalScroll.Value;

@@ -32,12 +32,16 @@ namespace Ixdenex.app.Containers
             }
         }
 
-        /// <summary>Raised with the side and the 1-based channel of a clicked strip.</summary>
+        /// <summary>
+        /// Raised with the side and the 1-based channel of a clicked strip.
+        /// </summary>
         public event Action<EViewType, int> ChannelClick;
 
         public EViewType InOrOut { get; private set; }
 
-        /// <summary>Marks the strip of the channel selected on a side (none when the side differs).</summary>
+        /// <summary>
+        /// Marks the strip of the channel selected on a side (none when the side differs).
+        /// </summary>
         public void SetSelected(EViewType inOrOut, int chan)
         {
             foreach (ChannelStrip strip in Controls)
@@ -47,7 +51,7 @@ namespace Ixdenex.app.Containers
         private void Strip_Click(object sender, EventArgs e)
         {
             ChannelStrip strip = (ChannelStrip)sender;
-            ChannelClick?.Invoke(strip.InOrOut, strip.ChanNumber);
+            if (ChannelClick != null) ChannelClick(strip.InOrOut, strip.ChanNumber);
         }
     }
 }

@@ -34,10 +34,11 @@ namespace Ixdenex.app.Forms
             DevManager.DeviceFound += DevManager_DeviceFound;
         }
 
-        /// <summary>Raised with the device the user picked from the list.</summary>
         public event Action<DeviceItem> DevicePicked;
 
-        /// <summary>Set before a logoff the user asked for, so no reconnect window follows.</summary>
+        /// <summary>
+        /// Set before a logoff the user asked for, so no reconnect window follows.
+        /// </summary>
         public bool LogoutSelf { get; set; }
 
         public void ChangeLanguage()
@@ -46,7 +47,9 @@ namespace Ixdenex.app.Forms
             _btnLogin.Text = Resources.DevForm_Connect;
         }
 
-        /// <summary>Locks or unlocks the whole UI; MainForm follows UiLock.LockChanged.</summary>
+        /// <summary>
+        /// Locks or unlocks the whole UI; MainForm follows UiLock.LockChanged.
+        /// </summary>
         public void Button_lock_Click(object sender, EventArgs e)
         {
             UiLock.IsLocked = !UiLock.IsLocked;
@@ -83,11 +86,13 @@ namespace Ixdenex.app.Forms
         private void PickSelected()
         {
             DeviceEntry entry = _lstDevices.SelectedItem as DeviceEntry;
-            if (entry != null)
-                DevicePicked?.Invoke(entry.Device);
+            if (entry != null && DevicePicked != null)
+                DevicePicked(entry.Device);
         }
 
-        /// <summary>A list row: the alias and the address.</summary>
+        /// <summary>
+        /// A list row: the alias and the address.
+        /// </summary>
         private class DeviceEntry
         {
             public DeviceEntry(DeviceItem device)

@@ -46,7 +46,9 @@ namespace Ixdenex.app.Forms
             DevManager.LoginFailed += DevManager_LoginFailed;
         }
 
-        /// <summary>The user and password of the last login started here (the reconnect window reuses them).</summary>
+        /// <summary>
+        /// The user and password of the last login started here (the reconnect window reuses them).
+        /// </summary>
         public string LastUser { get; private set; }
 
         public string LastPassword { get; private set; }
@@ -58,7 +60,9 @@ namespace Ixdenex.app.Forms
             _txtPwd.Text = "";
         }
 
-        /// <summary>Fills in the device's address; nothing when there is no device.</summary>
+        /// <summary>
+        /// Fills in the device's address; nothing when there is no device.
+        /// </summary>
         public void ShowIp(DeviceItem device)
         {
             if (device != null)

@@ -4,7 +4,9 @@ using Ixdenex.bas.Manager;
 
 namespace Ixdenex.app.Forms
 {
-    /// <summary>The program's modal message box: the text and an OK button.</summary>
+    /// <summary>
+    /// The program's modal message box: the text and an OK button.
+    /// </summary>
     public static class MessageBoxEx2
     {
         public static DialogResult Show(string text)

@@ -11,7 +11,9 @@ namespace Ixdenex.app.Forms
     {
         private Color _myBorderColor = Color.White;
 
-        /// <summary>The theme's back colour; it becomes the form's BackColor.</summary>
+        /// <summary>
+        /// The theme's back colour; it becomes the form's BackColor.
+        /// </summary>
         public Color MyBackColor
         {
             get { return BackColor; }

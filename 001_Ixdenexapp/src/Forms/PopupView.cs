@@ -3,7 +3,9 @@ using Ixdenex.bas.Manager;
 
 namespace Ixdenex.app.Forms
 {
-    /// <summary>Base of the views shown in the toolbar's popups.</summary>
+    /// <summary>
+    /// Base of the views shown in the toolbar's popups.
+    /// </summary>
     public class PopupView : UserControl
     {
         public PopupView()

@@ -36,7 +36,9 @@ namespace Ixdenex.app.Forms
             get { return _lstScenes.SelectedIndex; }
         }
 
-        /// <summary>The scene id of a list position; -1 when there is no such scene.</summary>
+        /// <summary>
+        /// The scene id of a list position; -1 when there is no such scene.
+        /// </summary>
         public int GetId(int index)
         {
             PresetInfo preset = DevManager.CurrentPresetInfo;

@@ -20,7 +20,9 @@ namespace Ixdenex.app.Presenters
         private static List<DanteDevice> _devices;
         private static bool _isInit;
 
-        /// <summary>The receive route of each Dante rx channel; slot Id - 1.</summary>
+        /// <summary>
+        /// The receive route of each Dante rx channel; slot Id - 1.
+        /// </summary>
         public static IList<DanteRxChannel> DanteRxChn { get; } = NewRxList();
 
         /// <summary>
@@ -36,7 +38,9 @@ namespace Ixdenex.app.Presenters
             DevManager.DeviceLogoff += (s, e) => _devices = null;
         }
 
-        /// <summary>The bytes of a zero-padded name up to its first zero.</summary>
+        /// <summary>
+        /// The bytes of a zero-padded name up to its first zero.
+        /// </summary>
         public static byte[] GetValBytes(byte[] data)
         {
             if (data == null)
@@ -49,7 +53,9 @@ namespace Ixdenex.app.Presenters
             return val;
         }
 
-        /// <summary>The UTF-8 bytes of s, cut or zero-padded to len bytes.</summary>
+        /// <summary>
+        /// The UTF-8 bytes of s, cut or zero-padded to len bytes.
+        /// </summary>
         public static byte[] StringToBytes(int len, string s)
         {
             byte[] data = new byte[len];
@@ -58,20 +64,27 @@ namespace Ixdenex.app.Presenters
             return data;
         }
 
-        /// <summary>Sets (Status 1) or clears (Status 0) a receive route on the device.</summary>
+        /// <summary>
+        /// Sets (Status 1) or clears (Status 0) a receive route on the device.
+        /// </summary>
         public static void DanteSetRoute(DanteRxChannel rx)
         {
             DevManager.DanteRequest(EMsgDante.SetRoute, rx);
         }
 
-        /// <summary>Asks for the Dante devices and the receive routes (the callers pass 0; the device answers with its whole list).</summary>
+        /// <summary>
+        /// Asks for the Dante devices and the receive routes (the callers pass 0; the device
+        /// answers with its whole list).
+        /// </summary>
         public static void DanteGetDinfo(int index)
         {
             DevManager.DanteRequest(EMsgDante.GetDinfo, null);
             DevManager.DanteRequest(EMsgDante.GetRx, null);
         }
 
-        /// <summary>An input view was opened: it gets the known devices and later updates.</summary>
+        /// <summary>
+        /// An input view was opened: it gets the known devices and later updates.
+        /// </summary>
         internal static void AddView(InputSourceView view)
         {
             Views.Add(view);
@@ -120,7 +133,9 @@ namespace Ixdenex.app.Presenters
             }
         }
 
-        /// <summary>Replaces the devices of old in a view's tree with the current ones.</summary>
+        /// <summary>
+        /// Replaces the devices of old in a view's tree with the current ones.
+        /// </summary>
         private static void FillTree(InputSourceView view, List<DanteDevice> old)
         {
             if (old != null)

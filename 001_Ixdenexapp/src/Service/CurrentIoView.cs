@@ -3,7 +3,9 @@ using Ixdenex.gui;
 
 namespace Ixdenex.app.Service
 {
-    /// <summary>The channel a module view is opened for, and the channel numbering of each side.</summary>
+    /// <summary>
+    /// The channel a module view is opened for, and the channel numbering of each side.
+    /// </summary>
     public static class CurrentIoView
     {
         /// <summary>
@@ -12,7 +14,9 @@ namespace Ixdenex.app.Service
         /// </summary>
         public static int CurrentInNumber { get; set; }
 
-        /// <summary>Analogue plus digital channels of a side.</summary>
+        /// <summary>
+        /// Analogue plus digital channels of a side.
+        /// </summary>
         public static int ChannelCount(EViewType inOrOut)
         {
             var info = BasicConfig.ModuleConfig.ModuleInfo;
@@ -21,13 +25,17 @@ namespace Ixdenex.app.Service
                 : (int)info.OutChnnNum + (int)info.OutDigitChnNum;
         }
 
-        /// <summary>The name a channel shows on its strip and as a view's subtitle.</summary>
+        /// <summary>
+        /// The name a channel shows on its strip and as a view's subtitle.
+        /// </summary>
         public static string ChannelName(EViewType inOrOut, int chan)
         {
             return (inOrOut == EViewType.In ? "IN " : "OUT ") + chan;
         }
 
-        /// <summary>The start of a channel's parameter addresses, such as "in3." or "out2.".</summary>
+        /// <summary>
+        /// The start of a channel's parameter addresses, such as "in3." or "out2.".
+        /// </summary>
         public static string ParamPrefix(EViewType inOrOut, int chan)
         {
             return (inOrOut == EViewType.In ? "in" : "out") + chan + ".";

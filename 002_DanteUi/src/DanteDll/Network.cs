@@ -14,10 +14,10 @@ namespace DanteDll
     {
         private readonly Dictionary<string, Device> _devices = new Dictionary<string, Device>();
         /// <summary>
-        /// Keyed by (rx device, rx channel id); the value's srcChId is 0 while the transmit
-        /// device or channel is not on the network.
+        /// Keyed by rx device and rx channel id (ConnectKey); the value's srcChId is 0 while the
+        /// transmit device or channel is not on the network.
         /// </summary>
-        private Dictionary<(string, int), ConnectBase> _connects = new Dictionary<(string, int), ConnectBase>();
+        private Dictionary<string, ConnectBase> _connects = new Dictionary<string, ConnectBase>();
 
         /// <summary>
         /// The two sizes are hints for the native side; the stand-in sizes itself from its
@@ -58,7 +58,7 @@ namespace DanteDll
         /// </summary>
         public bool RetrieveConnects()
         {
-            var connects = new Dictionary<(string, int), ConnectBase>();
+            var connects = new Dictionary<string, ConnectBase>();
             foreach (var device in Devices)
             {
                 string rxName = device.GetName();
@@ -68,14 +68,18 @@ namespace DanteDll
                     string txChannel;
                     if (CNetworkDll.Rx_GetSubscription(rxName, i, out txDevice, out txChannel))
                     {
-                        connects.Add((rxName, i), new ConnectBase(txDevice, TxChannelId(txDevice, txChannel), rxName, i));
+                        connects.Add(ConnectKey(rxName, i), new ConnectBase(txDevice, TxChannelId(txDevice, txChannel), rxName, i));
                     }
                 }
             }
 
-            bool changed = connects.Count != _connects.Count
-                || connects.Any(c => !_connects.TryGetValue(c.Key, out var old)
-                    || old.src != c.Value.src || old.srcChId != c.Value.srcChId);
+            bool changed = connects.Count != _connects.Count;
+            foreach (KeyValuePair<string, ConnectBase> c in connects)
+            {
+                ConnectBase old;
+                if (!_connects.TryGetValue(c.Key, out old) || old.src != c.Value.src || old.srcChId != c.Value.srcChId)
+                    changed = true;
+            }
             _connects = connects;
             return changed;
         }
@@ -95,7 +99,7 @@ namespace DanteDll
         public ConnectBase GetConnect(ConnectBase connect)
         {
             ConnectBase found;
-            if (_connects.TryGetValue((connect.dst, connect.dstChId), out found)
+            if (_connects.TryGetValue(ConnectKey(connect.dst, connect.dstChId), out found)
                 && found.src == connect.src && found.srcChId == connect.srcChId)
             {
                 return found;
@@ -124,6 +128,14 @@ namespace DanteDll
         public bool Unsubscribe(ConnectBase connect)
         {
             return CNetworkDll.Rx_Unsubscribe(connect.dst, connect.dstChId);
+        }
+
+        /// <summary>
+        /// The channel id follows the last '/', so every device name and id give their own key.
+        /// </summary>
+        private static string ConnectKey(string rxDevice, int rxChannelId)
+        {
+            return rxDevice + "/" + rxChannelId;
         }
 
         /// <summary>

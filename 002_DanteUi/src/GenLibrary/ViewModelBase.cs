@@ -15,7 +15,7 @@ namespace GenLibrary.MVVM.Base
         protected void OnPropertyChanged<T>(Expression<Func<T>> property)
         {
             var name = ((MemberExpression)property.Body).Member.Name;
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
+            if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs(name));
         }
     }
 }

@@ -17,9 +17,6 @@ namespace DanteUi.ViewModel
             DeviceName = deviceName;
         }
 
-        /// <summary>
-        /// The device the queries go to.
-        /// </summary>
         public string DeviceName { get; }
 
         /// <summary>
@@ -223,9 +220,6 @@ namespace DanteUi.ViewModel
             }
         }
 
-        /// <summary>
-        /// Manufacturer and version texts.
-        /// </summary>
         private string modelName = string.Empty;
         public string ModelName
         {
@@ -292,9 +286,6 @@ namespace DanteUi.ViewModel
             }
         }
 
-        /// <summary>
-        /// Clock.
-        /// </summary>
         private bool isPreMaster;
         public bool IsPreMaster
         {

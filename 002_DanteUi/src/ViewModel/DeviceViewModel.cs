@@ -52,9 +52,6 @@ namespace DanteUi.ViewModel
             Model.SendCmd(DanteDllHelper.QueryCmdType.Enc);
         }
 
-        /// <summary>
-        /// Decodes one reply of this device into the model.
-        /// </summary>
         public void LoadData(PoeDevMsg msg)
         {
             byte[] data = new byte[msg.Size];

@@ -78,7 +78,9 @@ namespace Ixdenex.app.View.SimpleView
             Controls.Add(_autoMixerButton);
         }
 
-        /// <summary>The crosspoint cells, row by row.</summary>
+        /// <summary>
+        /// The crosspoint cells, row by row.
+        /// </summary>
         public IList<MixButton> Cells
         {
             get { return _cells.AsReadOnly(); }
@@ -93,7 +95,9 @@ namespace Ixdenex.app.View.SimpleView
             _matrix.Invalidate();
         }
 
-        /// <summary>Switches a crosspoint, as a click on its cell does.</summary>
+        /// <summary>
+        /// Switches a crosspoint, as a click on its cell does.
+        /// </summary>
         public void ClickCell(MixButton cell)
         {
             if (cell.Enabled && !UiLock.IsLocked)
@@ -160,7 +164,9 @@ namespace Ixdenex.app.View.SimpleView
             return _cells.Find(c => c.Visible && c.MixRect.Contains(p));
         }
 
-        /// <summary>The drawn matrix; it scrolls inside its host when larger.</summary>
+        /// <summary>
+        /// The drawn matrix; it scrolls inside its host when larger.
+        /// </summary>
         private sealed class MatrixPanel : Control
         {
             private readonly AllMixerView _owner;

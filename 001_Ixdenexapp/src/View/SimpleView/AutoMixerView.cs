@@ -8,7 +8,9 @@ using Ixdenex.gui;
 
 namespace Ixdenex.app.View.SimpleView
 {
-    /// <summary>The auto-mixer settings of every input: one ChanAutoMixerControl per input, side by side.</summary>
+    /// <summary>
+    /// The auto-mixer settings of every input: one ChanAutoMixerControl per input, side by side.
+    /// </summary>
     [ToolboxItem(false)]
     public class AutoMixerView : UserControl
     {

@@ -4,7 +4,6 @@ using Ixdenex.gui;
 
 namespace Ixdenex.app.View.SimpleView
 {
-    /// <summary>The compressor parameters of one channel of a side.</summary>
     public class CompressViewData : IViewData
     {
         public CompressViewData(EViewType inOrOut, int chan)

@@ -22,7 +22,9 @@ namespace Ixdenex.app.View.SimpleView
             Cursor = Cursors.Hand;
         }
 
-        /// <summary>The side whose channels are listed.</summary>
+        /// <summary>
+        /// The side whose channels are listed.
+        /// </summary>
         public EViewType InOrOut
         {
             get { return _inOrOut; }

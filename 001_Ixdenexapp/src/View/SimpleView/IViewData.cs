@@ -1,9 +1,13 @@
 namespace Ixdenex.app.View.SimpleView
 {
-    /// <summary>The parameters a module view shows for one channel.</summary>
+    /// <summary>
+    /// The parameters a module view shows for one channel.
+    /// </summary>
     public interface IViewData
     {
-        /// <summary>1-based number of the channel on the side the view shows.</summary>
+        /// <summary>
+        /// 1-based number of the channel on the side the view shows.
+        /// </summary>
         int ChanNumber { get; }
 
         /// <summary>

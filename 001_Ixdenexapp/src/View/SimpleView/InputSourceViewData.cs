@@ -5,17 +5,25 @@ using Ixdenex.gui;
 
 namespace Ixdenex.app.View.SimpleView
 {
-    /// <summary>The input-source parameters of one input (device cells from ParamTable).</summary>
+    /// <summary>
+    /// The input-source parameters of one input (device cells from ParamTable).
+    /// </summary>
     public class InputSourceViewData : IViewData
     {
-        /// <summary>Highest stored sensitivity preset (the -24 dBu button).</summary>
+        /// <summary>
+        /// Highest stored sensitivity preset (the -24 dBu button).
+        /// </summary>
         private const int SensitivityMax = 42;
 
-        /// <summary>Generator frequency range, Hz.</summary>
+        /// <summary>
+        /// Generator frequency range, Hz.
+        /// </summary>
         private const int GenFreqMin = 20;
         private const int GenFreqMax = 20000;
 
-        /// <summary>Lowest generator level, tenths of dB (-60.0); the highest is 0.</summary>
+        /// <summary>
+        /// Lowest generator level, tenths of dB (-60.0); the highest is 0.
+        /// </summary>
         private const int GenLevelMin = -600;
 
         public InputSourceViewData(int chan)
@@ -50,10 +58,14 @@ namespace Ixdenex.app.View.SimpleView
 
         public string ChannelName { get; private set; }
 
-        /// <summary>The stored preset (0, 6, 12, 17, 23, 29, 35 or 42).</summary>
+        /// <summary>
+        /// The stored preset (0, 6, 12, 17, 23, 29, 35 or 42).
+        /// </summary>
         public NotifyValue<int> Sensitivity { get; private set; }
 
-        /// <summary>The shown sensitivity, derived from Sensitivity by the view; not a device value.</summary>
+        /// <summary>
+        /// The shown sensitivity, derived from Sensitivity by the view; not a device value.
+        /// </summary>
         public NotifyValue<int> DisSensitivity { get; } = new NotifyValue<int>();
 
         public NotifyValue<bool> Phant { get; private set; }

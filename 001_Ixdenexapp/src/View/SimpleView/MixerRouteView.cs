@@ -10,10 +10,14 @@ using Ixdenex.gui;
 
 namespace Ixdenex.app.View.SimpleView
 {
-    /// <summary>The mixer crosspoints of one input: outputs 1-16, then USB and TEL.</summary>
+    /// <summary>
+    /// The mixer crosspoints of one input: outputs 1-16, then USB and TEL.
+    /// </summary>
     public class MixerRouteViewData : IViewData
     {
-        /// <summary>Output number of the USB (record) send; TEL follows it.</summary>
+        /// <summary>
+        /// Output number of the USB (record) send; TEL follows it.
+        /// </summary>
         public const int UsbOut = 17;
 
         public MixerRouteViewData(int chan)
@@ -41,17 +45,20 @@ namespace Ixdenex.app.View.SimpleView
 
         public string ChannelName { get; private set; }
 
-        /// <summary>Index output - 1; 16 is USB and 17 is TEL.</summary>
+        /// <summary>
+        /// Index output - 1; 16 is USB and 17 is TEL.
+        /// </summary>
         public NotifyValue<bool>[] Crosspoints { get; private set; }
 
-        /// <summary>The address of the crosspoint from an input to an output.</summary>
         public static string Address(int input, int output)
         {
             return "mix." + input + "." + output;
         }
     }
 
-    /// <summary>The routing of the selected input to the outputs, USB and TEL (MixerOutputControl).</summary>
+    /// <summary>
+    /// The routing of the selected input to the outputs, USB and TEL (MixerOutputControl).
+    /// </summary>
     [ToolboxItem(false)]
     public class MixerRouteView : BaseView
     {
