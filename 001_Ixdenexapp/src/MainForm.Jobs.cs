@@ -337,7 +337,10 @@ namespace Ixdenex.app
             }
         }
 
-        /// <summary>Sends the "address=value" lines of a file to the device; other lines are skipped.</summary>
+        /// <summary>
+        /// Sends the "address=value" lines of a file to the device; readings and other lines are
+        /// skipped.
+        /// </summary>
         private void LoadParamFile(string file)
         {
             string[] lines;
@@ -345,7 +348,12 @@ namespace Ixdenex.app
             {
                 lines = File.ReadAllLines(file);
             }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            catch (IOException)
+            {
+                MessageBoxEx2.Show(Resources.SceneLoad_Failed);
+                return;
+            }
+            catch (UnauthorizedAccessException)
             {
                 MessageBoxEx2.Show(Resources.SceneLoad_Failed);
                 return;
@@ -355,7 +363,6 @@ namespace Ixdenex.app
             {
                 int split = line.IndexOf('=');
                 int value;
-                // Readings (meters, gain reduction) are the device's own: they are never sent.
                 if (split > 0 && int.TryParse(line.Substring(split + 1).Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out value)
                     && !ParamTable.IsReading(line.Substring(0, split).Trim()))
                     values[line.Substring(0, split).Trim()] = value;
@@ -366,7 +373,9 @@ namespace Ixdenex.app
                 ParamTable.SetFromDevice(pair.Key, pair.Value);
         }
 
-        /// <summary>Writes the parameters that a user sets as sorted "address=value" lines.</summary>
+        /// <summary>
+        /// Writes the parameters that a user sets as sorted "address=value" lines.
+        /// </summary>
         private void SaveParamFile(string file)
         {
             try
@@ -375,7 +384,11 @@ namespace Ixdenex.app
                     .OrderBy(p => p.Key, StringComparer.Ordinal)
                     .Select(p => p.Key + "=" + p.Value.ToString(CultureInfo.InvariantCulture)));
             }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            catch (IOException ex)
+            {
+                MessageBoxEx2.Show(ex.Message);
+            }
+            catch (UnauthorizedAccessException ex)
             {
                 MessageBoxEx2.Show(ex.Message);
             }
@@ -409,7 +422,9 @@ namespace Ixdenex.app
             }
         }
 
-        /// <summary>Type, code, command and three parameters; Send hands them to the device.</summary>
+        /// <summary>
+        /// Type, code, command and three parameters; Send hands them to the device.
+        /// </summary>
         private Form CreateCentralCtrlDialog()
         {
             Form dialog = new Form
@@ -450,13 +465,17 @@ namespace Ixdenex.app
             return dialog;
         }
 
-        /// <summary>Hidden item: the nearest existing job is the central-control dialog.</summary>
+        /// <summary>
+        /// Hidden item: the nearest existing job is the central-control dialog.
+        /// </summary>
         private void PanelMenuItem_Click(object sender, EventArgs e)
         {
             CCGenMenuItem_Click(sender, e);
         }
 
-        /// <summary>DevSetting is borderless, so it is shown inside a closable frame.</summary>
+        /// <summary>
+        /// DevSetting is borderless, so it is shown inside a closable frame.
+        /// </summary>
         private void DevSetMenuItem_Click(object sender, EventArgs e)
         {
             if (DevManager.CurrentDevice == null)
@@ -494,7 +513,9 @@ namespace Ixdenex.app
             frame.Show(this);
         }
 
-        /// <summary>Hidden item: connecting by address is the login popup.</summary>
+        /// <summary>
+        /// Hidden item: connecting by address is the login popup.
+        /// </summary>
         private void LinkSubMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripButton1_Click(ConnectBtn, e);
@@ -519,7 +540,9 @@ namespace Ixdenex.app
             ShowStrips(false, true);
         }
 
-        /// <summary>Shows the input strips, the output strips or both; the shown ones share the row.</summary>
+        /// <summary>
+        /// Shows the input strips, the output strips or both; the shown ones share the row.
+        /// </summary>
         private void ShowStrips(bool inputs, bool outputs)
         {
             panelInput.Visible = inputs;
@@ -553,7 +576,9 @@ namespace Ixdenex.app
 #endif
         }
 
-        /// <summary>Hidden item: opens the help file when it ships, otherwise the About box.</summary>
+        /// <summary>
+        /// Hidden item: opens the help file when it ships, otherwise the About box.
+        /// </summary>
         private void HelpSubMenuItem_Click(object sender, EventArgs e)
         {
             string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Resources.HelpFileName ?? "");
@@ -563,7 +588,9 @@ namespace Ixdenex.app
                 AboutSubMenuItem_Click(sender, e);
         }
 
-        /// <summary>Hidden item: shows the licence status the device reported.</summary>
+        /// <summary>
+        /// Hidden item: shows the licence status the device reported.
+        /// </summary>
         private void RegisterSubMenuItem_Click(object sender, EventArgs e)
         {
             string state = !DevManager.ConnState ? Resources.MainForm_StatusUnlink
@@ -572,7 +599,9 @@ namespace Ixdenex.app
             MessageBoxEx2.Show(Resources.RegisterForm_State + " " + state);
         }
 
-        /// <summary>Sends a firmware file; the result arrives in DevManager_UpdateDev.</summary>
+        /// <summary>
+        /// Sends a firmware file; the result arrives in DevManager_UpdateDev.
+        /// </summary>
         private void UpgradeSubMenuItem_Click(object sender, EventArgs e)
         {
             if (DevManager.CurrentDevice == null)

@@ -4,7 +4,9 @@ using System.Xml.Serialization;
 
 namespace Ixdenex.app.Configuration
 {
-    /// <summary>Loads and saves the program's settings file Config\sys.xml beside the exe.</summary>
+    /// <summary>
+    /// Loads and saves the program's settings file Config\sys.xml beside the exe.
+    /// </summary>
     public static class DeviceConfig
     {
         private static readonly XmlSerializer _serializer = new XmlSerializer(typeof(SysConfigInfo));

@@ -4,7 +4,9 @@ using Ixdenex.gui.Controls.Popup;
 
 namespace Ixdenex.app.Forms
 {
-    /// <summary>Base of the views shown in the toolbar's popups.</summary>
+    /// <summary>
+    /// Base of the views shown in the toolbar's popups.
+    /// </summary>
     public class PopupView : UserControl
     {
         public PopupView()

@@ -87,7 +87,9 @@ namespace Ixdenex.app.View.SimpleView
             _matrix.Invalidate();
         }
 
-        /// <summary>Switches a crosspoint, as a click on its cell does.</summary>
+        /// <summary>
+        /// Switches a crosspoint, as a click on its cell does.
+        /// </summary>
         public void ClickCell(MixButton cell)
         {
             if (cell.Enabled && !UiLock.IsLocked)
@@ -154,7 +156,9 @@ namespace Ixdenex.app.View.SimpleView
             return _cells.Find(c => c.Visible && c.MixRect.Contains(p));
         }
 
-        /// <summary>The drawn matrix; it scrolls inside its host when larger.</summary>
+        /// <summary>
+        /// The drawn matrix; it scrolls inside its host when larger.
+        /// </summary>
         private sealed class MatrixPanel : Control
         {
             private readonly AllMixerView _owner;
