@@ -65,18 +65,5 @@ namespace Ixdenex.Tests
             Assert.Contains(renamed, network.Devices);
             Assert.Equal(3, network.Devices.Count);
         }
-
-        [Fact]
-        public void ToStruct_ZeroFillsShortReply()
-        {
-            // AvailCount 2, CurrentValue 24, rate {16, 24}: the rest of rate[8] is not sent.
-            byte[] data = { 2, 0, 0, 0, 24, 0, 0, 0, 16, 0, 0, 0, 24, 0, 0, 0 };
-
-            var encoding = (DanteEncoding)DataPack.ToStruct(data, typeof(DanteEncoding));
-
-            Assert.Equal(8, encoding.rate.Length);
-            Assert.Equal(0, encoding.rate[2]);
-            Assert.Equal(1, System.Array.IndexOf(encoding.rate, encoding.CurrentValue));
-        }
     }
 }

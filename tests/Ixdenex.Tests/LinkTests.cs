@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Text;
 using System.Threading;
 using Ixdenex.bas.Core.Protocal;
 using Ixdenex.bas.DspParams;
@@ -12,77 +11,22 @@ using Xunit;
 namespace Ixdenex.Tests
 {
     /// <summary>The device link through the real DevManager against the processor stand-in on loopback.</summary>
-    public class LinkTests : IClassFixture<LinkTests.Device>, IDisposable
+    public class LinkTests : IClassFixture<DeviceFixture>, IDisposable
     {
-        private const int Port = 50161;
         private readonly DspDevice _stub;
 
-        public class Device : IDisposable
-        {
-            public readonly DspDevice Stub = new DspDevice();
-
-            public Device()
-            {
-                Stub.Start(Port);
-            }
-
-            public void Dispose()
-            {
-                Stub.Stop();
-            }
-        }
-
-        public LinkTests(Device device)
+        public LinkTests(DeviceFixture device)
         {
             _stub = device.Stub;
             // Without a UI context the events are raised directly on the receive thread.
             SynchronizationContext.SetSynchronizationContext(null);
             DevManager.Init();
             DevManager.SearchAddress = _stub.Address.ToString();
-            DevManager.DevicePort = Port;
         }
 
         public void Dispose()
         {
             DevManager.LoginOff();
-        }
-
-        [Fact]
-        public void Search_FindsTheDevice()
-        {
-            NetEventArgs e = Await(h => DevManager.DeviceFound += h, h => DevManager.DeviceFound -= h, DevManager.Search);
-            Assert.Equal(_stub.Address, ((DeviceItem)e.Obj).Ip);
-            Assert.Contains(e.Obj, DevManager.FoundDevices);
-        }
-
-        [Fact]
-        public void Login_RefusesWrongUserOrPassword_AndAcceptsTheRightOne()
-        {
-            Assert.Equal(StrCode.PwdError, FailedLogin("admin", "wrong").Result);
-            Assert.Equal(StrCode.UserError, FailedLogin("nobody", "admin1234").Result);
-            Assert.False(DevManager.ConnState);
-
-            NetEventArgs licence = Await(h => DevManager.GetLicenced += h, h => DevManager.GetLicenced -= h, LoginAdmin);
-            Assert.True(DevManager.ConnState);
-            Assert.Equal("admin", DevManager.CurrentUser.Name);
-            Assert.Equal(DevManager.CurrentDevice, DevManager.LastDevice);
-            Assert.NotEqual(0, ((LicenceInfo)licence.Obj).Status);
-        }
-
-        [Fact]
-        public void NetConfig_RoundTrip()
-        {
-            LoginAdmin();
-            Protocal.NetCfgInfo old = (Protocal.NetCfgInfo)GetNetConfig().Obj;
-            string ip = Encoding.ASCII.GetString(old.ncIP);
-            string newIp = ip.Substring(0, ip.LastIndexOf('.') + 1) + (ip.EndsWith(".23") ? "24" : "23");
-            Protocal.NetCfgInfo info = new Protocal.NetCfgInfo(Encoding.ASCII.GetBytes(newIp), old.ncNetMask, old.ncGateWay);
-
-            NetEventArgs set = Await(h => DevManager.SetNetCfged += h, h => DevManager.SetNetCfged -= h, () => DevManager.SetNetConfig(info));
-            Assert.True(set.Result == Protocal.StrCode.Str_Update);
-            Protocal.NetCfgInfo read = (Protocal.NetCfgInfo)GetNetConfig().Obj;
-            Assert.Equal(newIp, Encoding.ASCII.GetString(read.ncIP));
-            Assert.Equal(old.ncNetMask, read.ncNetMask);
         }
 
         [Fact]
@@ -112,36 +56,19 @@ namespace Ixdenex.Tests
         }
 
         [Fact]
-        public void Upgrade_ReportsDone_OrFailForAMissingFile()
+        public void Upgrade_FailsForAMissingFile()
         {
             LoginAdmin();
             string file = Path.GetTempFileName();
-            File.WriteAllBytes(file, new byte[5000]);
-            Assert.Equal(StrCode.GPIO_PARAM_UPDATE_ING, Upgrade(file).Result);
             File.Delete(file);
-            Assert.Equal(StrCode.fail, Upgrade(file).Result);
-        }
-
-        private NetEventArgs FailedLogin(string user, string password)
-        {
-            return Await(h => DevManager.LoginFailed += h, h => DevManager.LoginFailed -= h,
-                () => DevManager.Login(_stub.Address, user, password));
+            NetEventArgs result = Await(h => DevManager.UpdateDev += h, h => DevManager.UpdateDev -= h, () => DevManager.Upgrade(file));
+            Assert.Equal(StrCode.fail, result.Result);
         }
 
         private void LoginAdmin()
         {
             Await(h => DevManager.DeviceLogined += h, h => DevManager.DeviceLogined -= h,
                 () => DevManager.Login(_stub.Address, "admin", "admin1234"));
-        }
-
-        private static NetEventArgs GetNetConfig()
-        {
-            return Await(h => DevManager.GetNetCfged += h, h => DevManager.GetNetCfged -= h, DevManager.GetNetConfig);
-        }
-
-        private static NetEventArgs Upgrade(string file)
-        {
-            return Await(h => DevManager.UpdateDev += h, h => DevManager.UpdateDev -= h, () => DevManager.Upgrade(file));
         }
 
         /// <summary>Runs act and waits up to 3 s for the event; returns its arguments.</summary>

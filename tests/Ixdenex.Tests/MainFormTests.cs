@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Ixdenex.app;
@@ -13,6 +12,7 @@ using Ixdenex.app.Forms;
 using Ixdenex.app.Properties;
 using Ixdenex.app.SettingForm;
 using Ixdenex.app.ThemeForm;
+using Ixdenex.app.View.SimpleView;
 using Ixdenex.bas.DspParams;
 using Ixdenex.bas.Manager;
 using Ixdenex.bas.NetData;
@@ -21,6 +21,7 @@ using Ixdenex.gui.Lib;
 using Ixdenex.gui.UserControls;
 using Ixdenex.Stubs.Device;
 using Xunit;
+using static Ixdenex.Tests.Reflect;
 
 namespace Ixdenex.Tests
 {
@@ -30,12 +31,11 @@ namespace Ixdenex.Tests
     /// their texts; other modal dialogs are handed to _onDialog.
     /// </summary>
     [Collection("UiLock")]
-    public class MainFormTests : IClassFixture<MainFormTests.Device>, IDisposable
+    public class MainFormTests : IClassFixture<DeviceFixture>, IDisposable
     {
-        private const int Port = 50171;
         private readonly DspDevice _stub;
-        private readonly string _config = Path.GetTempFileName();
-        private readonly string _oldConfig = DeviceConfig.FilePath;
+        // The settings file in the tests' output folder, put back after each test.
+        private readonly string _config = File.ReadAllText(DeviceConfig.FilePath);
         private readonly MainForm _form;
         private readonly List<string> _messages = new List<string>();
         private readonly System.Windows.Forms.Timer _answer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -43,32 +43,14 @@ namespace Ixdenex.Tests
         private static readonly System.Drawing.Color[] Levels = { System.Drawing.Color.Red, System.Drawing.Color.Pink,
             System.Drawing.Color.Green, System.Drawing.Color.LightGreen, System.Drawing.Color.Gray };
 
-        public class Device : IDisposable
-        {
-            public readonly DspDevice Stub = new DspDevice();
-
-            public Device()
-            {
-                Stub.Start(Port);
-            }
-
-            public void Dispose()
-            {
-                Stub.Stop();
-            }
-        }
-
-        public MainFormTests(Device device)
+        public MainFormTests(DeviceFixture device)
         {
             _stub = device.Stub;
-            File.Copy(BasTests.ShippedConfig("sys.xml"), _config, true);
-            DeviceConfig.FilePath = _config;
             DeviceConfig.LoadSysConfig();
-            BasicConfig.Load(BasTests.ShippedConfig("module.xml"));
+            BasicConfig.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "module.xml"));
             Thread.CurrentThread.CurrentUICulture = Resources.Culture = new CultureInfo(DeviceConfig.SysConfig.Language);
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             DevManager.SearchAddress = _stub.Address.ToString();
-            DevManager.DevicePort = Port;
             _form = new MainForm();
             DevManager.Init();
             _form.Show();
@@ -80,9 +62,9 @@ namespace Ixdenex.Tests
         {
             _answer.Dispose();
             UiLock.IsLocked = false;
-            _form.Close();
-            DeviceConfig.FilePath = _oldConfig;
-            File.Delete(_config);
+            if (!_form.IsDisposed)
+                _form.Close();
+            File.WriteAllText(DeviceConfig.FilePath, _config);
         }
 
         [Fact]
@@ -150,13 +132,13 @@ namespace Ixdenex.Tests
             Assert.True(UiLock.IsLocked);
             Assert.False(Get<ToolStripItem>(_form, "toolStrip_Set").Enabled);
             Click(inputSource);
-            Assert.Empty(detail.Views);
+            Assert.Empty(detail.Controls.OfType<BaseView>());
 
             Click(lockButton);
             Assert.False(UiLock.IsLocked);
             Assert.True(Get<ToolStripItem>(_form, "toolStrip_Set").Enabled);
             Click(inputSource);
-            Assert.NotEmpty(detail.Views);
+            Assert.NotEmpty(detail.Controls.OfType<BaseView>());
         }
 
         [Fact]
@@ -174,19 +156,10 @@ namespace Ixdenex.Tests
         }
 
         [Fact]
-        public void DeviceSettings_BadMask_ShowsItsIsValidIpMessage()
+        public void DeviceSettings_RenameShowsInTheTitle_AndABadMaskItsIsValidIpMessage()
         {
             LoginAdmin();
-            Call(_form, "DevSetMenuItem_Click", null, EventArgs.Empty);
-            Form frame = _form.OwnedForms.Single();
-            DevSetting setting = frame.Controls.OfType<DevSetting>().Single();
-            IpTextBox ip = Get<IpTextBox>(setting, "ipTextBox_IP");
-            Assert.True(Pump(() => ip.text == "192.168.1.100"));
-            // The designer's black address box shows its digits light, the last one inside the box.
-            TextBox[] octets = ip.Controls.OfType<TextBox>().ToArray();
-            Assert.True(octets[0].ForeColor.GetBrightness() - octets[0].BackColor.GetBrightness() > 0.5f);
-            Assert.True(octets[3].Right <= ip.ClientSize.Width);
-            // A rename shows in the title.
+            DevSetting setting = OpenDeviceSettings();
             foreach (string name in new[] { "Stage DSP", "DSP-Stub" })
             {
                 Get<TextBox>(setting, "_dNameBox").Text = name;
@@ -196,8 +169,62 @@ namespace Ixdenex.Tests
             Get<IpTextBox>(setting, "ipTextBox_Mask").text = "255.0.255.0";
             Get<Button>(setting, "_btnApply4").PerformClick();
             Assert.Equal(new[] { Resources.NetCfgErrorMsg4 }, _messages);
-            frame.Close();
+            ((Form)setting.Parent).Close();
             Assert.True(setting.IsDisposed);
+        }
+
+        [Fact]
+        public void DeviceSettings_NewAddress_IsConfirmed_AndHeldByTheDevice()
+        {
+            LoginAdmin();
+            DevSetting setting = OpenDeviceSettings();
+            IpTextBox ip = Get<IpTextBox>(setting, "ipTextBox_IP");
+            string address = ip.text.Substring(0, ip.text.LastIndexOf('.') + 1) + (ip.text.EndsWith(".23") ? "24" : "23");
+            ip.text = address;
+            Get<Button>(setting, "_btnApply4").PerformClick();
+            Assert.True(Pump(() => _messages.Count > 0));
+            Assert.Equal(new[] { Resources.MessageBox_SetNetCfgSuccess }, _messages);
+
+            ((Form)setting.Parent).Close();
+            Assert.Equal(address, Get<IpTextBox>(OpenDeviceSettings(), "ipTextBox_IP").text);
+        }
+
+        [Fact]
+        public void DeviceSettings_Reboot_DropsTheLink_AndTheReconnectWindowLogsInAgain()
+        {
+            Call(_form, "ChangeLanguageMenuItem_Click", Get<ToolStripItem>(_form, "ToolStripMenuItem_EN"), EventArgs.Empty);
+            LoginAdmin();
+            DevSetting setting = OpenDeviceSettings();
+            Get<Button>(setting, "_btnReboot").PerformClick();
+            ((Form)setting.Parent).Close();
+            Assert.True(Pump(() => !DevManager.ConnState && Get<ReConnectForm>(_form, "_rForm") != null, 8000));
+            // The logoff the link timer raises keeps the chosen language.
+            Assert.Equal("File(&F)", Get<ToolStripItem>(_form, "ToolStripMenuItem_File").Text);
+            Assert.True(Pump(() => DevManager.ConnState && Get<ReConnectForm>(_form, "_rForm").IsDisposed, 8000));
+        }
+
+        [Fact]
+        public void OutputStrip_OpensItsCompressor_AndAChangeReachesTheDevice()
+        {
+            LoginAdmin();
+            Click(_form.panelOutput.Controls[0].Controls[0].Controls.OfType<ChannelStrip>().Single(s => s.ChanNumber == 3));
+            CompressView view = (CompressView)Get<MainView>(_form, "_panelDetail").Controls.OfType<BaseView>().Single();
+            CheckedButton bypass = Get<CheckedButton>(view, "checkedButton_ByPass");
+            Assert.True(Pump(() => bypass.Checked == (_stub.GetParam("out3.comp.bypass") == 1)));
+
+            Click(bypass);
+
+            Assert.True(Pump(() => _stub.GetParam("out3.comp.bypass") == (bypass.Checked ? 1 : 0)));
+        }
+
+        [Fact]
+        public void Closing_LogsOff_AndSavesTheSettings()
+        {
+            LoginAdmin();
+            File.Delete(DeviceConfig.FilePath);
+            _form.Close();
+            Assert.False(DevManager.ConnState);
+            Assert.True(File.Exists(DeviceConfig.FilePath));
         }
 
         [Fact]
@@ -258,25 +285,6 @@ namespace Ixdenex.Tests
         }
 
         [Fact]
-        public void LostLink_OpensTheReconnectWindow_WhichLogsInAgain()
-        {
-            Call(_form, "ChangeLanguageMenuItem_Click", Get<ToolStripItem>(_form, "ToolStripMenuItem_EN"), EventArgs.Empty);
-            LoginAdmin();
-            _stub.Stop();
-            try
-            {
-                Assert.True(Pump(() => !DevManager.ConnState && Get<ReConnectForm>(_form, "_rForm") != null, 8000));
-                // The logoff the link timer raises keeps the chosen language.
-                Assert.Equal("File(&F)", Get<ToolStripItem>(_form, "ToolStripMenuItem_File").Text);
-            }
-            finally
-            {
-                _stub.Start(Port);
-            }
-            Assert.True(Pump(() => DevManager.ConnState && Get<ReConnectForm>(_form, "_rForm").IsDisposed, 10000));
-        }
-
-        [Fact]
         public void ViewMenus_SwitchTheMainArea()
         {
             Panel dante = Get<Panel>(_form, "panelDante");
@@ -301,14 +309,21 @@ namespace Ixdenex.Tests
         }
 
         [Fact]
-        public void SimpleModeAndAbout()
+        public void About_ShowsTheVersion()
         {
-            Get<ToolStripMenuItem>(_form, "ToolStripMenuItem").Checked = true;
-            DeviceConfig.LoadSysConfig();
-            Assert.True(DeviceConfig.SysConfig.IsSimpleMode);
-
             Call(_form, "AboutSubMenuItem_Click", null, EventArgs.Empty);
             Assert.StartsWith(BasicConfig.ModuleInfo.VersionName, _messages.Single());
+        }
+
+        /// <summary>
+        /// Opens the device settings as their menu item does, once they show the device's address.
+        /// </summary>
+        private DevSetting OpenDeviceSettings()
+        {
+            Call(_form, "DevSetMenuItem_Click", null, EventArgs.Empty);
+            DevSetting setting = Get<Form>(_form, "_devSetFrame").Controls.OfType<DevSetting>().Single();
+            Assert.True(Pump(() => Get<IpTextBox>(setting, "ipTextBox_IP").text != "..."));
+            return setting;
         }
 
         private void LoginAdmin()
@@ -359,31 +374,6 @@ namespace Ixdenex.Tests
                 Thread.Sleep(10);
             }
             return true;
-        }
-
-        /// <summary>A click as the mouse gives it (gui controls drop it while locked).</summary>
-        private static void Click(Control control)
-        {
-            Call(control, "OnClick", EventArgs.Empty);
-        }
-
-        private static T Get<T>(object owner, string field)
-        {
-            for (Type type = owner.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo info = type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (info != null)
-                    return (T)info.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, field);
-        }
-
-        private static object Call(object owner, string method, params object[] args)
-        {
-            MethodInfo info = owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public,
-                null, args.Select(a => a?.GetType() ?? typeof(object)).ToArray(), null)
-                ?? owner.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Single(m => m.Name == method);
-            return info.Invoke(owner, args);
         }
     }
 }

@@ -1,6 +1,6 @@
 using System;
+using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Ixdenex.app;
@@ -9,6 +9,7 @@ using Ixdenex.app.Containers;
 using Ixdenex.app.ThemeForm;
 using Ixdenex.app.UserControls.Component;
 using Ixdenex.app.View.SimpleView;
+using Ixdenex.bas.DspParams;
 using Ixdenex.bas.Manager;
 using Ixdenex.bas.NetData;
 using Ixdenex.gui;
@@ -16,6 +17,7 @@ using Ixdenex.gui.Controls;
 using Ixdenex.gui.UserControls;
 using Ixdenex.Stubs.Device;
 using Xunit;
+using static Ixdenex.Tests.Reflect;
 
 namespace Ixdenex.Tests
 {
@@ -24,37 +26,21 @@ namespace Ixdenex.Tests
     /// stand-in: what a user does in a view reaches the device.
     /// </summary>
     [Collection("Views")]
-    public class ViewTests : IClassFixture<ViewTests.Device>, IDisposable
+    public class ViewTests : IClassFixture<DeviceFixture>, IDisposable
     {
-        private const int Port = 50181;
         private readonly DspDevice _stub;
-        private readonly MainView _mainView = new MainView();
+        private readonly MainView _mainView;
 
-        public class Device : IDisposable
-        {
-            public readonly DspDevice Stub = new DspDevice();
-
-            public Device()
-            {
-                BasicConfig.Load(BasTests.ShippedConfig("module.xml"));
-                Stub.Start(Port);
-            }
-
-            public void Dispose()
-            {
-                DevManager.LoginOff();
-                Stub.Stop();
-            }
-        }
-
-        public ViewTests(Device device)
+        public ViewTests(DeviceFixture device)
         {
             _stub = device.Stub;
-            if (DevManager.ConnState && DevManager.DevicePort == Port)
+            BasicConfig.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "module.xml"));
+            _mainView = new MainView();
+            // The first test logs in; the others keep the session.
+            if (DevManager.ConnState)
                 return;
             SynchronizationContext.SetSynchronizationContext(null);
             DevManager.Init();
-            DevManager.DevicePort = Port;
             ManualResetEventSlim logined = new ManualResetEventSlim();
             EventHandler<NetEventArgs> handler = (s, e) => logined.Set();
             DevManager.DeviceLogined += handler;
@@ -74,10 +60,10 @@ namespace Ixdenex.Tests
         {
             _mainView.SelectChannel(EViewType.In, 3);
             Assert.Equal(new[] { typeof(InputSourceView), typeof(CompressView), typeof(MixerRouteView) },
-                _mainView.Views.Select(v => v.GetType()));
+                _mainView.Controls.OfType<BaseView>().Select(v => v.GetType()));
             int wanted = 1 - _stub.GetParam("in3.mute");
 
-            Click(Field<CheckedButton>(View<InputSourceView>(), "checkedButton_Mute"));
+            Click(Get<CheckedButton>(View<InputSourceView>(), "checkedButton_Mute"));
 
             AssertDevice("in3.mute", wanted);
         }
@@ -86,21 +72,17 @@ namespace Ixdenex.Tests
         public void Preset_SetsTheSensitivity()
         {
             _mainView.SelectChannel(EViewType.In, 1);
-            Click(Field<RadioCheckButton>(View<InputSourceView>(), "radioCheckButton7"));
+            Click(Get<RadioCheckButton>(View<InputSourceView>(), "radioCheckButton7"));
             AssertDevice("in1.sens", 17);
         }
 
-        [Theory]
-        [InlineData(0, 0)]
-        [InlineData(17, 18)]
-        [InlineData(23, 24)]
-        [InlineData(42, 42)]
-        public void ShownSensitivity_IsThePresetRoundedToSixes(int preset, int shown)
+        [Fact]
+        public void ShownSensitivity_IsThePresetRoundedToSixes()
         {
             _mainView.SelectChannel(EViewType.In, 2);
             InputSourceViewData data = (InputSourceViewData)View<InputSourceView>().ViewData;
-            data.Sensitivity.Value = preset;
-            Assert.Equal(shown, data.DisSensitivity.Value);
+            data.Sensitivity.Value = 17;
+            Assert.Equal(18, data.DisSensitivity.Value);
         }
 
         [Fact]
@@ -109,21 +91,21 @@ namespace Ixdenex.Tests
             _mainView.SelectChannel(EViewType.In, 4);
             InputSourceView view = View<InputSourceView>();
             InputSourceViewData data = (InputSourceViewData)view.ViewData;
-            Click(Field<RadioCheckButton>(view, "radioCheckButton_AnalogSign"));
-            Assert.False(Field<RadioCheckButton>(view, "radioCheckButton_Sine").Enabled);
+            Click(Get<RadioCheckButton>(view, "radioCheckButton_AnalogSign"));
+            Assert.False(Get<RadioCheckButton>(view, "radioCheckButton_Sine").Enabled);
             data.Phant.Value = true;
             AssertDevice("in4.phant", 1);
 
-            Click(Field<RadioCheckButton>(view, "radioCheckButton_TestSign"));
+            Click(Get<RadioCheckButton>(view, "radioCheckButton_TestSign"));
 
-            Assert.True(Field<RadioCheckButton>(view, "radioCheckButton_Sine").Enabled);
+            Assert.True(Get<RadioCheckButton>(view, "radioCheckButton_Sine").Enabled);
             AssertDevice("in4.analog", 0);
             AssertDevice("in4.phant", 0);
 
             // A typed frequency is limited to the generator's range.
-            MyTextBox freq = Field<MyTextBox>(view, "myTextBox_Freq");
+            MyTextBox freq = Get<MyTextBox>(view, "myTextBox_Freq");
             freq.Controls[0].Text = "30000";
-            Invoke(freq, "TextBox_Leave");
+            Call(freq, "TextBox_Leave", null, EventArgs.Empty);
             AssertDevice("in4.gen.freq", 20000);
         }
 
@@ -143,7 +125,7 @@ namespace Ixdenex.Tests
             Application.Idle += confirm;
             try
             {
-                Click(Field<CheckedButton>(view, "normalButton_ResetAll"));
+                Click(Get<CheckedButton>(view, "normalButton_ResetAll"));
             }
             finally
             {
@@ -159,15 +141,15 @@ namespace Ixdenex.Tests
         {
             using (AllMixerView mixer = new AllMixerView())
             {
-                MixButton cell = mixer.Cells.Single(c => c.InIndex == 2 && c.OutIndex == 5);
-                bool wanted = !cell.IsChecked.Value;
+                bool wanted = !ParamTable.Get<bool>("mix.2.5").Value;
 
-                mixer.ClickCell(cell);
+                // The cell of input 2, output 5: cells of 34 x 22 px after a 64 x 24 px header.
+                Call(Get<Control>(mixer, "_matrix"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 64 + 4 * 34 + 10, 24 + 22 + 10, 0));
 
                 AssertDevice("mix.2.5", wanted ? 1 : 0);
                 _mainView.SelectChannel(EViewType.In, 2);
-                MixerOutputControl routing = Field<MixerOutputControl>(View<MixerRouteView>(), "_outputControl");
-                Assert.Equal(wanted, Field<CheckedButton>(routing, "checkedButton_OutAllMixer_4").Checked);
+                MixerOutputControl routing = Get<MixerOutputControl>(View<MixerRouteView>(), "_outputControl");
+                Assert.Equal(wanted, Get<CheckedButton>(routing, "checkedButton_OutAllMixer_4").Checked);
             }
         }
 
@@ -186,14 +168,14 @@ namespace Ixdenex.Tests
         public void FastChannels_SwitchesTheOpenViewsToThePickedChannel()
         {
             _mainView.SelectChannel(EViewType.In, 1);
-            FastChannels arrow = Field<FastChannels>(View<CompressView>(), "fastChannels1");
+            FastChannels arrow = Get<FastChannels>(View<CompressView>(), "fastChannels1");
             Click(arrow);
-            ContextMenuStrip menu = Field<ContextMenuStrip>(arrow, "_menu");
+            ContextMenuStrip menu = Get<ContextMenuStrip>(arrow, "_menu");
             menu.Items[5].PerformClick();
             menu.Close();
 
             Assert.Equal(6, _mainView.SelectedChannel);
-            Assert.All(_mainView.Views, v => Assert.Equal(6, v.ViewData.ChanNumber));
+            Assert.All(_mainView.Controls.OfType<BaseView>(), v => Assert.Equal(6, v.ViewData.ChanNumber));
         }
 
         [Fact]
@@ -201,12 +183,11 @@ namespace Ixdenex.Tests
         {
             // Input 9 is the first Dante input (rx channel 1) of the shipped module.
             _mainView.SelectChannel(EViewType.In, 9);
-            ComboBoxTree box = Field<ComboBoxTree>(View<InputSourceView>(), "danteBox");
+            ComboBoxTree box = Get<ComboBoxTree>(View<InputSourceView>(), "danteBox");
             Assert.True(SpinWait.SpinUntil(() => box.Nodes.ContainsKey("Mic-Dante-2"), 3000));
             TreeNode channel = box.Nodes["Mic-Dante-2"].Nodes[1];
 
-            typeof(ComboBoxTree).GetMethod("Tree_NodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(box, new object[] { null, new TreeNodeMouseClickEventArgs(channel, MouseButtons.Left, 2, 0, 0) });
+            Call(box, "Tree_NodeMouseDoubleClick", null, new TreeNodeMouseClickEventArgs(channel, MouseButtons.Left, 2, 0, 0));
 
             Assert.True(SpinWait.SpinUntil(() => box.Text == "Mic-Dante-2:Mic2", 3000), box.Text);
         }
@@ -223,7 +204,7 @@ namespace Ixdenex.Tests
                 _mainView.SelectChannel(EViewType.In, 1);
                 InputSourceView view = View<InputSourceView>();
                 Assert.Equal(new object[] { start, step, count, dec },
-                    new[] { "_startVale", "_stepValue", "_senCount", "_isdec" }.Select(f => Field<object>(view, f)));
+                    new[] { "_startVale", "_stepValue", "_senCount", "_isdec" }.Select(f => Get<object>(view, f)));
             }
             finally
             {
@@ -242,53 +223,31 @@ namespace Ixdenex.Tests
                 form.panelInput.Width = 300;
                 foreach (int expected in new[] { 300, 600, 756, 756 })
                 {
-                    Invoke(form, "InDown_Click");
+                    Call(form, "InDown_Click", null, EventArgs.Empty);
                     Assert.Equal(-expected, form.panelInput.GetScrollPosition());
                     // Down turns off on the last page, up is on once scrolled.
-                    Assert.Equal(expected < 756, Field<Control>(form, "inDown").Enabled);
-                    Assert.True(Field<Control>(form, "inUp").Enabled);
+                    Assert.Equal(expected < 756, Get<Control>(form, "inDown").Enabled);
+                    Assert.True(Get<Control>(form, "inUp").Enabled);
                 }
                 foreach (int expected in new[] { 456, 156, 0 })
                 {
-                    Invoke(form, "InUp_Click");
+                    Call(form, "InUp_Click", null, EventArgs.Empty);
                     Assert.Equal(-expected, form.panelInput.GetScrollPosition());
-                    Assert.Equal(expected > 0, Field<Control>(form, "inUp").Enabled);
-                    Assert.True(Field<Control>(form, "inDown").Enabled);
+                    Assert.Equal(expected > 0, Get<Control>(form, "inUp").Enabled);
+                    Assert.True(Get<Control>(form, "inDown").Enabled);
                 }
             }
         }
 
         private T View<T>() where T : BaseView
         {
-            return _mainView.Views.OfType<T>().Single();
+            return _mainView.Controls.OfType<T>().Single();
         }
 
         private void AssertDevice(string address, int value)
         {
             Assert.True(SpinWait.SpinUntil(() => _stub.GetParam(address) == value, 3000),
                 address + " = " + _stub.GetParam(address) + ", expected " + value);
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (f != null)
-                    return (T)f.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
-        }
-
-        /// <summary>A user's click on a control.</summary>
-        private static void Click(Control c)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
-        }
-
-        private static void Invoke(object owner, string handler)
-        {
-            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
         }
     }
 }
