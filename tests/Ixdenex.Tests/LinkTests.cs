@@ -21,7 +21,6 @@ namespace Ixdenex.Tests
             // Without a UI context the events are raised directly on the receive thread.
             SynchronizationContext.SetSynchronizationContext(null);
             DevManager.Init();
-            DevManager.SearchAddress = _stub.Address.ToString();
         }
 
         public void Dispose()
