@@ -151,6 +151,13 @@ namespace Ixdenex.Tests
             DeviceConfig.LoadSysConfig();
             Assert.Equal("en-US", DeviceConfig.SysConfig.Language);
 
+            // Traditional Chinese, a culture name the build is told about, for the form and the strings.
+            Call(_form, "ChangeLanguageMenuItem_Click", Get<ToolStripItem>(_form, "ToolStripMenuItem_CHT"), EventArgs.Empty);
+            Assert.Equal("設置(&S)", Get<ToolStripItem>(_form, "toolStrip_Set").Text);
+            Assert.Equal("未登錄", Get<ToolStripStatusLabel>(_form, "labelUserStatus").Text);
+            DeviceConfig.LoadSysConfig();
+            Assert.Equal("zh-CHT", DeviceConfig.SysConfig.Language);
+
             Call(_form, "ChangeLanguageMenuItem_Click", Get<ToolStripItem>(_form, "ToolStripMenuItem_CN"), EventArgs.Empty);
             Assert.Equal("文件(&F)", file.Text);
         }
@@ -228,18 +235,23 @@ namespace Ixdenex.Tests
         }
 
         [Fact]
-        public void FileSaveOpenAndNew_MoveTheDeviceParameters()
+        public void FileSaveOpenAndNew_MoveTheDeviceParameters_ButNotItsReadings()
         {
             LoginAdmin();
-            Assert.True(Pump(() => ParamTable.Snapshot().ContainsKey("in3.invert")));
+            NotifyValue<int> meter = ParamTable.Get<int>("in3.comp.outmeter");
+            Assert.True(Pump(() => ParamTable.Snapshot().ContainsKey("in3.invert") && meter.Value != 0));
             string file = Path.GetTempFileName();
             Call(_form, "SaveParamFile", file);
             string[] lines = File.ReadAllLines(file);
             Assert.Contains("in3.invert=0", lines);
-            File.WriteAllLines(file, lines.Select(l => l == "in3.invert=0" ? "in3.invert=1" : l).Concat(new[] { "not a value" }));
+            Assert.DoesNotContain(lines, l => l.StartsWith("in3.comp.outmeter=") || l.StartsWith("in3.comp.gr="));
+            File.WriteAllLines(file, lines.Select(l => l == "in3.invert=0" ? "in3.invert=1" : l)
+                .Concat(new[] { "not a value", "in3.comp.outmeter=12345" }));
             Call(_form, "LoadParamFile", file);
             File.Delete(file);
+            Assert.NotEqual(12345, meter.Value);
             Assert.True(Pump(() => _stub.GetParam("in3.invert") == 1));
+            Assert.NotEqual(12345, _stub.GetParam("in3.comp.outmeter"));
 
             // File > New asks first (answered OK), then the device resets everything.
             Call(_form, "NewSubMenuItem_Click", null, EventArgs.Empty);
@@ -280,7 +292,9 @@ namespace Ixdenex.Tests
             DevManager.Upgrade(file);
             Assert.True(Pump(() => _messages.Count > 0, 10000));
             File.Delete(file);
-            Assert.Equal(Resources.MainForm_UpgradeComplete, _messages[0]);
+            // Shown once: the window's Load attached its handlers once.
+            Assert.False(Pump(() => _messages.Count > 1, 500));
+            Assert.Equal(new[] { Resources.MainForm_UpgradeComplete }, _messages);
             Assert.False(DevManager.ConnState);
         }
 

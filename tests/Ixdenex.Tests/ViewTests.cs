@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Ixdenex.app;
 using Ixdenex.app.Configuration;
 using Ixdenex.app.Containers;
+using Ixdenex.app.Properties;
 using Ixdenex.app.ThemeForm;
 using Ixdenex.app.UserControls.Component;
 using Ixdenex.app.View.SimpleView;
@@ -179,10 +180,13 @@ namespace Ixdenex.Tests
         }
 
         [Fact]
-        public void DanteChannelDoubleClick_SetsTheRoute_AndTheInputShowsIt()
+        public void DanteInput_KeepsItsSourceLabel_AndAChannelDoubleClickSetsTheRoute()
         {
             // Input 9 is the first Dante input (rx channel 1) of the shipped module.
             _mainView.SelectChannel(EViewType.In, 9);
+            // A language switch passes the views' ChangeLanguage.
+            _mainView.ChangeLanguage();
+            Assert.Equal(Resources.Dante_IN_Text, Get<RadioCheckButton>(View<InputSourceView>(), "radioCheckButton_AnalogSign").MyText);
             ComboBoxTree box = Get<ComboBoxTree>(View<InputSourceView>(), "danteBox");
             Assert.True(SpinWait.SpinUntil(() => box.Nodes.ContainsKey("Mic-Dante-2"), 3000));
             TreeNode channel = box.Nodes["Mic-Dante-2"].Nodes[1];
