@@ -10,7 +10,9 @@ using Xunit;
 
 namespace Ixdenex.Tests
 {
-    /// <summary>The device link through the real DevManager against the processor stand-in on loopback.</summary>
+    /// <summary>
+    /// The device link through the real DevManager against the processor stand-in on loopback.
+    /// </summary>
     public class LinkTests : IClassFixture<DeviceFixture>, IDisposable
     {
         private readonly DspDevice _stub;
@@ -70,7 +72,9 @@ namespace Ixdenex.Tests
                 () => DevManager.Login(_stub.Address, "admin", "admin1234"));
         }
 
-        /// <summary>Runs act and waits up to 3 s for the event; returns its arguments.</summary>
+        /// <summary>
+        /// Runs act and waits up to 3 s for the event; returns its arguments.
+        /// </summary>
         private static NetEventArgs Await(Action<EventHandler<NetEventArgs>> add, Action<EventHandler<NetEventArgs>> remove, Action act)
         {
             NetEventArgs got = null;

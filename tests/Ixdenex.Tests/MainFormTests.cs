@@ -346,7 +346,9 @@ namespace Ixdenex.Tests
             Assert.True(Pump(() => DevManager.ConnState));
         }
 
-        /// <summary>Logs in through the login popup, as the toolbar's login button opens it.</summary>
+        /// <summary>
+        /// Logs in through the login popup, as the toolbar's login button opens it.
+        /// </summary>
         private void Login(string user, string password)
         {
             Get<ToolStripButton>(_form, "ConnectBtn").PerformClick();
@@ -376,7 +378,9 @@ namespace Ixdenex.Tests
             _answer.Start();
         }
 
-        /// <summary>Runs the window's message loop until the condition holds or the time is up.</summary>
+        /// <summary>
+        /// Runs the window's message loop until the condition holds or the time is up.
+        /// </summary>
         private static bool Pump(Func<bool> done, int ms = 3000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(ms);
