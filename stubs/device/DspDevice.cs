@@ -30,7 +30,7 @@ namespace Ixdenex.Stubs.Device
         private readonly Dictionary<int, Dictionary<string, int>> _scenes = new Dictionary<int, Dictionary<string, int>>();
         private readonly byte[] _gpio = { 1, 2, 3, 4, 0, 1, 2, 3 };
         private int _cpuLoad = 2500;
-        private string _alias, _mac, _ip, _mask, _gateway;
+        private string _alias, _ip, _mask, _gateway;
         // The Dante module: other Dante devices with their tx channels, and 8 rx routes.
         private readonly string[] _danteDevices = { "Mic-Dante-1", "Mic-Dante-2", "Player-Dante" };
         private readonly string[][] _danteTx =
@@ -58,7 +58,6 @@ namespace Ixdenex.Stubs.Device
             Address = IPAddress.Parse(settings["Address"]);
             Port = int.Parse(settings["Port"]);
             _alias = settings["Alias"];
-            _mac = settings["Mac"];
             _ip = settings["Ip"];
             _mask = settings["Mask"];
             _gateway = settings["Gateway"];
@@ -167,7 +166,7 @@ namespace Ixdenex.Stubs.Device
             lock (_sync)
             {
                 if (p.Cmd == Packet.Search)
-                    Reply(from, new Packet(Packet.Found).Set("ip", _ip).Set("alias", _alias).Set("mac", _mac));
+                    Reply(from, new Packet(Packet.Found).Set("ip", _ip).Set("alias", _alias));
                 else if (p.Cmd == Packet.Login)
                     OnLogin(p, from);
                 else if (from.Equals(_client))
@@ -183,7 +182,7 @@ namespace Ixdenex.Stubs.Device
             string password;
             StrCode result = !_users.TryGetValue(p.Get("user"), out password) ? StrCode.UserError
                 : password != p.Get("pwd") ? StrCode.PwdError : StrCode.succ;
-            Reply(from, new Packet(Packet.LoginAck).Set("result", result).Set("alias", _alias).Set("mac", _mac));
+            Reply(from, new Packet(Packet.LoginAck).Set("result", result).Set("alias", _alias));
             if (result != StrCode.succ)
                 return;
             _client = from;

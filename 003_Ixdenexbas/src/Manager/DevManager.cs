@@ -238,7 +238,7 @@ namespace Ixdenex.bas.Manager
         {
             if (p.Cmd == Packet.Found)
             {
-                DeviceItem found = new DeviceItem(from, p.Get("alias"), p.Get("mac"));
+                DeviceItem found = new DeviceItem(from, p.Get("alias"));
                 FoundDevices.RemoveAll(d => d.Ip.Equals(from));
                 FoundDevices.Add(found);
                 EventHandler<NetEventArgs> deviceFound = DeviceFound;
@@ -331,7 +331,7 @@ namespace Ixdenex.bas.Manager
                     loginFailed(null, new NetEventArgs(null, result));
                 return;
             }
-            _accepted = new DeviceItem(from, p.Get("alias"), p.Get("mac"));
+            _accepted = new DeviceItem(from, p.Get("alias"));
             // The device answers in order: all parameters, then the scenes, which complete the login.
             Send(new Packet(Packet.GetParams));
             Send(new Packet(Packet.GetScenes));

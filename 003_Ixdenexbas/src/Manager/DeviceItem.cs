@@ -4,16 +4,14 @@ namespace Ixdenex.bas.Manager
 {
     public class DeviceItem
     {
-        public DeviceItem(IPAddress ip, string alias, string mac)
+        public DeviceItem(IPAddress ip, string alias)
         {
             Ip = ip;
-            Mac = mac;
             DevInfo = new DevInfo();
             DevInfo.MainCtrlInfo.MainCtrlAlias = alias;
         }
 
         public IPAddress Ip { get; private set; }
-        public string Mac { get; private set; }
         public DevInfo DevInfo { get; private set; }
     }
 
