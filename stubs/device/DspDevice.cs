@@ -166,7 +166,7 @@ namespace Ixdenex.Stubs.Device
             lock (_sync)
             {
                 if (p.Cmd == Packet.Search)
-                    Reply(from, new Packet(Packet.Found).Set("ip", _ip).Set("alias", _alias));
+                    Reply(from, new Packet(Packet.Found).Set("alias", _alias));
                 else if (p.Cmd == Packet.Login)
                     OnLogin(p, from);
                 else if (from.Equals(_client))
