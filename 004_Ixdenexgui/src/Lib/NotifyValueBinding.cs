@@ -120,27 +120,35 @@ namespace Ixdenex.gui.Lib
                 return;
             UnBindingValue(a, b, bToA, aToB);
             bool busy = false;
-            // Both directions share the busy flag, so a change pushed one way is not pushed back.
-            PropertyChangedEventHandler Guarded(Action push)
-            {
-                return (s, e) =>
-                {
-                    if (busy || !IsValueChange(e))
-                        return;
-                    busy = true;
-                    try
-                    {
-                        push();
-                    }
-                    finally
-                    {
-                        busy = false;
-                    }
-                };
-            }
             ValueBinding binding = new ValueBinding();
-            binding.AHandler = Guarded(() => b.Value = aToB(a.Value, b.Value));
-            binding.BHandler = Guarded(() => a.Value = bToA(a.Value, b.Value));
+            binding.AHandler = (s, e) =>
+            {
+                if (busy || !IsValueChange(e))
+                    return;
+                busy = true;
+                try
+                {
+                    b.Value = aToB(a.Value, b.Value);
+                }
+                finally
+                {
+                    busy = false;
+                }
+            };
+            binding.BHandler = (s, e) =>
+            {
+                if (busy || !IsValueChange(e))
+                    return;
+                busy = true;
+                try
+                {
+                    a.Value = bToA(a.Value, b.Value);
+                }
+                finally
+                {
+                    busy = false;
+                }
+            };
             a.PropertyChanged += binding.AHandler;
             b.PropertyChanged += binding.BHandler;
             Values[Tuple.Create((object)a, (object)b, (Delegate)bToA, (Delegate)aToB)] = binding;
