@@ -214,10 +214,9 @@ namespace Ixdenex.app
             if (panelInput != null)
             {
                 int chnNum = 0;
-                // Counts visible analog strips and then visible digital strips. Both loops start
-                // at child index 0, so the digital loop checks the same first controls again
-                // rather than the ones after the analog strips. Both counts assume the panel holds
-                // at least that many children, or indexing throws.
+                // Counts visible analog strips and then visible digital strips, which follow the
+                // analog ones. Both counts assume the panel holds at least that many children, or
+                // indexing throws.
                 for (int i = 0; i < (int)BasicConfig.ModuleConfig.ModuleInfo.InChnnNum; i++)
                 {
                     if (panelInput.Controls[0].Controls[0].Controls[i].Visible)
@@ -225,7 +224,7 @@ namespace Ixdenex.app
                 }
                 for (int i = 0; i < (int)BasicConfig.ModuleConfig.ModuleInfo.InDigitChnNum; i++)
                 {
-                    if (panelInput.Controls[0].Controls[0].Controls[i].Visible)
+                    if (panelInput.Controls[0].Controls[0].Controls[(int)BasicConfig.ModuleConfig.ModuleInfo.InChnnNum + i].Visible)
                         chnNum++;
                 }
                 int MaxWidth = chnNum * _inputViewWidth;
@@ -266,7 +265,7 @@ namespace Ixdenex.app
                 }
                 for (int i = 0; i < (int)BasicConfig.ModuleConfig.ModuleInfo.OutDigitChnNum; i++)
                 {
-                    if (panelOutput.Controls[0].Controls[0].Controls[i].Visible)
+                    if (panelOutput.Controls[0].Controls[0].Controls[(int)BasicConfig.ModuleConfig.ModuleInfo.OutChnnNum + i].Visible)
                         chnNum2++;
                 }
                 int MaxWidth = 0;

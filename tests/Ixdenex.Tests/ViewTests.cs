@@ -194,6 +194,10 @@ namespace Ixdenex.Tests
             Call(box, "Tree_NodeMouseDoubleClick", null, new TreeNodeMouseClickEventArgs(channel, MouseButtons.Left, 2, 0, 0));
 
             Assert.True(SpinWait.SpinUntil(() => box.Text == "Mic-Dante-2:Mic2", 3000), box.Text);
+
+            // A device without channels is a leaf too: its double-click routes nothing.
+            View<InputSourceView>().AddDanteDevname("Amp-Dante");
+            Call(box, "Tree_NodeMouseDoubleClick", null, new TreeNodeMouseClickEventArgs(box.Nodes["Amp-Dante"], MouseButtons.Left, 2, 0, 0));
         }
 
         [Theory]

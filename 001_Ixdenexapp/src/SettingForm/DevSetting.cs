@@ -133,12 +133,9 @@ namespace Ixdenex.app.SettingForm
 		{
 			// The changed-address check is computed before the rename is sent.
 			bool flag = !this._oldGateway.Equals(this.ipTextBox_Gateway.text) || !this._oldMask.Equals(this.ipTextBox_Mask.text) || !this._oldIp.Equals(this.ipTextBox_IP.text);
-			if (DevManager.CurrentDevice != null)
+			// A blank name is not sent, but a changed address still is.
+			if (DevManager.CurrentDevice != null && !this._dNameBox.Text.Trim().Equals(string.Empty))
 			{
-				if (this._dNameBox.Text.Trim().Equals(string.Empty))
-				{
-					return;
-				}
 				Protocal.ModifyDevName(DevManager.CurrentDevice.Ip, this._dNameBox.Text);
 				// Apply stays disabled until the alias reply arrives or the 2000 ms timer fires,
 				// whichever comes first.

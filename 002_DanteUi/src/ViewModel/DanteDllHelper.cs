@@ -49,7 +49,7 @@ namespace DanteUi.ViewModel
 
         /// <summary>
         /// Builds a string from each byte in turn. Bytes below 128 become their decimal number; the
-        /// others go through the "02X" format string.
+        /// others become two hex digits.
         /// </summary>
         public static string ToUtf8(byte[] Utf8byte)
         {
@@ -63,7 +63,7 @@ namespace DanteUi.ViewModel
                 }
                 else
                 {
-                    strUtf8 += Utf8byte[i].ToString("02X");
+                    strUtf8 += Utf8byte[i].ToString("X2");
                 }
             }
             return strUtf8;

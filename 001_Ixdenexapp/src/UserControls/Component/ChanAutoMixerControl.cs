@@ -50,6 +50,11 @@ namespace Ixdenex.app.UserControls.Component
             set
             {
                 // A null value leaves every control showing the last parameter's values.
+                if (this._camParam != null)
+                {
+                    // The meters are shared, so the old one must stop calling this control.
+                    this._camParam.MixGainMeter.PropertyChanged -= Meter_Changed;
+                }
                 this._camParam = value;
                 this.UpdateParam();
             }
@@ -141,6 +146,10 @@ namespace Ixdenex.app.UserControls.Component
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                this.CamParam = null;
+            }
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();

@@ -156,6 +156,7 @@ namespace Ixdenex.app.View.SimpleView
                 // Resets the side this view currently shows, input or output.
                 this.ResetViewData(this.InOrOut);
             }
+            f.Dispose();
         }
 
         private void InitializeComponent()

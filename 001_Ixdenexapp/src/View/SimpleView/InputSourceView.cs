@@ -284,6 +284,11 @@ namespace Ixdenex.app.View.SimpleView
                     DantePresenters.DanteSetRoute(danteRxChannel);
                     return;
                 }
+                // A device that has no channels is a leaf too, but not a channel to route.
+                if (e.Node.Parent == null)
+                {
+                    return;
+                }
                 // Convert.ToByte throws OverflowException when CurDanteChnNum is outside 0 to 255.
                 // Names are passed with a length argument of 16.
                 DanteRxChannel danteRxChannel2 = new DanteRxChannel()
@@ -518,6 +523,9 @@ namespace Ixdenex.app.View.SimpleView
                     radioCheckButton9, radioCheckButton10, radioCheckButton11);
                 
                 _inputSViewData.GAvail.PropertyChanged -= Avail_PropertyChanged;
+                _inputSViewData.Sensitivity.PropertyChanged -= Sensitivity_PropertyChanged;
+                _inputSViewData.DisSensitivity.PropertyChanged -= new PropertyChangedEventHandler(DisSensitivity_Changed);
+                _inputSViewData.Sensitivity.PropertyChanged -= new PropertyChangedEventHandler(Sensitivity_Changed);
                 NotifyValueBinding.UnBindingValue(_inputSViewData.MeterRefInRouterValue,
                   TestSignalValue, _testSignalToOutputRouterFunc, _outputRouterToTestSignalFunc);
                 // The output router was bound only for non-Dante1616 modules, so unbinding follows
@@ -584,7 +592,7 @@ namespace Ixdenex.app.View.SimpleView
                 _inputSViewData.Sensitivity.PropertyChanged += Sensitivity_PropertyChanged;
 
                 // Remove first, then add, so that assigning the same data object again does not
-                // attach these handlers twice. UnBindValue does not detach them.
+                // attach these handlers twice.
                 _inputSViewData.DisSensitivity.PropertyChanged -= new PropertyChangedEventHandler(DisSensitivity_Changed);
                 _inputSViewData.Sensitivity.PropertyChanged -= new PropertyChangedEventHandler(Sensitivity_Changed);
                 _inputSViewData.DisSensitivity.PropertyChanged += new PropertyChangedEventHandler(DisSensitivity_Changed);
