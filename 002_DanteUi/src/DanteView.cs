@@ -169,7 +169,8 @@ namespace DanteUi
             const int offset = 1;
             for (int i = 0; i < ports; i++)
             {
-                var l = NewLine(name, isX);
+                // A column's line runs down the rows and a row's line across the columns.
+                var l = NewLine(name, !isX);
 
                 int gridindex = RowToGridRow(index + i) + offset;
 
@@ -184,7 +185,7 @@ namespace DanteUi
 
                     c = new ColumnDefinition() { Width = new GridLength(1) };
                     grid_.ColumnDefinitions.Add(c);
-                    WpfUtil.SetGrid(l, gridindex, bindex, 1, 1);
+                    WpfUtil.SetGrid(l, bindex, gridindex, 1, 1);
                 }
                 else
                 {
@@ -194,7 +195,7 @@ namespace DanteUi
 
                     r = new RowDefinition() { Height = new GridLength(1) };
                     grid_.RowDefinitions.Add(r);
-                    WpfUtil.SetGrid(l, bindex, gridindex, 1, 1);
+                    WpfUtil.SetGrid(l, gridindex, bindex, 1, 1);
                 }
             }
 

@@ -44,8 +44,9 @@ namespace DanteUi
 
         void DeviceView_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // Stops later ticks from sending queries; the timer itself keeps running.
+            // Stops later ticks from sending queries, and the timer with them.
             isNetSel = false;
+            timer_.Stop();
         }
 
         /// <summary>

@@ -554,9 +554,8 @@ namespace DanteUi
                             dev.DevModel.Samplerates.Clear();
                             for (int i = 0; i < strSamplerate.AvailCount; i++)
                             {
-                                // Entries are added only when AvailCount is smaller than the array
-                                // length. Otherwise the list stays empty after Clear.
-                                if (strSamplerate.AvailCount < strSamplerate.Samplerate.Length)
+                                // Entries are added only while i lies inside the rate array.
+                                if (i < strSamplerate.Samplerate.Length)
                                 {
                                     dev.DevModel.Samplerates.Add(i,strSamplerate.Samplerate[i]+"");
                                 }

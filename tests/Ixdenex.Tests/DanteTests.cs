@@ -1,5 +1,6 @@
 using System.Linq;
 using DanteDll;
+using DanteUi.ViewModel;
 using Xunit;
 
 namespace Ixdenex.Tests
@@ -64,6 +65,12 @@ namespace Ixdenex.Tests
             Assert.DoesNotContain(amp, network.Devices);
             Assert.Contains(renamed, network.Devices);
             Assert.Equal(3, network.Devices.Count);
+        }
+
+        [Fact]
+        public void ToUtf8_WritesHighBytesAsTwoHexDigits()
+        {
+            Assert.Equal("65C3A9", DanteDllHelper.ToUtf8(new byte[] { 65, 0xC3, 0xA9 }));
         }
     }
 }
