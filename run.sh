@@ -5,8 +5,8 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build stubs/device/DeviceStub.csproj -c Mono
-dotnet build 001_Ixdenexapp/Ixdenex.app.csproj -c Mono
+dotnet build Ixdenex.app/Ixdenex.app.csproj -c Mono
 mono stubs/device/bin/Mono/net48/DeviceStub.exe &
 stub=$!
 trap 'kill $stub' EXIT
-xvfb-run -a mono 001_Ixdenexapp/bin/Mono/net48/Ixdenex.app.exe
+xvfb-run -a mono Ixdenex.app/bin/Mono/net48/Ixdenex.app.exe
