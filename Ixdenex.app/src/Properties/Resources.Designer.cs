@@ -1876,5 +1876,168 @@ namespace Ixdenex.app.Properties {
                 return ResourceManager.GetString("CheckedRouterMixerControl_MixMatrix", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string CompressView_Attack {
+            get {
+                return ResourceManager.GetString("CompressView_Attack", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string CompressView_Decay {
+            get {
+                return ResourceManager.GetString("CompressView_Decay", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string CompressView_GR {
+            get {
+                return ResourceManager.GetString("CompressView_GR", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string CompressView_Output {
+            get {
+                return ResourceManager.GetString("CompressView_Output", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string CompressView_Ratio {
+            get {
+                return ResourceManager.GetString("CompressView_Ratio", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string CompressView_ResetAll {
+            get {
+                return ResourceManager.GetString("CompressView_ResetAll", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string CompressView_Text {
+            get {
+                return ResourceManager.GetString("CompressView_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string Dante_IN_Text {
+            get {
+                return ResourceManager.GetString("Dante_IN_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string Dante_NoSel {
+            get {
+                return ResourceManager.GetString("Dante_NoSel", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string Dante_Reboot {
+            get {
+                return ResourceManager.GetString("Dante_Reboot", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string DelayView_ByPass_Checked {
+            get {
+                return ResourceManager.GetString("DelayView_ByPass_Checked", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string DelayView_ByPass_UnChecked {
+            get {
+                return ResourceManager.GetString("DelayView_ByPass_UnChecked", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string DevForm {
+            get {
+                return ResourceManager.GetString("DevForm", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string DevForm_Connect {
+            get {
+                return ResourceManager.GetString("DevForm_Connect", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string DevList_SaveSence {
+            get {
+                return ResourceManager.GetString("DevList_SaveSence", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string DevSetting_MDN {
+            get {
+                return ResourceManager.GetString("DevSetting_MDN", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap DownArrow {
+            get {
+                object obj = ResourceManager.GetObject("DownArrow", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string EQView_Gain {
+            get {
+                return ResourceManager.GetString("EQView_Gain", resourceCulture);
+            }
+        }
     }
 }

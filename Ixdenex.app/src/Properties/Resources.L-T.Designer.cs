@@ -1,6 +1,130 @@
 namespace Ixdenex.app.Properties {
     public partial class Resources {
         
+        public static System.Drawing.Bitmap leftcon2 {
+            get {
+                object obj = ResourceManager.GetObject("leftcon2", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static System.Drawing.Bitmap Level_Dispaly_Bg_Chan {
+            get {
+                object obj = ResourceManager.GetObject("Level_Dispaly_Bg_Chan", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static System.Drawing.Bitmap Level_DownToUp {
+            get {
+                object obj = ResourceManager.GetObject("Level_DownToUp", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static System.Drawing.Bitmap Level_UpToDown {
+            get {
+                object obj = ResourceManager.GetObject("Level_UpToDown", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static string Local_OUT_Text {
+            get {
+                return ResourceManager.GetString("Local_OUT_Text", resourceCulture);
+            }
+        }
+        
+        public static string MainForm_Dante {
+            get {
+                return ResourceManager.GetString("MainForm_Dante", resourceCulture);
+            }
+        }
+        
+        public static string MainForm_Full {
+            get {
+                return ResourceManager.GetString("MainForm_Full", resourceCulture);
+            }
+        }
+        
+        public static string MainForm_Lang {
+            get {
+                return ResourceManager.GetString("MainForm_Lang", resourceCulture);
+            }
+        }
+        
+        public static string MainForm_Main {
+            get {
+                return ResourceManager.GetString("MainForm_Main", resourceCulture);
+            }
+        }
+        
+        public static string MainForm_ParamReset {
+            get {
+                return ResourceManager.GetString("MainForm_ParamReset", resourceCulture);
+            }
+        }
+        
+        public static string MainForm_StatusLink {
+            get {
+                return ResourceManager.GetString("MainForm_StatusLink", resourceCulture);
+            }
+        }
+        
+        public static string MainForm_StatusLogin {
+            get {
+                return ResourceManager.GetString("MainForm_StatusLogin", resourceCulture);
+            }
+        }
+        
+        public static string MainForm_StatusUnlink {
+            get {
+                return ResourceManager.GetString("MainForm_StatusUnlink", resourceCulture);
+            }
+        }
+        
+        public static string MainForm_StatusUnLogin {
+            get {
+                return ResourceManager.GetString("MainForm_StatusUnLogin", resourceCulture);
+            }
+        }
+        
+        public static string MainForm_UpgradeComplete {
+            get {
+                return ResourceManager.GetString("MainForm_UpgradeComplete", resourceCulture);
+            }
+        }
+        
+        public static string MainForm_UpgradeDevfail {
+            get {
+                return ResourceManager.GetString("MainForm_UpgradeDevfail", resourceCulture);
+            }
+        }
+        
+        public static string MENU_Lock {
+            get {
+                return ResourceManager.GetString("MENU_Lock", resourceCulture);
+            }
+        }
+        
+        public static string MENU_UnLock {
+            get {
+                return ResourceManager.GetString("MENU_UnLock", resourceCulture);
+            }
+        }
+        
+        public static string MessageBox_SetNetCfgFailure {
+            get {
+                return ResourceManager.GetString("MessageBox_SetNetCfgFailure", resourceCulture);
+            }
+        }
+        
+        public static string MessageBox_SetNetCfgSuccess {
+            get {
+                return ResourceManager.GetString("MessageBox_SetNetCfgSuccess", resourceCulture);
+            }
+        }
+        
         public static string MessageBox_Yes {
             get {
                 return ResourceManager.GetString("MessageBox_Yes", resourceCulture);
@@ -1227,6 +1351,67 @@ namespace Ixdenex.app.Properties {
         public static System.Drawing.Bitmap select_nomal {
             get {
                 object obj = ResourceManager.GetObject("select_nomal", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static string Simple_Mode {
+            get {
+                return ResourceManager.GetString("Simple_Mode", resourceCulture);
+            }
+        }
+        
+        public static System.Drawing.Bitmap small_tuttom_close {
+            get {
+                object obj = ResourceManager.GetObject("small_tuttom_close", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static System.Drawing.Bitmap small_tuttom_close2 {
+            get {
+                object obj = ResourceManager.GetObject("small_tuttom_close2", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static System.Drawing.Bitmap small_tuttom_close3 {
+            get {
+                object obj = ResourceManager.GetObject("small_tuttom_close3", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static System.Drawing.Bitmap small_tuttom_left {
+            get {
+                object obj = ResourceManager.GetObject("small_tuttom_left", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static System.Drawing.Bitmap sypush_button2 {
+            get {
+                object obj = ResourceManager.GetObject("sypush_button2", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static System.Drawing.Bitmap sypush_button3 {
+            get {
+                object obj = ResourceManager.GetObject("sypush_button3", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static string TEL_Title {
+            get {
+                return ResourceManager.GetString("TEL_Title", resourceCulture);
+            }
+        }
+        
+        public static System.Drawing.Bitmap Track_VerticalBtn {
+            get {
+                object obj = ResourceManager.GetObject("Track_VerticalBtn", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

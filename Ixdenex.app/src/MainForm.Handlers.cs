@@ -23,7 +23,7 @@ using Ixdenex.gui.UserControls;
 namespace Ixdenex.app
 {
     /// <summary>
-    /// The main window's start-up, layout and the jobs of its menus and toolbar.
+    /// The main window's start-up, layout, device events and the handlers of its menus and toolbar.
     /// </summary>
     public partial class MainForm
     {
@@ -466,7 +466,7 @@ namespace Ixdenex.app
         }
 
         /// <summary>
-        /// Hidden item: the nearest existing job is the central-control dialog.
+        /// Hidden item: opens the central-control dialog.
         /// </summary>
         private void PanelMenuItem_Click(object sender, EventArgs e)
         {
