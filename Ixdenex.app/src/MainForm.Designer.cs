@@ -19,15 +19,15 @@ namespace Ixdenex.app
             this.progressBarInfoOem = new Ixdenex.gui.UserControls.UToolStripProgressBar();
             this.pnlGpio = new System.Windows.Forms.Panel();
             this.lockbtn2 = new Ixdenex.gui.UserControls.CheckedButton();
-            this.checkedButton2 = new Ixdenex.gui.UserControls.CheckedButton();
+            this.btnGpio2 = new Ixdenex.gui.UserControls.CheckedButton();
             this.lblGpio = new System.Windows.Forms.Label();
-            this.checkedButton1 = new Ixdenex.gui.UserControls.CheckedButton();
-            this.checkedButton8 = new Ixdenex.gui.UserControls.CheckedButton();
-            this.checkedButton4 = new Ixdenex.gui.UserControls.CheckedButton();
-            this.checkedButton5 = new Ixdenex.gui.UserControls.CheckedButton();
-            this.checkedButton3 = new Ixdenex.gui.UserControls.CheckedButton();
-            this.checkedButton7 = new Ixdenex.gui.UserControls.CheckedButton();
-            this.checkedButton6 = new Ixdenex.gui.UserControls.CheckedButton();
+            this.btnGpio1 = new Ixdenex.gui.UserControls.CheckedButton();
+            this.btnGpio8 = new Ixdenex.gui.UserControls.CheckedButton();
+            this.btnGpio4 = new Ixdenex.gui.UserControls.CheckedButton();
+            this.btnGpio5 = new Ixdenex.gui.UserControls.CheckedButton();
+            this.btnGpio3 = new Ixdenex.gui.UserControls.CheckedButton();
+            this.btnGpio7 = new Ixdenex.gui.UserControls.CheckedButton();
+            this.btnGpio6 = new Ixdenex.gui.UserControls.CheckedButton();
             this.panelMenu = new System.Windows.Forms.Panel();
             this.mainMenu = new System.Windows.Forms.ToolStrip();
             this.ToolStripMenuItem_File = new Ixdenex.gui.UserControls.UToolStripMenuItem();
@@ -42,7 +42,7 @@ namespace Ixdenex.app
             this.toolStrip_DevSet = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStrip_Link = new System.Windows.Forms.ToolStripMenuItem();
-            this.ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStrip_SimpleMode = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip_Windows = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip_OpenAll = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip_OpenInput = new System.Windows.Forms.ToolStripMenuItem();
@@ -99,7 +99,7 @@ namespace Ixdenex.app
             this.mainViewTool = new System.Windows.Forms.ToolStripButton();
             this.panelDante = new System.Windows.Forms.Panel();
 #if !MONO
-            this.elementHost1 = new System.Windows.Forms.Integration.ElementHost();
+            this.danteHost = new System.Windows.Forms.Integration.ElementHost();
 #endif
             this.statusStrip.SuspendLayout();
             this.pnlGpio.SuspendLayout();
@@ -221,9 +221,9 @@ namespace Ixdenex.app
             this.pnlGpio.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.pnlGpio.BackColor = System.Drawing.Color.Black;
             this.pnlGpio.Controls.Add(this.lockbtn2);
-            this.pnlGpio.Controls.Add(this.checkedButton2);
+            this.pnlGpio.Controls.Add(this.btnGpio2);
             this.pnlGpio.Controls.Add(this.lblGpio);
-            this.pnlGpio.Controls.Add(this.checkedButton1);
+            this.pnlGpio.Controls.Add(this.btnGpio1);
             this.pnlGpio.ForeColor = System.Drawing.SystemColors.ControlText;
             this.pnlGpio.Location = new System.Drawing.Point(666, 0);
             this.pnlGpio.Name = "pnlGpio";
@@ -273,46 +273,46 @@ namespace Ixdenex.app
             this.lockbtn2.UnEnableText = null;
             this.lockbtn2.Click += new System.EventHandler(this.lockbtn2_Click);
             // 
-            // checkedButton2
+            // btnGpio2
             // 
-            this.checkedButton2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(217)))), ((int)(((byte)(144)))));
-            this.checkedButton2.Checked = false;
-            this.checkedButton2.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("checkedButton2.CheckedBackPic")));
-            this.checkedButton2.CheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(217)))), ((int)(((byte)(144)))));
-            this.checkedButton2.CheckText = null;
-            this.checkedButton2.ControlId = ((ushort)(0));
-            this.checkedButton2.Cursor = System.Windows.Forms.Cursors.Default;
-            this.checkedButton2.DefalutColor = System.Drawing.Color.Red;
-            this.checkedButton2.EnterColor = System.Drawing.Color.Gray;
-            this.checkedButton2.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.checkedButton2.ForeColor = System.Drawing.Color.White;
-            this.checkedButton2.ImageLeftRightSpiltWidth = 5;
-            this.checkedButton2.IsAutoSpiltStretchGb = true;
-            this.checkedButton2.IsChangeMvColor = false;
-            this.checkedButton2.IsExternalPaint = false;
-            this.checkedButton2.IsSetp = false;
-            this.checkedButton2.LinkControlId = ((ushort)(0));
-            this.checkedButton2.Location = new System.Drawing.Point(116, 8);
-            this.checkedButton2.MyText = "";
-            this.checkedButton2.Name = "checkedButton2";
-            this.checkedButton2.ShowCheckedPic = true;
-            this.checkedButton2.ShowMytext = true;
-            this.checkedButton2.ShowPic = false;
-            this.checkedButton2.ShowRound = false;
-            this.checkedButton2.ShowText = false;
-            this.checkedButton2.Size = new System.Drawing.Size(10, 10);
-            this.checkedButton2.TabIndex = 39;
-            this.checkedButton2.TabStop = false;
-            this.checkedButton2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.checkedButton2.TextHAlign = System.Drawing.StringAlignment.Center;
-            this.checkedButton2.TextVAlign = System.Drawing.StringAlignment.Center;
-            this.checkedButton2.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("checkedButton2.UnCheckedBackPic")));
-            this.checkedButton2.UnCheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(179)))), ((int)(((byte)(179)))), ((int)(((byte)(179)))));
-            this.checkedButton2.UnCheckText = "I";
-            this.checkedButton2.UnEnabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(133)))), ((int)(((byte)(146)))), ((int)(((byte)(159)))));
-            this.checkedButton2.UnEnabledColors = null;
-            this.checkedButton2.UnEnablePic = null;
-            this.checkedButton2.UnEnableText = null;
+            this.btnGpio2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(217)))), ((int)(((byte)(144)))));
+            this.btnGpio2.Checked = false;
+            this.btnGpio2.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("btnGpio2.CheckedBackPic")));
+            this.btnGpio2.CheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(217)))), ((int)(((byte)(144)))));
+            this.btnGpio2.CheckText = null;
+            this.btnGpio2.ControlId = ((ushort)(0));
+            this.btnGpio2.Cursor = System.Windows.Forms.Cursors.Default;
+            this.btnGpio2.DefalutColor = System.Drawing.Color.Red;
+            this.btnGpio2.EnterColor = System.Drawing.Color.Gray;
+            this.btnGpio2.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnGpio2.ForeColor = System.Drawing.Color.White;
+            this.btnGpio2.ImageLeftRightSpiltWidth = 5;
+            this.btnGpio2.IsAutoSpiltStretchGb = true;
+            this.btnGpio2.IsChangeMvColor = false;
+            this.btnGpio2.IsExternalPaint = false;
+            this.btnGpio2.IsSetp = false;
+            this.btnGpio2.LinkControlId = ((ushort)(0));
+            this.btnGpio2.Location = new System.Drawing.Point(116, 8);
+            this.btnGpio2.MyText = "";
+            this.btnGpio2.Name = "btnGpio2";
+            this.btnGpio2.ShowCheckedPic = true;
+            this.btnGpio2.ShowMytext = true;
+            this.btnGpio2.ShowPic = false;
+            this.btnGpio2.ShowRound = false;
+            this.btnGpio2.ShowText = false;
+            this.btnGpio2.Size = new System.Drawing.Size(10, 10);
+            this.btnGpio2.TabIndex = 39;
+            this.btnGpio2.TabStop = false;
+            this.btnGpio2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnGpio2.TextHAlign = System.Drawing.StringAlignment.Center;
+            this.btnGpio2.TextVAlign = System.Drawing.StringAlignment.Center;
+            this.btnGpio2.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("btnGpio2.UnCheckedBackPic")));
+            this.btnGpio2.UnCheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(179)))), ((int)(((byte)(179)))), ((int)(((byte)(179)))));
+            this.btnGpio2.UnCheckText = "I";
+            this.btnGpio2.UnEnabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(133)))), ((int)(((byte)(146)))), ((int)(((byte)(159)))));
+            this.btnGpio2.UnEnabledColors = null;
+            this.btnGpio2.UnEnablePic = null;
+            this.btnGpio2.UnEnableText = null;
             // 
             // lblGpio
             // 
@@ -323,298 +323,298 @@ namespace Ixdenex.app
             this.lblGpio.TabIndex = 41;
             this.lblGpio.Text = "GPIO:";
             // 
-            // checkedButton1
+            // btnGpio1
             // 
-            this.checkedButton1.BackColor = System.Drawing.Color.Transparent;
-            this.checkedButton1.Checked = false;
-            this.checkedButton1.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("checkedButton1.CheckedBackPic")));
-            this.checkedButton1.CheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(217)))), ((int)(((byte)(144)))));
-            this.checkedButton1.CheckText = null;
-            this.checkedButton1.ControlId = ((ushort)(0));
-            this.checkedButton1.Cursor = System.Windows.Forms.Cursors.Default;
-            this.checkedButton1.DefalutColor = System.Drawing.Color.Red;
-            this.checkedButton1.EnterColor = System.Drawing.Color.Gray;
-            this.checkedButton1.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.checkedButton1.ForeColor = System.Drawing.Color.White;
-            this.checkedButton1.ImageLeftRightSpiltWidth = 5;
-            this.checkedButton1.IsAutoSpiltStretchGb = true;
-            this.checkedButton1.IsChangeMvColor = false;
-            this.checkedButton1.IsExternalPaint = false;
-            this.checkedButton1.IsSetp = false;
-            this.checkedButton1.LinkControlId = ((ushort)(0));
-            this.checkedButton1.Location = new System.Drawing.Point(100, 8);
-            this.checkedButton1.MyText = "";
-            this.checkedButton1.Name = "checkedButton1";
-            this.checkedButton1.ShowCheckedPic = true;
-            this.checkedButton1.ShowMytext = true;
-            this.checkedButton1.ShowPic = false;
-            this.checkedButton1.ShowRound = true;
-            this.checkedButton1.ShowText = false;
-            this.checkedButton1.Size = new System.Drawing.Size(10, 10);
-            this.checkedButton1.TabIndex = 40;
-            this.checkedButton1.TabStop = false;
-            this.checkedButton1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.checkedButton1.TextHAlign = System.Drawing.StringAlignment.Center;
-            this.checkedButton1.TextVAlign = System.Drawing.StringAlignment.Center;
-            this.checkedButton1.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("checkedButton1.UnCheckedBackPic")));
-            this.checkedButton1.UnCheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(179)))), ((int)(((byte)(179)))), ((int)(((byte)(179)))));
-            this.checkedButton1.UnCheckText = "I";
-            this.checkedButton1.UnEnabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(133)))), ((int)(((byte)(146)))), ((int)(((byte)(159)))));
-            this.checkedButton1.UnEnabledColors = null;
-            this.checkedButton1.UnEnablePic = null;
-            this.checkedButton1.UnEnableText = null;
+            this.btnGpio1.BackColor = System.Drawing.Color.Transparent;
+            this.btnGpio1.Checked = false;
+            this.btnGpio1.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("btnGpio1.CheckedBackPic")));
+            this.btnGpio1.CheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(217)))), ((int)(((byte)(144)))));
+            this.btnGpio1.CheckText = null;
+            this.btnGpio1.ControlId = ((ushort)(0));
+            this.btnGpio1.Cursor = System.Windows.Forms.Cursors.Default;
+            this.btnGpio1.DefalutColor = System.Drawing.Color.Red;
+            this.btnGpio1.EnterColor = System.Drawing.Color.Gray;
+            this.btnGpio1.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnGpio1.ForeColor = System.Drawing.Color.White;
+            this.btnGpio1.ImageLeftRightSpiltWidth = 5;
+            this.btnGpio1.IsAutoSpiltStretchGb = true;
+            this.btnGpio1.IsChangeMvColor = false;
+            this.btnGpio1.IsExternalPaint = false;
+            this.btnGpio1.IsSetp = false;
+            this.btnGpio1.LinkControlId = ((ushort)(0));
+            this.btnGpio1.Location = new System.Drawing.Point(100, 8);
+            this.btnGpio1.MyText = "";
+            this.btnGpio1.Name = "btnGpio1";
+            this.btnGpio1.ShowCheckedPic = true;
+            this.btnGpio1.ShowMytext = true;
+            this.btnGpio1.ShowPic = false;
+            this.btnGpio1.ShowRound = true;
+            this.btnGpio1.ShowText = false;
+            this.btnGpio1.Size = new System.Drawing.Size(10, 10);
+            this.btnGpio1.TabIndex = 40;
+            this.btnGpio1.TabStop = false;
+            this.btnGpio1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnGpio1.TextHAlign = System.Drawing.StringAlignment.Center;
+            this.btnGpio1.TextVAlign = System.Drawing.StringAlignment.Center;
+            this.btnGpio1.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("btnGpio1.UnCheckedBackPic")));
+            this.btnGpio1.UnCheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(179)))), ((int)(((byte)(179)))), ((int)(((byte)(179)))));
+            this.btnGpio1.UnCheckText = "I";
+            this.btnGpio1.UnEnabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(133)))), ((int)(((byte)(146)))), ((int)(((byte)(159)))));
+            this.btnGpio1.UnEnabledColors = null;
+            this.btnGpio1.UnEnablePic = null;
+            this.btnGpio1.UnEnableText = null;
             // 
-            // checkedButton8
+            // btnGpio8
             // 
-            this.checkedButton8.BackColor = System.Drawing.Color.Transparent;
-            this.checkedButton8.Checked = false;
-            this.checkedButton8.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("checkedButton8.CheckedBackPic")));
-            this.checkedButton8.CheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(217)))), ((int)(((byte)(144)))));
-            this.checkedButton8.CheckText = null;
-            this.checkedButton8.ControlId = ((ushort)(0));
-            this.checkedButton8.Cursor = System.Windows.Forms.Cursors.Default;
-            this.checkedButton8.DefalutColor = System.Drawing.Color.Red;
-            this.checkedButton8.EnterColor = System.Drawing.Color.Gray;
-            this.checkedButton8.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.checkedButton8.ForeColor = System.Drawing.Color.White;
-            this.checkedButton8.ImageLeftRightSpiltWidth = 5;
-            this.checkedButton8.IsAutoSpiltStretchGb = true;
-            this.checkedButton8.IsChangeMvColor = false;
-            this.checkedButton8.IsExternalPaint = false;
-            this.checkedButton8.IsSetp = false;
-            this.checkedButton8.LinkControlId = ((ushort)(0));
-            this.checkedButton8.Location = new System.Drawing.Point(809, 105);
-            this.checkedButton8.MyText = "";
-            this.checkedButton8.Name = "checkedButton8";
-            this.checkedButton8.ShowCheckedPic = true;
-            this.checkedButton8.ShowMytext = true;
-            this.checkedButton8.ShowPic = false;
-            this.checkedButton8.ShowRound = true;
-            this.checkedButton8.ShowText = true;
-            this.checkedButton8.Size = new System.Drawing.Size(10, 10);
-            this.checkedButton8.TabIndex = 33;
-            this.checkedButton8.TabStop = false;
-            this.checkedButton8.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.checkedButton8.TextHAlign = System.Drawing.StringAlignment.Center;
-            this.checkedButton8.TextVAlign = System.Drawing.StringAlignment.Center;
-            this.checkedButton8.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("checkedButton8.UnCheckedBackPic")));
-            this.checkedButton8.UnCheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(179)))), ((int)(((byte)(179)))), ((int)(((byte)(179)))));
-            this.checkedButton8.UnCheckText = null;
-            this.checkedButton8.UnEnabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(133)))), ((int)(((byte)(146)))), ((int)(((byte)(159)))));
-            this.checkedButton8.UnEnabledColors = null;
-            this.checkedButton8.UnEnablePic = null;
-            this.checkedButton8.UnEnableText = null;
-            this.checkedButton8.Visible = false;
+            this.btnGpio8.BackColor = System.Drawing.Color.Transparent;
+            this.btnGpio8.Checked = false;
+            this.btnGpio8.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("btnGpio8.CheckedBackPic")));
+            this.btnGpio8.CheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(217)))), ((int)(((byte)(144)))));
+            this.btnGpio8.CheckText = null;
+            this.btnGpio8.ControlId = ((ushort)(0));
+            this.btnGpio8.Cursor = System.Windows.Forms.Cursors.Default;
+            this.btnGpio8.DefalutColor = System.Drawing.Color.Red;
+            this.btnGpio8.EnterColor = System.Drawing.Color.Gray;
+            this.btnGpio8.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnGpio8.ForeColor = System.Drawing.Color.White;
+            this.btnGpio8.ImageLeftRightSpiltWidth = 5;
+            this.btnGpio8.IsAutoSpiltStretchGb = true;
+            this.btnGpio8.IsChangeMvColor = false;
+            this.btnGpio8.IsExternalPaint = false;
+            this.btnGpio8.IsSetp = false;
+            this.btnGpio8.LinkControlId = ((ushort)(0));
+            this.btnGpio8.Location = new System.Drawing.Point(809, 105);
+            this.btnGpio8.MyText = "";
+            this.btnGpio8.Name = "btnGpio8";
+            this.btnGpio8.ShowCheckedPic = true;
+            this.btnGpio8.ShowMytext = true;
+            this.btnGpio8.ShowPic = false;
+            this.btnGpio8.ShowRound = true;
+            this.btnGpio8.ShowText = true;
+            this.btnGpio8.Size = new System.Drawing.Size(10, 10);
+            this.btnGpio8.TabIndex = 33;
+            this.btnGpio8.TabStop = false;
+            this.btnGpio8.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnGpio8.TextHAlign = System.Drawing.StringAlignment.Center;
+            this.btnGpio8.TextVAlign = System.Drawing.StringAlignment.Center;
+            this.btnGpio8.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("btnGpio8.UnCheckedBackPic")));
+            this.btnGpio8.UnCheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(179)))), ((int)(((byte)(179)))), ((int)(((byte)(179)))));
+            this.btnGpio8.UnCheckText = null;
+            this.btnGpio8.UnEnabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(133)))), ((int)(((byte)(146)))), ((int)(((byte)(159)))));
+            this.btnGpio8.UnEnabledColors = null;
+            this.btnGpio8.UnEnablePic = null;
+            this.btnGpio8.UnEnableText = null;
+            this.btnGpio8.Visible = false;
             // 
-            // checkedButton4
+            // btnGpio4
             // 
-            this.checkedButton4.BackColor = System.Drawing.Color.Transparent;
-            this.checkedButton4.Checked = false;
-            this.checkedButton4.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("checkedButton4.CheckedBackPic")));
-            this.checkedButton4.CheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(217)))), ((int)(((byte)(144)))));
-            this.checkedButton4.CheckText = null;
-            this.checkedButton4.ControlId = ((ushort)(0));
-            this.checkedButton4.Cursor = System.Windows.Forms.Cursors.Default;
-            this.checkedButton4.DefalutColor = System.Drawing.Color.Red;
-            this.checkedButton4.EnterColor = System.Drawing.Color.Gray;
-            this.checkedButton4.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.checkedButton4.ForeColor = System.Drawing.Color.White;
-            this.checkedButton4.ImageLeftRightSpiltWidth = 5;
-            this.checkedButton4.IsAutoSpiltStretchGb = true;
-            this.checkedButton4.IsChangeMvColor = false;
-            this.checkedButton4.IsExternalPaint = false;
-            this.checkedButton4.IsSetp = false;
-            this.checkedButton4.LinkControlId = ((ushort)(0));
-            this.checkedButton4.Location = new System.Drawing.Point(692, 93);
-            this.checkedButton4.MyText = "";
-            this.checkedButton4.Name = "checkedButton4";
-            this.checkedButton4.ShowCheckedPic = true;
-            this.checkedButton4.ShowMytext = true;
-            this.checkedButton4.ShowPic = false;
-            this.checkedButton4.ShowRound = false;
-            this.checkedButton4.ShowText = false;
-            this.checkedButton4.Size = new System.Drawing.Size(10, 10);
-            this.checkedButton4.TabIndex = 37;
-            this.checkedButton4.TabStop = false;
-            this.checkedButton4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.checkedButton4.TextHAlign = System.Drawing.StringAlignment.Center;
-            this.checkedButton4.TextVAlign = System.Drawing.StringAlignment.Center;
-            this.checkedButton4.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("checkedButton4.UnCheckedBackPic")));
-            this.checkedButton4.UnCheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(179)))), ((int)(((byte)(179)))), ((int)(((byte)(179)))));
-            this.checkedButton4.UnCheckText = "O";
-            this.checkedButton4.UnEnabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(133)))), ((int)(((byte)(146)))), ((int)(((byte)(159)))));
-            this.checkedButton4.UnEnabledColors = null;
-            this.checkedButton4.UnEnablePic = null;
-            this.checkedButton4.UnEnableText = null;
-            this.checkedButton4.Visible = false;
+            this.btnGpio4.BackColor = System.Drawing.Color.Transparent;
+            this.btnGpio4.Checked = false;
+            this.btnGpio4.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("btnGpio4.CheckedBackPic")));
+            this.btnGpio4.CheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(217)))), ((int)(((byte)(144)))));
+            this.btnGpio4.CheckText = null;
+            this.btnGpio4.ControlId = ((ushort)(0));
+            this.btnGpio4.Cursor = System.Windows.Forms.Cursors.Default;
+            this.btnGpio4.DefalutColor = System.Drawing.Color.Red;
+            this.btnGpio4.EnterColor = System.Drawing.Color.Gray;
+            this.btnGpio4.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnGpio4.ForeColor = System.Drawing.Color.White;
+            this.btnGpio4.ImageLeftRightSpiltWidth = 5;
+            this.btnGpio4.IsAutoSpiltStretchGb = true;
+            this.btnGpio4.IsChangeMvColor = false;
+            this.btnGpio4.IsExternalPaint = false;
+            this.btnGpio4.IsSetp = false;
+            this.btnGpio4.LinkControlId = ((ushort)(0));
+            this.btnGpio4.Location = new System.Drawing.Point(692, 93);
+            this.btnGpio4.MyText = "";
+            this.btnGpio4.Name = "btnGpio4";
+            this.btnGpio4.ShowCheckedPic = true;
+            this.btnGpio4.ShowMytext = true;
+            this.btnGpio4.ShowPic = false;
+            this.btnGpio4.ShowRound = false;
+            this.btnGpio4.ShowText = false;
+            this.btnGpio4.Size = new System.Drawing.Size(10, 10);
+            this.btnGpio4.TabIndex = 37;
+            this.btnGpio4.TabStop = false;
+            this.btnGpio4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnGpio4.TextHAlign = System.Drawing.StringAlignment.Center;
+            this.btnGpio4.TextVAlign = System.Drawing.StringAlignment.Center;
+            this.btnGpio4.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("btnGpio4.UnCheckedBackPic")));
+            this.btnGpio4.UnCheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(179)))), ((int)(((byte)(179)))), ((int)(((byte)(179)))));
+            this.btnGpio4.UnCheckText = "O";
+            this.btnGpio4.UnEnabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(133)))), ((int)(((byte)(146)))), ((int)(((byte)(159)))));
+            this.btnGpio4.UnEnabledColors = null;
+            this.btnGpio4.UnEnablePic = null;
+            this.btnGpio4.UnEnableText = null;
+            this.btnGpio4.Visible = false;
             // 
-            // checkedButton5
+            // btnGpio5
             // 
-            this.checkedButton5.BackColor = System.Drawing.Color.Transparent;
-            this.checkedButton5.Checked = false;
-            this.checkedButton5.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("checkedButton5.CheckedBackPic")));
-            this.checkedButton5.CheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(217)))), ((int)(((byte)(144)))));
-            this.checkedButton5.CheckText = null;
-            this.checkedButton5.ControlId = ((ushort)(0));
-            this.checkedButton5.Cursor = System.Windows.Forms.Cursors.Default;
-            this.checkedButton5.DefalutColor = System.Drawing.Color.Red;
-            this.checkedButton5.EnterColor = System.Drawing.Color.Gray;
-            this.checkedButton5.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.checkedButton5.ForeColor = System.Drawing.Color.White;
-            this.checkedButton5.ImageLeftRightSpiltWidth = 5;
-            this.checkedButton5.IsAutoSpiltStretchGb = true;
-            this.checkedButton5.IsChangeMvColor = false;
-            this.checkedButton5.IsExternalPaint = false;
-            this.checkedButton5.IsSetp = false;
-            this.checkedButton5.LinkControlId = ((ushort)(0));
-            this.checkedButton5.Location = new System.Drawing.Point(715, 105);
-            this.checkedButton5.MyText = "";
-            this.checkedButton5.Name = "checkedButton5";
-            this.checkedButton5.ShowCheckedPic = true;
-            this.checkedButton5.ShowMytext = true;
-            this.checkedButton5.ShowPic = false;
-            this.checkedButton5.ShowRound = true;
-            this.checkedButton5.ShowText = true;
-            this.checkedButton5.Size = new System.Drawing.Size(10, 10);
-            this.checkedButton5.TabIndex = 36;
-            this.checkedButton5.TabStop = false;
-            this.checkedButton5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.checkedButton5.TextHAlign = System.Drawing.StringAlignment.Center;
-            this.checkedButton5.TextVAlign = System.Drawing.StringAlignment.Center;
-            this.checkedButton5.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("checkedButton5.UnCheckedBackPic")));
-            this.checkedButton5.UnCheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(179)))), ((int)(((byte)(179)))), ((int)(((byte)(179)))));
-            this.checkedButton5.UnCheckText = null;
-            this.checkedButton5.UnEnabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(133)))), ((int)(((byte)(146)))), ((int)(((byte)(159)))));
-            this.checkedButton5.UnEnabledColors = null;
-            this.checkedButton5.UnEnablePic = null;
-            this.checkedButton5.UnEnableText = null;
-            this.checkedButton5.Visible = false;
+            this.btnGpio5.BackColor = System.Drawing.Color.Transparent;
+            this.btnGpio5.Checked = false;
+            this.btnGpio5.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("btnGpio5.CheckedBackPic")));
+            this.btnGpio5.CheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(217)))), ((int)(((byte)(144)))));
+            this.btnGpio5.CheckText = null;
+            this.btnGpio5.ControlId = ((ushort)(0));
+            this.btnGpio5.Cursor = System.Windows.Forms.Cursors.Default;
+            this.btnGpio5.DefalutColor = System.Drawing.Color.Red;
+            this.btnGpio5.EnterColor = System.Drawing.Color.Gray;
+            this.btnGpio5.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnGpio5.ForeColor = System.Drawing.Color.White;
+            this.btnGpio5.ImageLeftRightSpiltWidth = 5;
+            this.btnGpio5.IsAutoSpiltStretchGb = true;
+            this.btnGpio5.IsChangeMvColor = false;
+            this.btnGpio5.IsExternalPaint = false;
+            this.btnGpio5.IsSetp = false;
+            this.btnGpio5.LinkControlId = ((ushort)(0));
+            this.btnGpio5.Location = new System.Drawing.Point(715, 105);
+            this.btnGpio5.MyText = "";
+            this.btnGpio5.Name = "btnGpio5";
+            this.btnGpio5.ShowCheckedPic = true;
+            this.btnGpio5.ShowMytext = true;
+            this.btnGpio5.ShowPic = false;
+            this.btnGpio5.ShowRound = true;
+            this.btnGpio5.ShowText = true;
+            this.btnGpio5.Size = new System.Drawing.Size(10, 10);
+            this.btnGpio5.TabIndex = 36;
+            this.btnGpio5.TabStop = false;
+            this.btnGpio5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnGpio5.TextHAlign = System.Drawing.StringAlignment.Center;
+            this.btnGpio5.TextVAlign = System.Drawing.StringAlignment.Center;
+            this.btnGpio5.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("btnGpio5.UnCheckedBackPic")));
+            this.btnGpio5.UnCheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(179)))), ((int)(((byte)(179)))), ((int)(((byte)(179)))));
+            this.btnGpio5.UnCheckText = null;
+            this.btnGpio5.UnEnabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(133)))), ((int)(((byte)(146)))), ((int)(((byte)(159)))));
+            this.btnGpio5.UnEnabledColors = null;
+            this.btnGpio5.UnEnablePic = null;
+            this.btnGpio5.UnEnableText = null;
+            this.btnGpio5.Visible = false;
             // 
-            // checkedButton3
+            // btnGpio3
             // 
-            this.checkedButton3.BackColor = System.Drawing.Color.Transparent;
-            this.checkedButton3.Checked = false;
-            this.checkedButton3.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("checkedButton3.CheckedBackPic")));
-            this.checkedButton3.CheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(179)))), ((int)(((byte)(179)))), ((int)(((byte)(179)))));
-            this.checkedButton3.CheckText = null;
-            this.checkedButton3.ControlId = ((ushort)(0));
-            this.checkedButton3.Cursor = System.Windows.Forms.Cursors.Default;
-            this.checkedButton3.DefalutColor = System.Drawing.Color.Red;
-            this.checkedButton3.EnterColor = System.Drawing.Color.Gray;
-            this.checkedButton3.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.checkedButton3.ForeColor = System.Drawing.Color.White;
-            this.checkedButton3.ImageLeftRightSpiltWidth = 5;
-            this.checkedButton3.IsAutoSpiltStretchGb = true;
-            this.checkedButton3.IsChangeMvColor = false;
-            this.checkedButton3.IsExternalPaint = false;
-            this.checkedButton3.IsSetp = false;
-            this.checkedButton3.LinkControlId = ((ushort)(0));
-            this.checkedButton3.Location = new System.Drawing.Point(744, 93);
-            this.checkedButton3.MyText = "";
-            this.checkedButton3.Name = "checkedButton3";
-            this.checkedButton3.ShowCheckedPic = true;
-            this.checkedButton3.ShowMytext = true;
-            this.checkedButton3.ShowPic = false;
-            this.checkedButton3.ShowRound = false;
-            this.checkedButton3.ShowText = false;
-            this.checkedButton3.Size = new System.Drawing.Size(10, 10);
-            this.checkedButton3.TabIndex = 38;
-            this.checkedButton3.TabStop = false;
-            this.checkedButton3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.checkedButton3.TextHAlign = System.Drawing.StringAlignment.Center;
-            this.checkedButton3.TextVAlign = System.Drawing.StringAlignment.Center;
-            this.checkedButton3.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("checkedButton3.UnCheckedBackPic")));
-            this.checkedButton3.UnCheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(179)))), ((int)(((byte)(179)))), ((int)(((byte)(179)))));
-            this.checkedButton3.UnCheckText = "O";
-            this.checkedButton3.UnEnabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(133)))), ((int)(((byte)(146)))), ((int)(((byte)(159)))));
-            this.checkedButton3.UnEnabledColors = null;
-            this.checkedButton3.UnEnablePic = null;
-            this.checkedButton3.UnEnableText = null;
-            this.checkedButton3.Visible = false;
+            this.btnGpio3.BackColor = System.Drawing.Color.Transparent;
+            this.btnGpio3.Checked = false;
+            this.btnGpio3.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("btnGpio3.CheckedBackPic")));
+            this.btnGpio3.CheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(179)))), ((int)(((byte)(179)))), ((int)(((byte)(179)))));
+            this.btnGpio3.CheckText = null;
+            this.btnGpio3.ControlId = ((ushort)(0));
+            this.btnGpio3.Cursor = System.Windows.Forms.Cursors.Default;
+            this.btnGpio3.DefalutColor = System.Drawing.Color.Red;
+            this.btnGpio3.EnterColor = System.Drawing.Color.Gray;
+            this.btnGpio3.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnGpio3.ForeColor = System.Drawing.Color.White;
+            this.btnGpio3.ImageLeftRightSpiltWidth = 5;
+            this.btnGpio3.IsAutoSpiltStretchGb = true;
+            this.btnGpio3.IsChangeMvColor = false;
+            this.btnGpio3.IsExternalPaint = false;
+            this.btnGpio3.IsSetp = false;
+            this.btnGpio3.LinkControlId = ((ushort)(0));
+            this.btnGpio3.Location = new System.Drawing.Point(744, 93);
+            this.btnGpio3.MyText = "";
+            this.btnGpio3.Name = "btnGpio3";
+            this.btnGpio3.ShowCheckedPic = true;
+            this.btnGpio3.ShowMytext = true;
+            this.btnGpio3.ShowPic = false;
+            this.btnGpio3.ShowRound = false;
+            this.btnGpio3.ShowText = false;
+            this.btnGpio3.Size = new System.Drawing.Size(10, 10);
+            this.btnGpio3.TabIndex = 38;
+            this.btnGpio3.TabStop = false;
+            this.btnGpio3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnGpio3.TextHAlign = System.Drawing.StringAlignment.Center;
+            this.btnGpio3.TextVAlign = System.Drawing.StringAlignment.Center;
+            this.btnGpio3.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("btnGpio3.UnCheckedBackPic")));
+            this.btnGpio3.UnCheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(179)))), ((int)(((byte)(179)))), ((int)(((byte)(179)))));
+            this.btnGpio3.UnCheckText = "O";
+            this.btnGpio3.UnEnabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(133)))), ((int)(((byte)(146)))), ((int)(((byte)(159)))));
+            this.btnGpio3.UnEnabledColors = null;
+            this.btnGpio3.UnEnablePic = null;
+            this.btnGpio3.UnEnableText = null;
+            this.btnGpio3.Visible = false;
             // 
-            // checkedButton7
+            // btnGpio7
             // 
-            this.checkedButton7.BackColor = System.Drawing.Color.Transparent;
-            this.checkedButton7.Checked = false;
-            this.checkedButton7.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("checkedButton7.CheckedBackPic")));
-            this.checkedButton7.CheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(217)))), ((int)(((byte)(144)))));
-            this.checkedButton7.CheckText = null;
-            this.checkedButton7.ControlId = ((ushort)(0));
-            this.checkedButton7.Cursor = System.Windows.Forms.Cursors.Default;
-            this.checkedButton7.DefalutColor = System.Drawing.Color.Red;
-            this.checkedButton7.EnterColor = System.Drawing.Color.Gray;
-            this.checkedButton7.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.checkedButton7.ForeColor = System.Drawing.Color.White;
-            this.checkedButton7.ImageLeftRightSpiltWidth = 5;
-            this.checkedButton7.IsAutoSpiltStretchGb = true;
-            this.checkedButton7.IsChangeMvColor = false;
-            this.checkedButton7.IsExternalPaint = false;
-            this.checkedButton7.IsSetp = false;
-            this.checkedButton7.LinkControlId = ((ushort)(0));
-            this.checkedButton7.Location = new System.Drawing.Point(783, 105);
-            this.checkedButton7.MyText = "";
-            this.checkedButton7.Name = "checkedButton7";
-            this.checkedButton7.ShowCheckedPic = true;
-            this.checkedButton7.ShowMytext = true;
-            this.checkedButton7.ShowPic = false;
-            this.checkedButton7.ShowRound = true;
-            this.checkedButton7.ShowText = true;
-            this.checkedButton7.Size = new System.Drawing.Size(10, 10);
-            this.checkedButton7.TabIndex = 34;
-            this.checkedButton7.TabStop = false;
-            this.checkedButton7.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.checkedButton7.TextHAlign = System.Drawing.StringAlignment.Center;
-            this.checkedButton7.TextVAlign = System.Drawing.StringAlignment.Center;
-            this.checkedButton7.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("checkedButton7.UnCheckedBackPic")));
-            this.checkedButton7.UnCheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(179)))), ((int)(((byte)(179)))), ((int)(((byte)(179)))));
-            this.checkedButton7.UnCheckText = null;
-            this.checkedButton7.UnEnabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(133)))), ((int)(((byte)(146)))), ((int)(((byte)(159)))));
-            this.checkedButton7.UnEnabledColors = null;
-            this.checkedButton7.UnEnablePic = null;
-            this.checkedButton7.UnEnableText = null;
-            this.checkedButton7.Visible = false;
+            this.btnGpio7.BackColor = System.Drawing.Color.Transparent;
+            this.btnGpio7.Checked = false;
+            this.btnGpio7.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("btnGpio7.CheckedBackPic")));
+            this.btnGpio7.CheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(217)))), ((int)(((byte)(144)))));
+            this.btnGpio7.CheckText = null;
+            this.btnGpio7.ControlId = ((ushort)(0));
+            this.btnGpio7.Cursor = System.Windows.Forms.Cursors.Default;
+            this.btnGpio7.DefalutColor = System.Drawing.Color.Red;
+            this.btnGpio7.EnterColor = System.Drawing.Color.Gray;
+            this.btnGpio7.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnGpio7.ForeColor = System.Drawing.Color.White;
+            this.btnGpio7.ImageLeftRightSpiltWidth = 5;
+            this.btnGpio7.IsAutoSpiltStretchGb = true;
+            this.btnGpio7.IsChangeMvColor = false;
+            this.btnGpio7.IsExternalPaint = false;
+            this.btnGpio7.IsSetp = false;
+            this.btnGpio7.LinkControlId = ((ushort)(0));
+            this.btnGpio7.Location = new System.Drawing.Point(783, 105);
+            this.btnGpio7.MyText = "";
+            this.btnGpio7.Name = "btnGpio7";
+            this.btnGpio7.ShowCheckedPic = true;
+            this.btnGpio7.ShowMytext = true;
+            this.btnGpio7.ShowPic = false;
+            this.btnGpio7.ShowRound = true;
+            this.btnGpio7.ShowText = true;
+            this.btnGpio7.Size = new System.Drawing.Size(10, 10);
+            this.btnGpio7.TabIndex = 34;
+            this.btnGpio7.TabStop = false;
+            this.btnGpio7.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnGpio7.TextHAlign = System.Drawing.StringAlignment.Center;
+            this.btnGpio7.TextVAlign = System.Drawing.StringAlignment.Center;
+            this.btnGpio7.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("btnGpio7.UnCheckedBackPic")));
+            this.btnGpio7.UnCheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(179)))), ((int)(((byte)(179)))), ((int)(((byte)(179)))));
+            this.btnGpio7.UnCheckText = null;
+            this.btnGpio7.UnEnabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(133)))), ((int)(((byte)(146)))), ((int)(((byte)(159)))));
+            this.btnGpio7.UnEnabledColors = null;
+            this.btnGpio7.UnEnablePic = null;
+            this.btnGpio7.UnEnableText = null;
+            this.btnGpio7.Visible = false;
             // 
-            // checkedButton6
+            // btnGpio6
             // 
-            this.checkedButton6.BackColor = System.Drawing.Color.Transparent;
-            this.checkedButton6.Checked = false;
-            this.checkedButton6.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("checkedButton6.CheckedBackPic")));
-            this.checkedButton6.CheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(217)))), ((int)(((byte)(144)))));
-            this.checkedButton6.CheckText = null;
-            this.checkedButton6.ControlId = ((ushort)(0));
-            this.checkedButton6.Cursor = System.Windows.Forms.Cursors.Default;
-            this.checkedButton6.DefalutColor = System.Drawing.Color.Red;
-            this.checkedButton6.EnterColor = System.Drawing.Color.Gray;
-            this.checkedButton6.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.checkedButton6.ForeColor = System.Drawing.Color.White;
-            this.checkedButton6.ImageLeftRightSpiltWidth = 5;
-            this.checkedButton6.IsAutoSpiltStretchGb = true;
-            this.checkedButton6.IsChangeMvColor = false;
-            this.checkedButton6.IsExternalPaint = false;
-            this.checkedButton6.IsSetp = false;
-            this.checkedButton6.LinkControlId = ((ushort)(0));
-            this.checkedButton6.Location = new System.Drawing.Point(744, 126);
-            this.checkedButton6.MyText = "";
-            this.checkedButton6.Name = "checkedButton6";
-            this.checkedButton6.ShowCheckedPic = true;
-            this.checkedButton6.ShowMytext = true;
-            this.checkedButton6.ShowPic = false;
-            this.checkedButton6.ShowRound = true;
-            this.checkedButton6.ShowText = true;
-            this.checkedButton6.Size = new System.Drawing.Size(10, 10);
-            this.checkedButton6.TabIndex = 35;
-            this.checkedButton6.TabStop = false;
-            this.checkedButton6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.checkedButton6.TextHAlign = System.Drawing.StringAlignment.Center;
-            this.checkedButton6.TextVAlign = System.Drawing.StringAlignment.Center;
-            this.checkedButton6.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("checkedButton6.UnCheckedBackPic")));
-            this.checkedButton6.UnCheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(179)))), ((int)(((byte)(179)))), ((int)(((byte)(179)))));
-            this.checkedButton6.UnCheckText = null;
-            this.checkedButton6.UnEnabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(133)))), ((int)(((byte)(146)))), ((int)(((byte)(159)))));
-            this.checkedButton6.UnEnabledColors = null;
-            this.checkedButton6.UnEnablePic = null;
-            this.checkedButton6.UnEnableText = null;
-            this.checkedButton6.Visible = false;
+            this.btnGpio6.BackColor = System.Drawing.Color.Transparent;
+            this.btnGpio6.Checked = false;
+            this.btnGpio6.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("btnGpio6.CheckedBackPic")));
+            this.btnGpio6.CheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(217)))), ((int)(((byte)(144)))));
+            this.btnGpio6.CheckText = null;
+            this.btnGpio6.ControlId = ((ushort)(0));
+            this.btnGpio6.Cursor = System.Windows.Forms.Cursors.Default;
+            this.btnGpio6.DefalutColor = System.Drawing.Color.Red;
+            this.btnGpio6.EnterColor = System.Drawing.Color.Gray;
+            this.btnGpio6.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnGpio6.ForeColor = System.Drawing.Color.White;
+            this.btnGpio6.ImageLeftRightSpiltWidth = 5;
+            this.btnGpio6.IsAutoSpiltStretchGb = true;
+            this.btnGpio6.IsChangeMvColor = false;
+            this.btnGpio6.IsExternalPaint = false;
+            this.btnGpio6.IsSetp = false;
+            this.btnGpio6.LinkControlId = ((ushort)(0));
+            this.btnGpio6.Location = new System.Drawing.Point(744, 126);
+            this.btnGpio6.MyText = "";
+            this.btnGpio6.Name = "btnGpio6";
+            this.btnGpio6.ShowCheckedPic = true;
+            this.btnGpio6.ShowMytext = true;
+            this.btnGpio6.ShowPic = false;
+            this.btnGpio6.ShowRound = true;
+            this.btnGpio6.ShowText = true;
+            this.btnGpio6.Size = new System.Drawing.Size(10, 10);
+            this.btnGpio6.TabIndex = 35;
+            this.btnGpio6.TabStop = false;
+            this.btnGpio6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnGpio6.TextHAlign = System.Drawing.StringAlignment.Center;
+            this.btnGpio6.TextVAlign = System.Drawing.StringAlignment.Center;
+            this.btnGpio6.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("btnGpio6.UnCheckedBackPic")));
+            this.btnGpio6.UnCheckedColor = System.Drawing.Color.FromArgb(((int)(((byte)(179)))), ((int)(((byte)(179)))), ((int)(((byte)(179)))));
+            this.btnGpio6.UnCheckText = null;
+            this.btnGpio6.UnEnabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(133)))), ((int)(((byte)(146)))), ((int)(((byte)(159)))));
+            this.btnGpio6.UnEnabledColors = null;
+            this.btnGpio6.UnEnablePic = null;
+            this.btnGpio6.UnEnableText = null;
+            this.btnGpio6.Visible = false;
             // 
             // panelMenu
             // 
@@ -718,7 +718,7 @@ namespace Ixdenex.app
             this.toolStrip_DevSet,
             this.toolStripSeparator3,
             this.toolStrip_Link,
-            this.ToolStripMenuItem});
+            this.toolStrip_SimpleMode});
             this.toolStrip_Set.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.toolStrip_Set.Name = "toolStrip_Set";
             this.toolStrip_Set.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.F | System.Windows.Forms.Keys.Control)));
@@ -762,15 +762,15 @@ namespace Ixdenex.app
             this.toolStrip_Link.Visible = false;
             this.toolStrip_Link.Click += new System.EventHandler(this.LinkSubMenuItem_Click);
             // 
-            // ToolStripMenuItem
+            // toolStrip_SimpleMode
             // 
-            this.ToolStripMenuItem.CheckOnClick = true;
-            this.ToolStripMenuItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.ToolStripMenuItem.Name = "ToolStripMenuItem";
-            this.ToolStripMenuItem.Size = new System.Drawing.Size(195, 22);
-            this.ToolStripMenuItem.Text = "简单模式";
-            this.ToolStripMenuItem.Visible = false;
-            this.ToolStripMenuItem.CheckedChanged += new System.EventHandler(this.ToolStripMenuItem_Click);
+            this.toolStrip_SimpleMode.CheckOnClick = true;
+            this.toolStrip_SimpleMode.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.toolStrip_SimpleMode.Name = "toolStrip_SimpleMode";
+            this.toolStrip_SimpleMode.Size = new System.Drawing.Size(195, 22);
+            this.toolStrip_SimpleMode.Text = "简单模式";
+            this.toolStrip_SimpleMode.Visible = false;
+            this.toolStrip_SimpleMode.CheckedChanged += new System.EventHandler(this.SimpleModeMenuItem_CheckedChanged);
             // 
             // toolStrip_Windows
             // 
@@ -939,7 +939,7 @@ namespace Ixdenex.app
             this.Button_SaveSence.Name = "Button_SaveSence";
             this.Button_SaveSence.Size = new System.Drawing.Size(28, 24);
             this.Button_SaveSence.Text = "toolStripButton1";
-            this.Button_SaveSence.Click += new System.EventHandler(this.ToolStripButton1_Click_1);
+            this.Button_SaveSence.Click += new System.EventHandler(this.Button_SaveSence_Click);
             // 
             // SceneBtn
             // 
@@ -963,7 +963,7 @@ namespace Ixdenex.app
             this.ConnectBtn.Name = "ConnectBtn";
             this.ConnectBtn.Size = new System.Drawing.Size(28, 24);
             this.ConnectBtn.Text = "toolStripButton1";
-            this.ConnectBtn.Click += new System.EventHandler(this.ToolStripButton1_Click);
+            this.ConnectBtn.Click += new System.EventHandler(this.ConnectBtn_Click);
             // 
             // toolStrip_Help
             // 
@@ -1970,7 +1970,7 @@ namespace Ixdenex.app
             // 
             this.panelDante.BackColor = System.Drawing.Color.White;
 #if !MONO
-            this.panelDante.Controls.Add(this.elementHost1);
+            this.panelDante.Controls.Add(this.danteHost);
 #endif
             this.panelDante.Location = new System.Drawing.Point(263, 214);
             this.panelDante.Name = "panelDante";
@@ -1979,19 +1979,19 @@ namespace Ixdenex.app
             this.panelDante.Visible = false;
 #if !MONO
             // 
-            // elementHost1
+            // danteHost
             // 
-            this.elementHost1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.danteHost.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.elementHost1.BackColor = System.Drawing.Color.White;
-            this.elementHost1.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.elementHost1.Location = new System.Drawing.Point(0, 0);
-            this.elementHost1.Name = "elementHost1";
-            this.elementHost1.Size = new System.Drawing.Size(515, 330);
-            this.elementHost1.TabIndex = 45;
-            this.elementHost1.Text = "elementHost1";
-            this.elementHost1.Child = null;
+            this.danteHost.BackColor = System.Drawing.Color.White;
+            this.danteHost.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.danteHost.Location = new System.Drawing.Point(0, 0);
+            this.danteHost.Name = "danteHost";
+            this.danteHost.Size = new System.Drawing.Size(515, 330);
+            this.danteHost.TabIndex = 45;
+            this.danteHost.Text = "danteHost";
+            this.danteHost.Child = null;
 #endif
             // 
             // MainForm
@@ -2001,14 +2001,14 @@ namespace Ixdenex.app
             this.ClientSize = new System.Drawing.Size(1040, 758);
             this.Controls.Add(this.panelDante);
             this.Controls.Add(this.pnlMixer);
-            this.Controls.Add(this.checkedButton3);
-            this.Controls.Add(this.checkedButton4);
-            this.Controls.Add(this.checkedButton8);
-            this.Controls.Add(this.checkedButton5);
+            this.Controls.Add(this.btnGpio3);
+            this.Controls.Add(this.btnGpio4);
+            this.Controls.Add(this.btnGpio8);
+            this.Controls.Add(this.btnGpio5);
             this.Controls.Add(this.panel_USB);
             this.Controls.Add(this.panelMenu);
-            this.Controls.Add(this.checkedButton6);
-            this.Controls.Add(this.checkedButton7);
+            this.Controls.Add(this.btnGpio6);
+            this.Controls.Add(this.btnGpio7);
             this.Controls.Add(this.quickInputPanel);
             this.Controls.Add(this.quickOutputPanel);
             this.Controls.Add(this.panelOutput);

@@ -51,7 +51,7 @@ namespace Ixdenex.app
             toolStrip_OpenInput.Click += OpenInput_Click;
             toolStrip_OpenOutput.Click += OpenOutput_Click;
 
-            // The USB, play and TEL panels have no content yet; empty, they stay hidden.
+            // The USB, play and TEL panels have no content; empty, they stay hidden.
             foreach (Control side in new Control[] { panelTel, panelPlay, panel_USB })
                 side.Visible = side.Controls.Count > 0;
             // AddControl only sizes what it puts into the mixer area; a maximised view starts at its corner.
@@ -123,8 +123,8 @@ namespace Ixdenex.app
         private void SetGpioView(bool show)
         {
             _btnGpioStatus.Clear();
-            _btnGpioStatus.AddRange(new[] { checkedButton1, checkedButton2, checkedButton3, checkedButton4,
-                checkedButton5, checkedButton6, checkedButton7, checkedButton8 });
+            _btnGpioStatus.AddRange(new[] { btnGpio1, btnGpio2, btnGpio3, btnGpio4,
+                btnGpio5, btnGpio6, btnGpio7, btnGpio8 });
             lblGpio.Location = new Point(4, 7);
             int x = lblGpio.Right + 4;
             foreach (CheckedButton led in _btnGpioStatus)
@@ -185,8 +185,8 @@ namespace Ixdenex.app
             bool outputs = panelOutput.Visible;
             int quickWidth = (inputs ? quickInputPanel.Width : 0) + (outputs ? quickOutputPanel.Width : 0);
             int stripsWidth = Math.Max(0, right - x - quickWidth - LayoutGap);
-            int inCount = (int)(BasicConfig.ModuleConfig.ModuleInfo.InChnnNum + BasicConfig.ModuleConfig.ModuleInfo.InDigitChnNum);
-            int outCount = (int)(BasicConfig.ModuleConfig.ModuleInfo.OutChnnNum + BasicConfig.ModuleConfig.ModuleInfo.OutDigitChnNum);
+            int inCount = BasicConfig.ModuleConfig.ModuleInfo.InChnnNum + BasicConfig.ModuleConfig.ModuleInfo.InDigitChnNum;
+            int outCount = BasicConfig.ModuleConfig.ModuleInfo.OutChnnNum + BasicConfig.ModuleConfig.ModuleInfo.OutDigitChnNum;
             // Inputs and outputs share the width by their channel counts, in whole strips.
             int inWidth = !outputs ? stripsWidth
                 : !inputs ? 0
@@ -216,7 +216,7 @@ namespace Ixdenex.app
                     pnlMixer.SetBounds(1, 24, Width - 3, Height - 26);
             }
             if (_inputContainer != null && _outputContainer != null)
-                IsQuickScrollEnable();
+                UpdateScrollButtons();
             Invalidate();
         }
 
@@ -291,7 +291,7 @@ namespace Ixdenex.app
         private void DevListView_DevicePicked(DeviceItem device)
         {
             _searchPopup.Close();
-            ToolStripButton1_Click(ConnectBtn, EventArgs.Empty);
+            ConnectBtn_Click(ConnectBtn, EventArgs.Empty);
             _myLoginView.ShowIp(device);
         }
 
@@ -518,7 +518,7 @@ namespace Ixdenex.app
         /// </summary>
         private void LinkSubMenuItem_Click(object sender, EventArgs e)
         {
-            ToolStripButton1_Click(ConnectBtn, e);
+            ConnectBtn_Click(ConnectBtn, e);
         }
 
         #endregion
@@ -628,7 +628,7 @@ namespace Ixdenex.app
             if (danteControl == null)
             {
                 danteControl = new DanteUi.UserControl1();
-                elementHost1.Child = danteControl;
+                danteHost.Child = danteControl;
             }
 #endif
             panelDante.Visible = true;

@@ -29,9 +29,9 @@ namespace Ixdenex.app
 {
     public partial class MainForm : MyThemeForm
     {
-        private readonly int _inputViewWidth = 66;
+        private readonly int _inputViewWidth = ChannelStrip.StripWidth;
         #region Declare
-        private readonly int _rsize = (int)0xC00;
+        private readonly int _rsize = 0xC00;
         private const int ShowPadding = 4;
         public MainForm()
         {
@@ -71,7 +71,7 @@ namespace Ixdenex.app
             // The device is logged off before the result is shown, so the modal message appears
             // with the session already closed. Only the GPIO_PARAM_UPDATE_ING code counts as
             // success.
-            if ((StrCode)e.Result== StrCode.GPIO_PARAM_UPDATE_ING)
+            if (e.Result== StrCode.GPIO_PARAM_UPDATE_ING)
                 MessageBoxEx2.Show(Resources.MainForm_UpgradeComplete);
             else
                MessageBoxEx2.Show(Resources.MainForm_UpgradeDevfail);
@@ -188,7 +188,7 @@ namespace Ixdenex.app
                     : maxWidth - panelInput.Width;
                 panelInput.SlideMoveDistance(des, 0);
             }
-            IsQuickScrollEnable();
+            UpdateScrollButtons();
         }
 
         private void InUp_Click(object sender, EventArgs e)
@@ -201,14 +201,14 @@ namespace Ixdenex.app
                 int des = now - panelInput.Width < 0 ? 0 : now - panelInput.Width;
                 panelInput.SlideMoveDistance(des, 0);
             }
-            IsQuickScrollEnable();
+            UpdateScrollButtons();
         }
 
         /// <summary>
         /// Turns each scroll button on or off from the current position. It runs after every click
         /// and every slide event, so the buttons match the panel after any move.
         /// </summary>
-        private void IsQuickScrollEnable()
+        private void UpdateScrollButtons()
         {
             int now = 0;
             if (panelInput != null)
@@ -217,14 +217,14 @@ namespace Ixdenex.app
                 // Counts visible analog strips and then visible digital strips, which follow the
                 // analog ones. Both counts assume the panel holds at least that many children, or
                 // indexing throws.
-                for (int i = 0; i < (int)BasicConfig.ModuleConfig.ModuleInfo.InChnnNum; i++)
+                for (int i = 0; i < BasicConfig.ModuleConfig.ModuleInfo.InChnnNum; i++)
                 {
                     if (panelInput.Controls[0].Controls[0].Controls[i].Visible)
                         chnNum++;
                 }
-                for (int i = 0; i < (int)BasicConfig.ModuleConfig.ModuleInfo.InDigitChnNum; i++)
+                for (int i = 0; i < BasicConfig.ModuleConfig.ModuleInfo.InDigitChnNum; i++)
                 {
-                    if (panelInput.Controls[0].Controls[0].Controls[(int)BasicConfig.ModuleConfig.ModuleInfo.InChnnNum + i].Visible)
+                    if (panelInput.Controls[0].Controls[0].Controls[BasicConfig.ModuleConfig.ModuleInfo.InChnnNum + i].Visible)
                         chnNum++;
                 }
                 int MaxWidth = chnNum * _inputViewWidth;
@@ -258,21 +258,21 @@ namespace Ixdenex.app
             if (panelOutput != null)
             {
                 int chnNum2 = 0;
-                for (int i = 0; i < (int)BasicConfig.ModuleConfig.ModuleInfo.OutChnnNum; i++)
+                for (int i = 0; i < BasicConfig.ModuleConfig.ModuleInfo.OutChnnNum; i++)
                 {
                     if (panelOutput.Controls[0].Controls[0].Controls[i].Visible)
                         chnNum2++;
                 }
-                for (int i = 0; i < (int)BasicConfig.ModuleConfig.ModuleInfo.OutDigitChnNum; i++)
+                for (int i = 0; i < BasicConfig.ModuleConfig.ModuleInfo.OutDigitChnNum; i++)
                 {
-                    if (panelOutput.Controls[0].Controls[0].Controls[(int)BasicConfig.ModuleConfig.ModuleInfo.OutChnnNum + i].Visible)
+                    if (panelOutput.Controls[0].Controls[0].Controls[BasicConfig.ModuleConfig.ModuleInfo.OutChnnNum + i].Visible)
                         chnNum2++;
                 }
                 int MaxWidth = 0;
                 MaxWidth = chnNum2 * _inputViewWidth;
                 now = 0 - panelOutput.GetScrollPosition();
-                outUp.Enabled = now == 0 ? false : true;
-                outDown.Enabled = now + 1 >= MaxWidth - panelOutput.Width ? false : true;
+                outUp.Enabled = now != 0;
+                outDown.Enabled = now + 1 < MaxWidth - panelOutput.Width;
             }
 
             
@@ -329,7 +329,7 @@ namespace Ixdenex.app
                     : maxWidth - panelOutput.Width;
                 panelOutput.SlideMoveDistance(des, 0);
             }
-            IsQuickScrollEnable();
+            UpdateScrollButtons();
         }
 
         private void OutUp_Click(object sender, EventArgs e)
@@ -341,13 +341,13 @@ namespace Ixdenex.app
                 int des = now - panelOutput.Width < 0 ? 0 : now - panelOutput.Width;
                 panelOutput.SlideMoveDistance(des, 0);
             }
-            IsQuickScrollEnable();
+            UpdateScrollButtons();
 
         }
 
         private void PanelSlideHandle()
         {
-            IsQuickScrollEnable();
+            UpdateScrollButtons();
         }
 
 
@@ -388,7 +388,7 @@ namespace Ixdenex.app
         }
 
         private Popup _loginPopup;
-        private void ToolStripButton1_Click(object sender, EventArgs e)
+        private void ConnectBtn_Click(object sender, EventArgs e)
         {
             ToolStripButton senderTmp = sender as ToolStripButton;
             if (senderTmp != null)
@@ -406,7 +406,7 @@ namespace Ixdenex.app
         }
 
 
-        private void ToolStripButton1_Click_1(object sender, EventArgs e)
+        private void Button_SaveSence_Click(object sender, EventArgs e)
         {
             if (DevManager.CurrentPresetInfo != null)
             {
@@ -436,7 +436,7 @@ namespace Ixdenex.app
         private Popup _sceneViewPopup;
         private Popup _searchPopup;
 
-        private void ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void SimpleModeMenuItem_CheckedChanged(object sender, EventArgs e)
         {
             _panelDetail.CloseAllForm();
             DeviceConfig.SaveSysConfig();
@@ -506,7 +506,7 @@ namespace Ixdenex.app
         private void ChangeLanguage()
         {
             Multilanguage.ChangeLanguage(this);
-            ToolStripMenuItem.Text = Resources.Simple_Mode;
+            toolStrip_SimpleMode.Text = Resources.Simple_Mode;
            toolStrip_Panel.Text = Resources.PanelForm_Title;
             toolStrip_full.Text = Resources.MainForm_Full;
             danteViewTool.Text = Resources.MainForm_Dante;
@@ -601,14 +601,14 @@ namespace Ixdenex.app
         private CheckedButton radioCheckButton9;
         private CheckedButton radioCheckButton6;
         private CheckedButton radioCheckButton10;
-        private CheckedButton checkedButton8;
-        private CheckedButton checkedButton5;
-        private CheckedButton checkedButton7;
-        private CheckedButton checkedButton1;
-        private CheckedButton checkedButton6;
-        private CheckedButton checkedButton2;
-        private CheckedButton checkedButton3;
-        private CheckedButton checkedButton4;
+        private CheckedButton btnGpio8;
+        private CheckedButton btnGpio5;
+        private CheckedButton btnGpio7;
+        private CheckedButton btnGpio1;
+        private CheckedButton btnGpio6;
+        private CheckedButton btnGpio2;
+        private CheckedButton btnGpio3;
+        private CheckedButton btnGpio4;
         private CheckedButton radioCheckButton_disTip;
         private CheckedButton radioCheckButton_showTipOut;
         private Panel pnlGpio;
@@ -639,7 +639,7 @@ namespace Ixdenex.app
         public ToolStripMenuItem toolStrip_DevSet;
         private ToolStripSeparator toolStripSeparator3;
         private ToolStripMenuItem toolStrip_Link;
-        private ToolStripMenuItem ToolStripMenuItem;
+        private ToolStripMenuItem toolStrip_SimpleMode;
         private ToolStripMenuItem toolStrip_Windows;
         private ToolStripMenuItem toolStrip_OpenAll;
         private ToolStripMenuItem toolStrip_OpenInput;
@@ -672,7 +672,7 @@ namespace Ixdenex.app
 #endif
         private LoginView _myLoginView;
 #if !MONO
-        private System.Windows.Forms.Integration.ElementHost elementHost1;
+        private System.Windows.Forms.Integration.ElementHost danteHost;
 #endif
         private SceneView _sceneView;
         #endregion

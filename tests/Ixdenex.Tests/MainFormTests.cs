@@ -26,7 +26,7 @@ using static Ixdenex.Tests.Reflect;
 namespace Ixdenex.Tests
 {
     /// <summary>
-    /// The main window's jobs as a user runs them, on MainForm built as Program.Main builds it,
+    /// The main window as a user runs it, on MainForm built as Program.Main builds it,
     /// against the processor stand-in. Message boxes are answered OK by a timer, which records
     /// their texts; other modal dialogs are handed to _onDialog.
     /// </summary>

@@ -21,8 +21,8 @@ namespace Ixdenex.app.Service
         {
             var info = BasicConfig.ModuleConfig.ModuleInfo;
             return inOrOut == EViewType.In
-                ? (int)info.InChnnNum + (int)info.InDigitChnNum
-                : (int)info.OutChnnNum + (int)info.OutDigitChnNum;
+                ? info.InChnnNum + info.InDigitChnNum
+                : info.OutChnnNum + info.OutDigitChnNum;
         }
 
         /// <summary>
