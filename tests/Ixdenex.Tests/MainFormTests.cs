@@ -170,11 +170,11 @@ namespace Ixdenex.Tests
             foreach (string name in new[] { "Stage DSP", "DSP-Stub" })
             {
                 Get<TextBox>(setting, "_dNameBox").Text = name;
-                Get<Button>(setting, "_btnApply4").PerformClick();
+                Get<Button>(setting, "_btnApply").PerformClick();
                 Assert.True(Pump(() => _form.Text == name));
             }
             Get<IpTextBox>(setting, "ipTextBox_Mask").text = "255.0.255.0";
-            Get<Button>(setting, "_btnApply4").PerformClick();
+            Get<Button>(setting, "_btnApply").PerformClick();
             Assert.Equal(new[] { Resources.NetCfgErrorMsg4 }, _messages);
             ((Form)setting.Parent).Close();
             Assert.True(setting.IsDisposed);
@@ -188,7 +188,7 @@ namespace Ixdenex.Tests
             IpTextBox ip = Get<IpTextBox>(setting, "ipTextBox_IP");
             string address = ip.text.Substring(0, ip.text.LastIndexOf('.') + 1) + (ip.text.EndsWith(".23") ? "24" : "23");
             ip.text = address;
-            Get<Button>(setting, "_btnApply4").PerformClick();
+            Get<Button>(setting, "_btnApply").PerformClick();
             Assert.True(Pump(() => _messages.Count > 0));
             Assert.Equal(new[] { Resources.MessageBox_SetNetCfgSuccess }, _messages);
 

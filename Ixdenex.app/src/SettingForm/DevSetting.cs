@@ -15,12 +15,12 @@ namespace Ixdenex.app.SettingForm
 	public class DevSetting : Form
 	{
 		public Protocal.NetCfgInfo NetcfgInfo;
-		private Button _btnApply4;
+		private Button _btnApply;
 		private Button _btnReboot;
 		private TextBox _dNameBox;
 		private MyGroupBox _reNameBox;
-		private Timer _timer1;
-		private TableLayoutPanel tableLayoutPanel1;
+		private Timer _applyTimer;
+		private TableLayoutPanel tblNetCfg;
 		private MyThemeLabel lblIp;
 		private IpTextBox ipTextBox_Gateway;
 		private IpTextBox ipTextBox_Mask;
@@ -28,7 +28,7 @@ namespace Ixdenex.app.SettingForm
 		private MyThemeLabel lblGateway;
 		private IpTextBox ipTextBox_IP;
 		private MyThemeLabel lblName;
-		private Panel panel1;
+		private Panel pnlLine;
 		private IContainer components;
 		private string _oldGateway = "";
 		private string _oldIp = "";
@@ -40,7 +40,7 @@ namespace Ixdenex.app.SettingForm
 			this._btnReboot.Text = Ixdenex.app.Properties.Resources.Dante_Reboot;
 			base.FormClosed += new FormClosedEventHandler(this.DevSetting_FormClosed);
 			this.lblName.Text = Ixdenex.app.Properties.Resources.DevSetting_MDN;
-			this._btnApply4.Text = Ixdenex.app.Properties.Resources.GPIOForm_btnApply;
+			this._btnApply.Text = Ixdenex.app.Properties.Resources.GPIOForm_btnApply;
 			DevManager.SetAliased += new EventHandler<NetEventArgs>(this.SetAliased_Handle);
 			this._dNameBox.KeyPress += new KeyPressEventHandler(this.DNameBox_KeyPress);
 			if (DevManager.CurrentDevice != null)
@@ -51,14 +51,12 @@ namespace Ixdenex.app.SettingForm
 				byte[] bytes = Encoding.UTF8.GetBytes(DevManager.CurrentDevice.DevInfo.MainCtrlInfo.MainCtrlAlias);
 				for (int i = 0; i < bytes.Length; i++)
 				{
-					byte b = bytes[i];
-					if (b == 10)
+					if (bytes[i] == 10)
 					{
 						bytes[i] = 32;
 					}
 				}
-				string @string = Encoding.UTF8.GetString(bytes);
-				this._dNameBox.Text = @string;
+				this._dNameBox.Text = Encoding.UTF8.GetString(bytes);
 			}
 			base.ControlBox = false;
 			DevManager.GetNetCfged += new EventHandler<NetEventArgs>(this.DevManager_GetNetCfged);
@@ -83,8 +81,7 @@ namespace Ixdenex.app.SettingForm
 		}
 		private void DevManager_SetNetCfged(object sender, NetEventArgs e)
 		{
-			string text = (e.Result == Protocal.StrCode.Str_Update) ? Ixdenex.app.Properties.Resources.MessageBox_SetNetCfgSuccess : Ixdenex.app.Properties.Resources.MessageBox_SetNetCfgFailure;
-			MessageBoxEx2.Show(text);
+			MessageBoxEx2.Show((e.Result == Protocal.StrCode.Str_Update) ? Ixdenex.app.Properties.Resources.MessageBox_SetNetCfgSuccess : Ixdenex.app.Properties.Resources.MessageBox_SetNetCfgFailure);
 		}
 		private void DevManager_GetNetCfged(object sender, NetEventArgs e)
 		{
@@ -101,11 +98,9 @@ namespace Ixdenex.app.SettingForm
 		private void DNameBox_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			// Backspace (8), Enter (13) and Escape (27) always pass, even when the name is full.
-			int[] specialCharKey = this._specialCharKey;
-			for (int i = 0; i < specialCharKey.Length; i++)
+			for (int i = 0; i < this._specialCharKey.Length; i++)
 			{
-				int num = specialCharKey[i];
-				if (num == (int)e.KeyChar)
+				if (this._specialCharKey[i] == (int)e.KeyChar)
 				{
 					e.Handled = false;
 					return;
@@ -121,33 +116,32 @@ namespace Ixdenex.app.SettingForm
 		}
 		private int StrLength(string str)
 		{
-			byte[] bytes = Encoding.UTF8.GetBytes(str);
-			return bytes.Length;
+			return Encoding.UTF8.GetBytes(str).Length;
 		}
 		private void SetAliased_Handle(object sender, NetEventArgs e)
 		{
-			this._timer1.Stop();
-			this._btnApply4.Enabled = true;
+			this._applyTimer.Stop();
+			this._btnApply.Enabled = true;
 		}
-		private void btnApply4_Click(object sender, EventArgs e)
+		private void btnApply_Click(object sender, EventArgs e)
 		{
 			// The changed-address check is computed before the rename is sent.
-			bool flag = !this._oldGateway.Equals(this.ipTextBox_Gateway.text) || !this._oldMask.Equals(this.ipTextBox_Mask.text) || !this._oldIp.Equals(this.ipTextBox_IP.text);
+			bool addressChanged = !this._oldGateway.Equals(this.ipTextBox_Gateway.text) || !this._oldMask.Equals(this.ipTextBox_Mask.text) || !this._oldIp.Equals(this.ipTextBox_IP.text);
 			// A blank name is not sent, but a changed address still is.
 			if (DevManager.CurrentDevice != null && !this._dNameBox.Text.Trim().Equals(string.Empty))
 			{
 				Protocal.ModifyDevName(DevManager.CurrentDevice.Ip, this._dNameBox.Text);
 				// Apply stays disabled until the alias reply arrives or the 2000 ms timer fires,
 				// whichever comes first.
-				this._btnApply4.Enabled = false;
-				this._timer1.Start();
+				this._btnApply.Enabled = false;
+				this._applyTimer.Start();
 			}
-			if (!flag)
+			if (!addressChanged)
 			{
 				return;
 			}
-			int num = NetHelper.IsValidIp(this.ipTextBox_IP.text, this.ipTextBox_Mask.text, this.ipTextBox_Gateway.text);
-			string[] array = new string[]
+			int errorCode = NetHelper.IsValidIp(this.ipTextBox_IP.text, this.ipTextBox_Mask.text, this.ipTextBox_Gateway.text);
+			string[] errorMessages = new string[]
 			{
 				Ixdenex.app.Properties.Resources.NetCfgErrorMsg1,
 				Ixdenex.app.Properties.Resources.NetCfgErrorMsg2,
@@ -160,29 +154,28 @@ namespace Ixdenex.app.SettingForm
 			};
 			// Codes 1 to 8 map to NetCfgErrorMsg1 to NetCfgErrorMsg8. Any other nonzero code stops
 			// the send without a message.
-			if (num != 0)
+			if (errorCode != 0)
 			{
-				if (num <= 8)
+				if (errorCode <= 8)
 				{
-					MessageBoxEx2.Show(array[num - 1]);
+					MessageBoxEx2.Show(errorMessages[errorCode - 1]);
 				}
 				return;
 			}
 			byte[] ncIP = Encoding.ASCII.GetBytes(this.ipTextBox_IP.text);
 			byte[] ncNetMask = Encoding.ASCII.GetBytes(this.ipTextBox_Mask.text);
 			byte[] ncGateWay = Encoding.ASCII.GetBytes(this.ipTextBox_Gateway.text);
-			Protocal.NetCfgInfo info = new Protocal.NetCfgInfo(ncIP, ncNetMask, ncGateWay);
-			DevManager.SetNetConfig(info);
+			DevManager.SetNetConfig(new Protocal.NetCfgInfo(ncIP, ncNetMask, ncGateWay));
 		}
 		/// <summary>
 		/// This is the fallback when no alias reply arrives.
 		/// </summary>
-		private void timer1_Tick(object sender, EventArgs e)
+		private void applyTimer_Tick(object sender, EventArgs e)
 		{
-			this._timer1.Stop();
-			if (!this._btnApply4.Enabled)
+			this._applyTimer.Stop();
+			if (!this._btnApply.Enabled)
 			{
-				this._btnApply4.Enabled = true;
+				this._btnApply.Enabled = true;
 			}
 		}
 		protected override void Dispose(bool disposing)
@@ -197,8 +190,8 @@ namespace Ixdenex.app.SettingForm
 		{
 			this.components = new Container();
 			this._reNameBox = new MyGroupBox();
-			this.panel1 = new Panel();
-			this.tableLayoutPanel1 = new TableLayoutPanel();
+			this.pnlLine = new Panel();
+			this.tblNetCfg = new TableLayoutPanel();
 			this.lblIp = new MyThemeLabel();
 			this.ipTextBox_Gateway = new IpTextBox();
 			this.ipTextBox_Mask = new IpTextBox();
@@ -207,15 +200,15 @@ namespace Ixdenex.app.SettingForm
 			this.ipTextBox_IP = new IpTextBox();
 			this._dNameBox = new TextBox();
 			this.lblName = new MyThemeLabel();
-			this._btnApply4 = new Button();
-			this._timer1 = new Timer(this.components);
+			this._btnApply = new Button();
+			this._applyTimer = new Timer(this.components);
 			this._btnReboot = new Button();
 			this._reNameBox.SuspendLayout();
-			this.tableLayoutPanel1.SuspendLayout();
+			this.tblNetCfg.SuspendLayout();
 			base.SuspendLayout();
 			this._reNameBox.BorderColor = Color.FromArgb(109, 117, 125);
-			this._reNameBox.Controls.Add(this.panel1);
-			this._reNameBox.Controls.Add(this.tableLayoutPanel1);
+			this._reNameBox.Controls.Add(this.pnlLine);
+			this._reNameBox.Controls.Add(this.tblNetCfg);
 			this._reNameBox.Controls.Add(this._dNameBox);
 			this._reNameBox.Controls.Add(this.lblName);
 			this._reNameBox.ForeColor = SystemColors.ControlText;
@@ -225,28 +218,28 @@ namespace Ixdenex.app.SettingForm
 			this._reNameBox.Size = new Size(364, 263);
 			this._reNameBox.TabIndex = 1;
 			this._reNameBox.TabStop = false;
-			this.panel1.BackColor = Color.FromArgb(153, 154, 155);
-			this.panel1.Location = new Point(20, 177);
-			this.panel1.Name = "panel1";
-			this.panel1.Size = new Size(338, 1);
-			this.panel1.TabIndex = 14;
-			this.tableLayoutPanel1.ColumnCount = 2;
-			this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 48.66469f));
-			this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 51.33531f));
-			this.tableLayoutPanel1.Controls.Add(this.lblIp, 0, 0);
-			this.tableLayoutPanel1.Controls.Add(this.ipTextBox_Gateway, 1, 2);
-			this.tableLayoutPanel1.Controls.Add(this.ipTextBox_Mask, 1, 1);
-			this.tableLayoutPanel1.Controls.Add(this.lblMask, 0, 1);
-			this.tableLayoutPanel1.Controls.Add(this.lblGateway, 0, 2);
-			this.tableLayoutPanel1.Controls.Add(this.ipTextBox_IP, 1, 0);
-			this.tableLayoutPanel1.Location = new Point(21, 20);
-			this.tableLayoutPanel1.Name = "tableLayoutPanel1";
-			this.tableLayoutPanel1.RowCount = 3;
-			this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 33f));
-			this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 33f));
-			this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 34f));
-			this.tableLayoutPanel1.Size = new Size(337, 143);
-			this.tableLayoutPanel1.TabIndex = 13;
+			this.pnlLine.BackColor = Color.FromArgb(153, 154, 155);
+			this.pnlLine.Location = new Point(20, 177);
+			this.pnlLine.Name = "pnlLine";
+			this.pnlLine.Size = new Size(338, 1);
+			this.pnlLine.TabIndex = 14;
+			this.tblNetCfg.ColumnCount = 2;
+			this.tblNetCfg.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 48.66469f));
+			this.tblNetCfg.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 51.33531f));
+			this.tblNetCfg.Controls.Add(this.lblIp, 0, 0);
+			this.tblNetCfg.Controls.Add(this.ipTextBox_Gateway, 1, 2);
+			this.tblNetCfg.Controls.Add(this.ipTextBox_Mask, 1, 1);
+			this.tblNetCfg.Controls.Add(this.lblMask, 0, 1);
+			this.tblNetCfg.Controls.Add(this.lblGateway, 0, 2);
+			this.tblNetCfg.Controls.Add(this.ipTextBox_IP, 1, 0);
+			this.tblNetCfg.Location = new Point(21, 20);
+			this.tblNetCfg.Name = "tblNetCfg";
+			this.tblNetCfg.RowCount = 3;
+			this.tblNetCfg.RowStyles.Add(new RowStyle(SizeType.Percent, 33f));
+			this.tblNetCfg.RowStyles.Add(new RowStyle(SizeType.Percent, 33f));
+			this.tblNetCfg.RowStyles.Add(new RowStyle(SizeType.Percent, 34f));
+			this.tblNetCfg.Size = new Size(337, 143);
+			this.tblNetCfg.TabIndex = 13;
 			this.lblIp.Anchor = ((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left);
 			this.lblIp.BackColor = Color.Transparent;
 			this.lblIp.ForeColor = Color.Black;
@@ -321,16 +314,16 @@ namespace Ixdenex.app.SettingForm
 			this.lblName.TabIndex = 2;
 			this.lblName.Text = "网关：";
 			this.lblName.TextAlign = ContentAlignment.MiddleLeft;
-			this._btnApply4.ForeColor = SystemColors.ControlText;
-			this._btnApply4.Location = new Point(249, 303);
-			this._btnApply4.Name = "_btnApply4";
-			this._btnApply4.Size = new Size(75, 23);
-			this._btnApply4.TabIndex = 0;
-			this._btnApply4.Text = "应用";
-			this._btnApply4.UseVisualStyleBackColor = true;
-			this._btnApply4.Click += new EventHandler(this.btnApply4_Click);
-			this._timer1.Interval = 2000;
-			this._timer1.Tick += new EventHandler(this.timer1_Tick);
+			this._btnApply.ForeColor = SystemColors.ControlText;
+			this._btnApply.Location = new Point(249, 303);
+			this._btnApply.Name = "_btnApply";
+			this._btnApply.Size = new Size(75, 23);
+			this._btnApply.TabIndex = 0;
+			this._btnApply.Text = "应用";
+			this._btnApply.UseVisualStyleBackColor = true;
+			this._btnApply.Click += new EventHandler(this.btnApply_Click);
+			this._applyTimer.Interval = 2000;
+			this._applyTimer.Tick += new EventHandler(this.applyTimer_Tick);
 			this._btnReboot.ForeColor = SystemColors.ControlText;
 			this._btnReboot.Location = new Point(32, 303);
 			this._btnReboot.Name = "_btnReboot";
@@ -344,14 +337,14 @@ namespace Ixdenex.app.SettingForm
 			this.BackColor = Color.FromArgb(174, 184, 190);
 			base.ClientSize = new Size(386, 400);
 			base.Controls.Add(this._btnReboot);
-			base.Controls.Add(this._btnApply4);
+			base.Controls.Add(this._btnApply);
 			base.Controls.Add(this._reNameBox);
 			base.FormBorderStyle = FormBorderStyle.None;
 			base.Name = "DevSetting";
 			this.Text = "DevSetting";
 			this._reNameBox.ResumeLayout(false);
 			this._reNameBox.PerformLayout();
-			this.tableLayoutPanel1.ResumeLayout(false);
+			this.tblNetCfg.ResumeLayout(false);
 			base.ResumeLayout(false);
 		}
 		private void btnReboot_Click(object sender, EventArgs e)
