@@ -73,7 +73,7 @@ namespace Ixdenex.Tests
         public void Preset_SetsTheSensitivity()
         {
             _mainView.SelectChannel(EViewType.In, 1);
-            Click(Get<RadioCheckButton>(View<InputSourceView>(), "radioCheckButton7"));
+            Click(Get<RadioCheckButton>(View<InputSourceView>(), "radioCheckButton_Sens0"));
             AssertDevice("in1.sens", 17);
         }
 

@@ -19,12 +19,12 @@ namespace Ixdenex.app.UserControls.Component
         private LevelDisplay levelDisplay_GainMeter;
         private ToolTip toolTip;
         private Label label_Title;
-        private UPanel panel1;
+        private UPanel panel_Body;
         private CheckedButton checkedButton_AutoMix;
         private MyLabel lbaGain;
         private MyTextBox myTextBox_Gain;
         private MyUpdownControl myTextBox_Priority;
-        private Label label2;
+        private Label label_Priority;
         private LevelTrackBar levelTrackBar_Gain;
 
         public ChanAutoMixerControl()
@@ -134,7 +134,7 @@ namespace Ixdenex.app.UserControls.Component
 
         #region 组件初始化
 
-        private void panel1_Click(object sender, EventArgs e)
+        private void panel_Body_Click(object sender, EventArgs e)
         {
 
         }   
@@ -161,49 +161,49 @@ namespace Ixdenex.app.UserControls.Component
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ChanAutoMixerControl));
-            this.panel1 = new UPanel();
+            this.panel_Body = new UPanel();
             this.lbaGain = new MyLabel();
             this.levelTrackBar_Gain = new LevelTrackBar();
             this.myTextBox_Priority = new MyUpdownControl();
-            this.label2 = new System.Windows.Forms.Label();
+            this.label_Priority = new System.Windows.Forms.Label();
             this.checkedButton_AutoMix = new CheckedButton();
             this.myTextBox_Gain = new MyTextBox();
             this.levelDisplay_InMeter = new LevelDisplay();
             this.levelDisplay_GainMeter = new LevelDisplay();
             this.label_Title = new System.Windows.Forms.Label();
             this.toolTip = new System.Windows.Forms.ToolTip(this.components);
-            this.panel1.SuspendLayout();
+            this.panel_Body.SuspendLayout();
             this.SuspendLayout();
             // 
-            // panel1
+            // panel_Body
             // 
-            this.panel1.BackColor = System.Drawing.Color.Transparent;
-            this.panel1.Controls.Add(this.lbaGain);
-            this.panel1.Controls.Add(this.levelTrackBar_Gain);
-            this.panel1.Controls.Add(this.myTextBox_Priority);
-            this.panel1.Controls.Add(this.label2);
-            this.panel1.Controls.Add(this.checkedButton_AutoMix);
-            this.panel1.Controls.Add(this.myTextBox_Gain);
-            this.panel1.Controls.Add(this.levelDisplay_InMeter);
-            this.panel1.Controls.Add(this.levelDisplay_GainMeter);
-            this.panel1.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.panel1.IsDisplay3DBoder = false;
-            this.panel1.IsOpenSign = false;
-            this.panel1.Location = new System.Drawing.Point(0, 18);
-            this.panel1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.panel1.Name = "panel1";
-            this.panel1.PenBottomColor = System.Drawing.Color.FromArgb(24, 66, 99);
-            this.panel1.PenLeftColor = System.Drawing.Color.FromArgb(24, 66, 99);
-            this.panel1.PenRightColor = System.Drawing.Color.FromArgb(24, 66, 99);
-            this.panel1.PenTopColor = System.Drawing.Color.FromArgb(24, 66, 99);
-            this.panel1.PenWidth = 2F;
-            this.panel1.Selected = false;
-            this.panel1.ShowText = "";
-            this.panel1.Size = new System.Drawing.Size(65, 284);
-            this.panel1.TabIndex = 2;
-            this.panel1.TBackColor = System.Drawing.Color.Transparent;
-            this.panel1.UnEnabledColor = System.Drawing.Color.DimGray;
-            this.panel1.Click += new System.EventHandler(this.panel1_Click);
+            this.panel_Body.BackColor = System.Drawing.Color.Transparent;
+            this.panel_Body.Controls.Add(this.lbaGain);
+            this.panel_Body.Controls.Add(this.levelTrackBar_Gain);
+            this.panel_Body.Controls.Add(this.myTextBox_Priority);
+            this.panel_Body.Controls.Add(this.label_Priority);
+            this.panel_Body.Controls.Add(this.checkedButton_AutoMix);
+            this.panel_Body.Controls.Add(this.myTextBox_Gain);
+            this.panel_Body.Controls.Add(this.levelDisplay_InMeter);
+            this.panel_Body.Controls.Add(this.levelDisplay_GainMeter);
+            this.panel_Body.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.panel_Body.IsDisplay3DBoder = false;
+            this.panel_Body.IsOpenSign = false;
+            this.panel_Body.Location = new System.Drawing.Point(0, 18);
+            this.panel_Body.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.panel_Body.Name = "panel_Body";
+            this.panel_Body.PenBottomColor = System.Drawing.Color.FromArgb(24, 66, 99);
+            this.panel_Body.PenLeftColor = System.Drawing.Color.FromArgb(24, 66, 99);
+            this.panel_Body.PenRightColor = System.Drawing.Color.FromArgb(24, 66, 99);
+            this.panel_Body.PenTopColor = System.Drawing.Color.FromArgb(24, 66, 99);
+            this.panel_Body.PenWidth = 2F;
+            this.panel_Body.Selected = false;
+            this.panel_Body.ShowText = "";
+            this.panel_Body.Size = new System.Drawing.Size(65, 284);
+            this.panel_Body.TabIndex = 2;
+            this.panel_Body.TBackColor = System.Drawing.Color.Transparent;
+            this.panel_Body.UnEnabledColor = System.Drawing.Color.DimGray;
+            this.panel_Body.Click += new System.EventHandler(this.panel_Body_Click);
             // 
             // lbaGain
             // 
@@ -286,17 +286,17 @@ namespace Ixdenex.app.UserControls.Component
             this.myTextBox_Priority.TabIndex = 2;
             this.myTextBox_Priority.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
-            // label2
+            // label_Priority
             // 
-            this.label2.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label2.ForeColor = System.Drawing.Color.White;
-            this.label2.Location = new System.Drawing.Point(0, 232);
-            this.label2.Margin = new System.Windows.Forms.Padding(0);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(25, 20);
-            this.label2.TabIndex = 6;
-            this.label2.Text = "PR";
-            this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.label_Priority.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_Priority.ForeColor = System.Drawing.Color.White;
+            this.label_Priority.Location = new System.Drawing.Point(0, 232);
+            this.label_Priority.Margin = new System.Windows.Forms.Padding(0);
+            this.label_Priority.Name = "label_Priority";
+            this.label_Priority.Size = new System.Drawing.Size(25, 20);
+            this.label_Priority.TabIndex = 6;
+            this.label_Priority.Text = "PR";
+            this.label_Priority.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // checkedButton_AutoMix
             // 
@@ -476,10 +476,10 @@ namespace Ixdenex.app.UserControls.Component
             this.BackColor = System.Drawing.Color.FromArgb(36, 36, 37);
             this.BackgroundImage = global::Ixdenex.app.Properties.Resources.mo_底框;
             this.Controls.Add(this.label_Title);
-            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.panel_Body);
             this.Name = "ChanAutoMixerControl";
             this.Size = new System.Drawing.Size(66, 306);
-            this.panel1.ResumeLayout(false);
+            this.panel_Body.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }

@@ -141,7 +141,7 @@ namespace Ixdenex.app.UserControls.Component
                     {
                         // In this variant buttons 0-3 and 8-15 are always shown here, overriding
                         // what ViewDis set from outNum.
-                        _checkedOutButtonList[i].Visible = (i < 4 || i >= 8) ? true : false;
+                        _checkedOutButtonList[i].Visible = i < 4 || i >= 8;
                     }
                 }
             }

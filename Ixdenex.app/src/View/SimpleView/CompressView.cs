@@ -38,9 +38,9 @@ namespace Ixdenex.app.View.SimpleView
         private CheckedButton normalButton_ResetAll;
         private LevelTrackBar levelTrackBar_Output;
         private MyTextBox myTextBox_Gain;
-        private Label label1;
-        private Label label2;
-        private Label label4;
+        private Label label_DecayUnit;
+        private Label label_AttackUnit;
+        private Label label_ThresHoldUnit;
 
         /// <summary>
         /// Built with the Input view type, and SetView repeats it so the channel selector and
@@ -183,9 +183,9 @@ namespace Ixdenex.app.View.SimpleView
             this.normalButton_ResetAll = new Ixdenex.gui.UserControls.CheckedButton();
             this.levelTrackBar_Output = new Ixdenex.gui.UserControls.LevelTrackBar();
             this.myTextBox_Gain = new Ixdenex.gui.UserControls.MyTextBox();
-            this.label1 = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
-            this.label4 = new System.Windows.Forms.Label();
+            this.label_DecayUnit = new System.Windows.Forms.Label();
+            this.label_AttackUnit = new System.Windows.Forms.Label();
+            this.label_ThresHoldUnit = new System.Windows.Forms.Label();
             this.fastChannels1 = new FastChannels();
             this.SuspendLayout();
             // label_GR
@@ -740,35 +740,35 @@ namespace Ixdenex.app.View.SimpleView
             this.myTextBox_Gain.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.myTextBox_Gain.Visible = false;
             // 
-            // label1
+            // label_DecayUnit
             // 
-            this.label1.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label1.Location = new System.Drawing.Point(261, 242);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(40, 16);
-            this.label1.TabIndex = 15;
-            this.label1.Text = "(ms)";
-            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.label_DecayUnit.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_DecayUnit.Location = new System.Drawing.Point(261, 242);
+            this.label_DecayUnit.Name = "label_DecayUnit";
+            this.label_DecayUnit.Size = new System.Drawing.Size(40, 16);
+            this.label_DecayUnit.TabIndex = 15;
+            this.label_DecayUnit.Text = "(ms)";
+            this.label_DecayUnit.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // label2
+            // label_AttackUnit
             // 
-            this.label2.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label2.Location = new System.Drawing.Point(179, 242);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(40, 16);
-            this.label2.TabIndex = 16;
-            this.label2.Text = "(ms)";
-            this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.label_AttackUnit.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_AttackUnit.Location = new System.Drawing.Point(179, 242);
+            this.label_AttackUnit.Name = "label_AttackUnit";
+            this.label_AttackUnit.Size = new System.Drawing.Size(40, 16);
+            this.label_AttackUnit.TabIndex = 16;
+            this.label_AttackUnit.Text = "(ms)";
+            this.label_AttackUnit.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // label4
+            // label_ThresHoldUnit
             // 
-            this.label4.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label4.Location = new System.Drawing.Point(104, 242);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(49, 16);
-            this.label4.TabIndex = 18;
-            this.label4.Text = "(dBFS)";
-            this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.label_ThresHoldUnit.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_ThresHoldUnit.Location = new System.Drawing.Point(104, 242);
+            this.label_ThresHoldUnit.Name = "label_ThresHoldUnit";
+            this.label_ThresHoldUnit.Size = new System.Drawing.Size(49, 16);
+            this.label_ThresHoldUnit.TabIndex = 18;
+            this.label_ThresHoldUnit.Text = "(dBFS)";
+            this.label_ThresHoldUnit.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // fastChannels1
             // 
@@ -787,9 +787,9 @@ namespace Ixdenex.app.View.SimpleView
             // 
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(9)))), ((int)(((byte)(23)))), ((int)(((byte)(38)))));
             this.Controls.Add(this.fastChannels1);
-            this.Controls.Add(this.label4);
-            this.Controls.Add(this.label2);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.label_ThresHoldUnit);
+            this.Controls.Add(this.label_AttackUnit);
+            this.Controls.Add(this.label_DecayUnit);
             this.Controls.Add(this.label_Ratio);
             this.Controls.Add(this.myTextBox_Gain);
             this.Controls.Add(this.levelTrackBar_Output);

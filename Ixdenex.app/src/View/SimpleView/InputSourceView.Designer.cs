@@ -25,8 +25,8 @@ namespace Ixdenex.app.View.SimpleView
             this.checkedButton_Mute2 = new Ixdenex.gui.UserControls.CheckedButton();
             this.checkedButton_Invert2 = new Ixdenex.gui.UserControls.CheckedButton();
             this.panel_Gen = new System.Windows.Forms.Panel();
-            this.label2 = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
+            this.label_LevelUnit = new System.Windows.Forms.Label();
+            this.label_FreqUnit = new System.Windows.Forms.Label();
             this.myTextBox_Level = new Ixdenex.gui.UserControls.MyTextBox();
             this.myTextBox_Freq = new Ixdenex.gui.UserControls.MyTextBox();
             this.radioCheckButton_Sine = new Ixdenex.gui.UserControls.RadioCheckButton();
@@ -38,26 +38,26 @@ namespace Ixdenex.app.View.SimpleView
             this.turnKnob_Freq = new Ixdenex.gui.UserControls.TurnKnob();
             this.label_TestSign = new System.Windows.Forms.Label();
             this.panel_Input = new System.Windows.Forms.Panel();
-            this.radioCheckButton11 = new Ixdenex.gui.UserControls.RadioCheckButton();
-            this.panel1 = new System.Windows.Forms.Panel();
-            this.radioCheckButton8 = new Ixdenex.gui.UserControls.RadioCheckButton();
-            this.label1 = new System.Windows.Forms.Label();
-            this.radioCheckButton10 = new Ixdenex.gui.UserControls.RadioCheckButton();
-            this.label1_AnalogSign = new System.Windows.Forms.Label();
-            this.radioCheckButton9 = new Ixdenex.gui.UserControls.RadioCheckButton();
+            this.radioCheckButton_SensMinus24 = new Ixdenex.gui.UserControls.RadioCheckButton();
+            this.panel_Warning = new System.Windows.Forms.Panel();
+            this.radioCheckButton_SensMinus6 = new Ixdenex.gui.UserControls.RadioCheckButton();
+            this.label_SensitivityUnit = new System.Windows.Forms.Label();
+            this.radioCheckButton_SensMinus18 = new Ixdenex.gui.UserControls.RadioCheckButton();
+            this.label_AnalogSign = new System.Windows.Forms.Label();
+            this.radioCheckButton_SensMinus12 = new Ixdenex.gui.UserControls.RadioCheckButton();
             this.myTextBox_Sensitivity = new Ixdenex.gui.UserControls.MyTextBox();
             this.label_Sensitivity = new System.Windows.Forms.Label();
-            this.radioCheckButton7 = new Ixdenex.gui.UserControls.RadioCheckButton();
-            this.radioCheckButton6 = new Ixdenex.gui.UserControls.RadioCheckButton();
+            this.radioCheckButton_Sens0 = new Ixdenex.gui.UserControls.RadioCheckButton();
+            this.radioCheckButton_Sens6 = new Ixdenex.gui.UserControls.RadioCheckButton();
             this.checkedButton_Invert = new Ixdenex.gui.UserControls.CheckedButton();
-            this.radioCheckButton5 = new Ixdenex.gui.UserControls.RadioCheckButton();
+            this.radioCheckButton_Sens12 = new Ixdenex.gui.UserControls.RadioCheckButton();
             this.checkedButton_Mute = new Ixdenex.gui.UserControls.CheckedButton();
-            this.radioCheckButton4 = new Ixdenex.gui.UserControls.RadioCheckButton();
+            this.radioCheckButton_Sens18 = new Ixdenex.gui.UserControls.RadioCheckButton();
             this.checkedButton_Phant = new Ixdenex.gui.UserControls.CheckedButton();
             this.turnKnob_Sensitivity = new Ixdenex.gui.UserControls.TurnKnob();
             this.comboFormBox1 = new Ixdenex.gui.UserControls.ComboFormBox();
-            this.label4 = new System.Windows.Forms.Label();
-            this.label5 = new System.Windows.Forms.Label();
+            this.label_Gain = new System.Windows.Forms.Label();
+            this.label_GainUnit = new System.Windows.Forms.Label();
             this.dantePanel.SuspendLayout();
             this.panel_Gen.SuspendLayout();
             this.panel_Input.SuspendLayout();
@@ -282,8 +282,8 @@ namespace Ixdenex.app.View.SimpleView
             this.panel_Gen.BackColor = System.Drawing.Color.Transparent;
             this.panel_Gen.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.panel_Gen.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel_Gen.Controls.Add(this.label2);
-            this.panel_Gen.Controls.Add(this.label3);
+            this.panel_Gen.Controls.Add(this.label_LevelUnit);
+            this.panel_Gen.Controls.Add(this.label_FreqUnit);
             this.panel_Gen.Controls.Add(this.myTextBox_Level);
             this.panel_Gen.Controls.Add(this.myTextBox_Freq);
             this.panel_Gen.Controls.Add(this.radioCheckButton_Sine);
@@ -301,29 +301,29 @@ namespace Ixdenex.app.View.SimpleView
             this.panel_Gen.Size = new System.Drawing.Size(227, 134);
             this.panel_Gen.TabIndex = 4;
             // 
-            // label2
+            // label_LevelUnit
             // 
-            this.label2.AutoSize = true;
-            this.label2.BackColor = System.Drawing.Color.Transparent;
-            this.label2.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label2.Location = new System.Drawing.Point(69, 48);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(41, 12);
-            this.label2.TabIndex = 26;
-            this.label2.Text = "(dBFS)";
-            this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.label_LevelUnit.AutoSize = true;
+            this.label_LevelUnit.BackColor = System.Drawing.Color.Transparent;
+            this.label_LevelUnit.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_LevelUnit.Location = new System.Drawing.Point(69, 48);
+            this.label_LevelUnit.Name = "label_LevelUnit";
+            this.label_LevelUnit.Size = new System.Drawing.Size(41, 12);
+            this.label_LevelUnit.TabIndex = 26;
+            this.label_LevelUnit.Text = "(dBFS)";
+            this.label_LevelUnit.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // label3
+            // label_FreqUnit
             // 
-            this.label3.AutoSize = true;
-            this.label3.BackColor = System.Drawing.Color.Transparent;
-            this.label3.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label3.Location = new System.Drawing.Point(19, 47);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(29, 12);
-            this.label3.TabIndex = 25;
-            this.label3.Text = "(Hz)";
-            this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.label_FreqUnit.AutoSize = true;
+            this.label_FreqUnit.BackColor = System.Drawing.Color.Transparent;
+            this.label_FreqUnit.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_FreqUnit.Location = new System.Drawing.Point(19, 47);
+            this.label_FreqUnit.Name = "label_FreqUnit";
+            this.label_FreqUnit.Size = new System.Drawing.Size(29, 12);
+            this.label_FreqUnit.TabIndex = 25;
+            this.label_FreqUnit.Text = "(Hz)";
+            this.label_FreqUnit.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // myTextBox_Level
             // 
@@ -600,23 +600,23 @@ namespace Ixdenex.app.View.SimpleView
             // 
             this.panel_Input.BackColor = System.Drawing.Color.Transparent;
             this.panel_Input.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel_Input.Controls.Add(this.label5);
-            this.panel_Input.Controls.Add(this.label4);
-            this.panel_Input.Controls.Add(this.radioCheckButton11);
-            this.panel_Input.Controls.Add(this.panel1);
-            this.panel_Input.Controls.Add(this.radioCheckButton8);
-            this.panel_Input.Controls.Add(this.label1);
-            this.panel_Input.Controls.Add(this.radioCheckButton10);
-            this.panel_Input.Controls.Add(this.label1_AnalogSign);
-            this.panel_Input.Controls.Add(this.radioCheckButton9);
+            this.panel_Input.Controls.Add(this.label_GainUnit);
+            this.panel_Input.Controls.Add(this.label_Gain);
+            this.panel_Input.Controls.Add(this.radioCheckButton_SensMinus24);
+            this.panel_Input.Controls.Add(this.panel_Warning);
+            this.panel_Input.Controls.Add(this.radioCheckButton_SensMinus6);
+            this.panel_Input.Controls.Add(this.label_SensitivityUnit);
+            this.panel_Input.Controls.Add(this.radioCheckButton_SensMinus18);
+            this.panel_Input.Controls.Add(this.label_AnalogSign);
+            this.panel_Input.Controls.Add(this.radioCheckButton_SensMinus12);
             this.panel_Input.Controls.Add(this.myTextBox_Sensitivity);
             this.panel_Input.Controls.Add(this.label_Sensitivity);
-            this.panel_Input.Controls.Add(this.radioCheckButton7);
-            this.panel_Input.Controls.Add(this.radioCheckButton6);
+            this.panel_Input.Controls.Add(this.radioCheckButton_Sens0);
+            this.panel_Input.Controls.Add(this.radioCheckButton_Sens6);
             this.panel_Input.Controls.Add(this.checkedButton_Invert);
-            this.panel_Input.Controls.Add(this.radioCheckButton5);
+            this.panel_Input.Controls.Add(this.radioCheckButton_Sens12);
             this.panel_Input.Controls.Add(this.checkedButton_Mute);
-            this.panel_Input.Controls.Add(this.radioCheckButton4);
+            this.panel_Input.Controls.Add(this.radioCheckButton_Sens18);
             this.panel_Input.Controls.Add(this.checkedButton_Phant);
             this.panel_Input.Cursor = System.Windows.Forms.Cursors.Default;
             this.panel_Input.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
@@ -625,183 +625,183 @@ namespace Ixdenex.app.View.SimpleView
             this.panel_Input.Size = new System.Drawing.Size(227, 138);
             this.panel_Input.TabIndex = 4;
             // 
-            // radioCheckButton11
+            // radioCheckButton_SensMinus24
             // 
-            this.radioCheckButton11.BackColor = System.Drawing.Color.Transparent;
-            this.radioCheckButton11.Checked = false;
-            this.radioCheckButton11.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton11.CheckedBackPic")));
-            this.radioCheckButton11.CheckedColor = System.Drawing.Color.FromArgb(231, 217, 144);
-            this.radioCheckButton11.CheckText = null;
-            this.radioCheckButton11.ControlId = 0;
-            this.radioCheckButton11.DesiredValue = null;
-            this.radioCheckButton11.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.radioCheckButton11.ForeColor = System.Drawing.Color.Black;
-            this.radioCheckButton11.ImageLeftRightSpiltWidth = 5;
-            this.radioCheckButton11.IsAutoSpiltStretchGb = true;
-            this.radioCheckButton11.IsExternalPaint = false;
-            this.radioCheckButton11.IsSetp = false;
-            this.radioCheckButton11.LinkControlId = 0;
-            this.radioCheckButton11.Location = new System.Drawing.Point(86, 85);
-            this.radioCheckButton11.MyText = "-24";
-            this.radioCheckButton11.Name = "radioCheckButton11";
-            this.radioCheckButton11.ShowCheckedPic = true;
-            this.radioCheckButton11.ShowMytext = true;
-            this.radioCheckButton11.ShowPic = true;
-            this.radioCheckButton11.ShowRound = false;
-            this.radioCheckButton11.ShowText = true;
-            this.radioCheckButton11.Size = new System.Drawing.Size(24, 20);
-            this.radioCheckButton11.TabIndex = 35;
-            this.radioCheckButton11.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.radioCheckButton11.TextHAlign = System.Drawing.StringAlignment.Center;
-            this.radioCheckButton11.TextVAlign = System.Drawing.StringAlignment.Center;
-            this.radioCheckButton11.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton11.UnCheckedBackPic")));
-            this.radioCheckButton11.UnCheckedColor = System.Drawing.Color.DarkGray;
-            this.radioCheckButton11.UnCheckText = null;
-            this.radioCheckButton11.UnEnabledColor = System.Drawing.Color.DimGray;
-            this.radioCheckButton11.UnEnabledColors = null;
-            this.radioCheckButton11.UnEnablePic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton11.UnEnablePic")));
-            this.radioCheckButton11.UnEnableText = null;
+            this.radioCheckButton_SensMinus24.BackColor = System.Drawing.Color.Transparent;
+            this.radioCheckButton_SensMinus24.Checked = false;
+            this.radioCheckButton_SensMinus24.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton_SensMinus24.CheckedBackPic")));
+            this.radioCheckButton_SensMinus24.CheckedColor = System.Drawing.Color.FromArgb(231, 217, 144);
+            this.radioCheckButton_SensMinus24.CheckText = null;
+            this.radioCheckButton_SensMinus24.ControlId = 0;
+            this.radioCheckButton_SensMinus24.DesiredValue = null;
+            this.radioCheckButton_SensMinus24.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.radioCheckButton_SensMinus24.ForeColor = System.Drawing.Color.Black;
+            this.radioCheckButton_SensMinus24.ImageLeftRightSpiltWidth = 5;
+            this.radioCheckButton_SensMinus24.IsAutoSpiltStretchGb = true;
+            this.radioCheckButton_SensMinus24.IsExternalPaint = false;
+            this.radioCheckButton_SensMinus24.IsSetp = false;
+            this.radioCheckButton_SensMinus24.LinkControlId = 0;
+            this.radioCheckButton_SensMinus24.Location = new System.Drawing.Point(86, 85);
+            this.radioCheckButton_SensMinus24.MyText = "-24";
+            this.radioCheckButton_SensMinus24.Name = "radioCheckButton_SensMinus24";
+            this.radioCheckButton_SensMinus24.ShowCheckedPic = true;
+            this.radioCheckButton_SensMinus24.ShowMytext = true;
+            this.radioCheckButton_SensMinus24.ShowPic = true;
+            this.radioCheckButton_SensMinus24.ShowRound = false;
+            this.radioCheckButton_SensMinus24.ShowText = true;
+            this.radioCheckButton_SensMinus24.Size = new System.Drawing.Size(24, 20);
+            this.radioCheckButton_SensMinus24.TabIndex = 35;
+            this.radioCheckButton_SensMinus24.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.radioCheckButton_SensMinus24.TextHAlign = System.Drawing.StringAlignment.Center;
+            this.radioCheckButton_SensMinus24.TextVAlign = System.Drawing.StringAlignment.Center;
+            this.radioCheckButton_SensMinus24.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton_SensMinus24.UnCheckedBackPic")));
+            this.radioCheckButton_SensMinus24.UnCheckedColor = System.Drawing.Color.DarkGray;
+            this.radioCheckButton_SensMinus24.UnCheckText = null;
+            this.radioCheckButton_SensMinus24.UnEnabledColor = System.Drawing.Color.DimGray;
+            this.radioCheckButton_SensMinus24.UnEnabledColors = null;
+            this.radioCheckButton_SensMinus24.UnEnablePic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton_SensMinus24.UnEnablePic")));
+            this.radioCheckButton_SensMinus24.UnEnableText = null;
             // 
-            // panel1
+            // panel_Warning
             // 
-            this.panel1.BackgroundImage = Ixdenex.app.Properties.Resources.警示;
-            this.panel1.Location = new System.Drawing.Point(208, 112);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(14, 12);
-            this.panel1.TabIndex = 27;
+            this.panel_Warning.BackgroundImage = Ixdenex.app.Properties.Resources.警示;
+            this.panel_Warning.Location = new System.Drawing.Point(208, 112);
+            this.panel_Warning.Name = "panel_Warning";
+            this.panel_Warning.Size = new System.Drawing.Size(14, 12);
+            this.panel_Warning.TabIndex = 27;
             // 
-            // radioCheckButton8
+            // radioCheckButton_SensMinus6
             // 
-            this.radioCheckButton8.BackColor = System.Drawing.Color.Transparent;
-            this.radioCheckButton8.Checked = false;
-            this.radioCheckButton8.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton8.CheckedBackPic")));
-            this.radioCheckButton8.CheckedColor = System.Drawing.Color.FromArgb(231, 217, 144);
-            this.radioCheckButton8.CheckText = null;
-            this.radioCheckButton8.ControlId = 0;
-            this.radioCheckButton8.DesiredValue = null;
-            this.radioCheckButton8.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.radioCheckButton8.ForeColor = System.Drawing.Color.Black;
-            this.radioCheckButton8.ImageLeftRightSpiltWidth = 5;
-            this.radioCheckButton8.IsAutoSpiltStretchGb = true;
-            this.radioCheckButton8.IsExternalPaint = false;
-            this.radioCheckButton8.IsSetp = false;
-            this.radioCheckButton8.LinkControlId = 0;
-            this.radioCheckButton8.Location = new System.Drawing.Point(5, 85);
-            this.radioCheckButton8.MyText = "-6";
-            this.radioCheckButton8.Name = "radioCheckButton8";
-            this.radioCheckButton8.ShowCheckedPic = true;
-            this.radioCheckButton8.ShowMytext = true;
-            this.radioCheckButton8.ShowPic = true;
-            this.radioCheckButton8.ShowRound = false;
-            this.radioCheckButton8.ShowText = true;
-            this.radioCheckButton8.Size = new System.Drawing.Size(24, 20);
-            this.radioCheckButton8.TabIndex = 34;
-            this.radioCheckButton8.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.radioCheckButton8.TextHAlign = System.Drawing.StringAlignment.Center;
-            this.radioCheckButton8.TextVAlign = System.Drawing.StringAlignment.Center;
-            this.radioCheckButton8.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton8.UnCheckedBackPic")));
-            this.radioCheckButton8.UnCheckedColor = System.Drawing.Color.DarkGray;
-            this.radioCheckButton8.UnCheckText = null;
-            this.radioCheckButton8.UnEnabledColor = System.Drawing.Color.DimGray;
-            this.radioCheckButton8.UnEnabledColors = null;
-            this.radioCheckButton8.UnEnablePic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton8.UnEnablePic")));
-            this.radioCheckButton8.UnEnableText = null;
+            this.radioCheckButton_SensMinus6.BackColor = System.Drawing.Color.Transparent;
+            this.radioCheckButton_SensMinus6.Checked = false;
+            this.radioCheckButton_SensMinus6.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton_SensMinus6.CheckedBackPic")));
+            this.radioCheckButton_SensMinus6.CheckedColor = System.Drawing.Color.FromArgb(231, 217, 144);
+            this.radioCheckButton_SensMinus6.CheckText = null;
+            this.radioCheckButton_SensMinus6.ControlId = 0;
+            this.radioCheckButton_SensMinus6.DesiredValue = null;
+            this.radioCheckButton_SensMinus6.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.radioCheckButton_SensMinus6.ForeColor = System.Drawing.Color.Black;
+            this.radioCheckButton_SensMinus6.ImageLeftRightSpiltWidth = 5;
+            this.radioCheckButton_SensMinus6.IsAutoSpiltStretchGb = true;
+            this.radioCheckButton_SensMinus6.IsExternalPaint = false;
+            this.radioCheckButton_SensMinus6.IsSetp = false;
+            this.radioCheckButton_SensMinus6.LinkControlId = 0;
+            this.radioCheckButton_SensMinus6.Location = new System.Drawing.Point(5, 85);
+            this.radioCheckButton_SensMinus6.MyText = "-6";
+            this.radioCheckButton_SensMinus6.Name = "radioCheckButton_SensMinus6";
+            this.radioCheckButton_SensMinus6.ShowCheckedPic = true;
+            this.radioCheckButton_SensMinus6.ShowMytext = true;
+            this.radioCheckButton_SensMinus6.ShowPic = true;
+            this.radioCheckButton_SensMinus6.ShowRound = false;
+            this.radioCheckButton_SensMinus6.ShowText = true;
+            this.radioCheckButton_SensMinus6.Size = new System.Drawing.Size(24, 20);
+            this.radioCheckButton_SensMinus6.TabIndex = 34;
+            this.radioCheckButton_SensMinus6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.radioCheckButton_SensMinus6.TextHAlign = System.Drawing.StringAlignment.Center;
+            this.radioCheckButton_SensMinus6.TextVAlign = System.Drawing.StringAlignment.Center;
+            this.radioCheckButton_SensMinus6.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton_SensMinus6.UnCheckedBackPic")));
+            this.radioCheckButton_SensMinus6.UnCheckedColor = System.Drawing.Color.DarkGray;
+            this.radioCheckButton_SensMinus6.UnCheckText = null;
+            this.radioCheckButton_SensMinus6.UnEnabledColor = System.Drawing.Color.DimGray;
+            this.radioCheckButton_SensMinus6.UnEnabledColors = null;
+            this.radioCheckButton_SensMinus6.UnEnablePic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton_SensMinus6.UnEnablePic")));
+            this.radioCheckButton_SensMinus6.UnEnableText = null;
             // 
-            // label1
+            // label_SensitivityUnit
             // 
-            this.label1.AutoSize = true;
-            this.label1.BackColor = System.Drawing.Color.Transparent;
-            this.label1.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label1.Location = new System.Drawing.Point(40, 46);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(35, 12);
-            this.label1.TabIndex = 26;
-            this.label1.Text = "(dBu)";
+            this.label_SensitivityUnit.AutoSize = true;
+            this.label_SensitivityUnit.BackColor = System.Drawing.Color.Transparent;
+            this.label_SensitivityUnit.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_SensitivityUnit.Location = new System.Drawing.Point(40, 46);
+            this.label_SensitivityUnit.Name = "label_SensitivityUnit";
+            this.label_SensitivityUnit.Size = new System.Drawing.Size(35, 12);
+            this.label_SensitivityUnit.TabIndex = 26;
+            this.label_SensitivityUnit.Text = "(dBu)";
             // 
-            // radioCheckButton10
+            // radioCheckButton_SensMinus18
             // 
-            this.radioCheckButton10.BackColor = System.Drawing.Color.Transparent;
-            this.radioCheckButton10.Checked = false;
-            this.radioCheckButton10.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton10.CheckedBackPic")));
-            this.radioCheckButton10.CheckedColor = System.Drawing.Color.FromArgb(231, 217, 144);
-            this.radioCheckButton10.CheckText = null;
-            this.radioCheckButton10.ControlId = 0;
-            this.radioCheckButton10.DesiredValue = null;
-            this.radioCheckButton10.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.radioCheckButton10.ForeColor = System.Drawing.Color.Black;
-            this.radioCheckButton10.ImageLeftRightSpiltWidth = 5;
-            this.radioCheckButton10.IsAutoSpiltStretchGb = true;
-            this.radioCheckButton10.IsExternalPaint = false;
-            this.radioCheckButton10.IsSetp = false;
-            this.radioCheckButton10.LinkControlId = 0;
-            this.radioCheckButton10.Location = new System.Drawing.Point(59, 85);
-            this.radioCheckButton10.MyText = "-18";
-            this.radioCheckButton10.Name = "radioCheckButton10";
-            this.radioCheckButton10.ShowCheckedPic = true;
-            this.radioCheckButton10.ShowMytext = true;
-            this.radioCheckButton10.ShowPic = true;
-            this.radioCheckButton10.ShowRound = false;
-            this.radioCheckButton10.ShowText = true;
-            this.radioCheckButton10.Size = new System.Drawing.Size(24, 20);
-            this.radioCheckButton10.TabIndex = 33;
-            this.radioCheckButton10.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.radioCheckButton10.TextHAlign = System.Drawing.StringAlignment.Center;
-            this.radioCheckButton10.TextVAlign = System.Drawing.StringAlignment.Center;
-            this.radioCheckButton10.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton10.UnCheckedBackPic")));
-            this.radioCheckButton10.UnCheckedColor = System.Drawing.Color.DarkGray;
-            this.radioCheckButton10.UnCheckText = null;
-            this.radioCheckButton10.UnEnabledColor = System.Drawing.Color.DimGray;
-            this.radioCheckButton10.UnEnabledColors = null;
-            this.radioCheckButton10.UnEnablePic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton10.UnEnablePic")));
-            this.radioCheckButton10.UnEnableText = null;
+            this.radioCheckButton_SensMinus18.BackColor = System.Drawing.Color.Transparent;
+            this.radioCheckButton_SensMinus18.Checked = false;
+            this.radioCheckButton_SensMinus18.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton_SensMinus18.CheckedBackPic")));
+            this.radioCheckButton_SensMinus18.CheckedColor = System.Drawing.Color.FromArgb(231, 217, 144);
+            this.radioCheckButton_SensMinus18.CheckText = null;
+            this.radioCheckButton_SensMinus18.ControlId = 0;
+            this.radioCheckButton_SensMinus18.DesiredValue = null;
+            this.radioCheckButton_SensMinus18.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.radioCheckButton_SensMinus18.ForeColor = System.Drawing.Color.Black;
+            this.radioCheckButton_SensMinus18.ImageLeftRightSpiltWidth = 5;
+            this.radioCheckButton_SensMinus18.IsAutoSpiltStretchGb = true;
+            this.radioCheckButton_SensMinus18.IsExternalPaint = false;
+            this.radioCheckButton_SensMinus18.IsSetp = false;
+            this.radioCheckButton_SensMinus18.LinkControlId = 0;
+            this.radioCheckButton_SensMinus18.Location = new System.Drawing.Point(59, 85);
+            this.radioCheckButton_SensMinus18.MyText = "-18";
+            this.radioCheckButton_SensMinus18.Name = "radioCheckButton_SensMinus18";
+            this.radioCheckButton_SensMinus18.ShowCheckedPic = true;
+            this.radioCheckButton_SensMinus18.ShowMytext = true;
+            this.radioCheckButton_SensMinus18.ShowPic = true;
+            this.radioCheckButton_SensMinus18.ShowRound = false;
+            this.radioCheckButton_SensMinus18.ShowText = true;
+            this.radioCheckButton_SensMinus18.Size = new System.Drawing.Size(24, 20);
+            this.radioCheckButton_SensMinus18.TabIndex = 33;
+            this.radioCheckButton_SensMinus18.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.radioCheckButton_SensMinus18.TextHAlign = System.Drawing.StringAlignment.Center;
+            this.radioCheckButton_SensMinus18.TextVAlign = System.Drawing.StringAlignment.Center;
+            this.radioCheckButton_SensMinus18.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton_SensMinus18.UnCheckedBackPic")));
+            this.radioCheckButton_SensMinus18.UnCheckedColor = System.Drawing.Color.DarkGray;
+            this.radioCheckButton_SensMinus18.UnCheckText = null;
+            this.radioCheckButton_SensMinus18.UnEnabledColor = System.Drawing.Color.DimGray;
+            this.radioCheckButton_SensMinus18.UnEnabledColors = null;
+            this.radioCheckButton_SensMinus18.UnEnablePic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton_SensMinus18.UnEnablePic")));
+            this.radioCheckButton_SensMinus18.UnEnableText = null;
             // 
-            // label1_AnalogSign
+            // label_AnalogSign
             // 
-            this.label1_AnalogSign.BackColor = System.Drawing.Color.Transparent;
-            this.label1_AnalogSign.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label1_AnalogSign.Location = new System.Drawing.Point(66, 2);
-            this.label1_AnalogSign.Name = "label1_AnalogSign";
-            this.label1_AnalogSign.Size = new System.Drawing.Size(87, 25);
-            this.label1_AnalogSign.TabIndex = 25;
-            this.label1_AnalogSign.Text = "模拟输入";
-            this.label1_AnalogSign.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.label_AnalogSign.BackColor = System.Drawing.Color.Transparent;
+            this.label_AnalogSign.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_AnalogSign.Location = new System.Drawing.Point(66, 2);
+            this.label_AnalogSign.Name = "label_AnalogSign";
+            this.label_AnalogSign.Size = new System.Drawing.Size(87, 25);
+            this.label_AnalogSign.TabIndex = 25;
+            this.label_AnalogSign.Text = "模拟输入";
+            this.label_AnalogSign.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // radioCheckButton9
+            // radioCheckButton_SensMinus12
             // 
-            this.radioCheckButton9.BackColor = System.Drawing.Color.Transparent;
-            this.radioCheckButton9.Checked = false;
-            this.radioCheckButton9.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton9.CheckedBackPic")));
-            this.radioCheckButton9.CheckedColor = System.Drawing.Color.FromArgb(231, 217, 144);
-            this.radioCheckButton9.CheckText = null;
-            this.radioCheckButton9.ControlId = 0;
-            this.radioCheckButton9.DesiredValue = null;
-            this.radioCheckButton9.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.radioCheckButton9.ForeColor = System.Drawing.Color.Black;
-            this.radioCheckButton9.ImageLeftRightSpiltWidth = 5;
-            this.radioCheckButton9.IsAutoSpiltStretchGb = true;
-            this.radioCheckButton9.IsExternalPaint = false;
-            this.radioCheckButton9.IsSetp = false;
-            this.radioCheckButton9.LinkControlId = 0;
-            this.radioCheckButton9.Location = new System.Drawing.Point(32, 85);
-            this.radioCheckButton9.MyText = "-12";
-            this.radioCheckButton9.Name = "radioCheckButton9";
-            this.radioCheckButton9.ShowCheckedPic = true;
-            this.radioCheckButton9.ShowMytext = true;
-            this.radioCheckButton9.ShowPic = true;
-            this.radioCheckButton9.ShowRound = false;
-            this.radioCheckButton9.ShowText = true;
-            this.radioCheckButton9.Size = new System.Drawing.Size(24, 20);
-            this.radioCheckButton9.TabIndex = 32;
-            this.radioCheckButton9.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.radioCheckButton9.TextHAlign = System.Drawing.StringAlignment.Center;
-            this.radioCheckButton9.TextVAlign = System.Drawing.StringAlignment.Center;
-            this.radioCheckButton9.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton9.UnCheckedBackPic")));
-            this.radioCheckButton9.UnCheckedColor = System.Drawing.Color.DarkGray;
-            this.radioCheckButton9.UnCheckText = null;
-            this.radioCheckButton9.UnEnabledColor = System.Drawing.Color.DimGray;
-            this.radioCheckButton9.UnEnabledColors = null;
-            this.radioCheckButton9.UnEnablePic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton9.UnEnablePic")));
-            this.radioCheckButton9.UnEnableText = null;
+            this.radioCheckButton_SensMinus12.BackColor = System.Drawing.Color.Transparent;
+            this.radioCheckButton_SensMinus12.Checked = false;
+            this.radioCheckButton_SensMinus12.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton_SensMinus12.CheckedBackPic")));
+            this.radioCheckButton_SensMinus12.CheckedColor = System.Drawing.Color.FromArgb(231, 217, 144);
+            this.radioCheckButton_SensMinus12.CheckText = null;
+            this.radioCheckButton_SensMinus12.ControlId = 0;
+            this.radioCheckButton_SensMinus12.DesiredValue = null;
+            this.radioCheckButton_SensMinus12.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.radioCheckButton_SensMinus12.ForeColor = System.Drawing.Color.Black;
+            this.radioCheckButton_SensMinus12.ImageLeftRightSpiltWidth = 5;
+            this.radioCheckButton_SensMinus12.IsAutoSpiltStretchGb = true;
+            this.radioCheckButton_SensMinus12.IsExternalPaint = false;
+            this.radioCheckButton_SensMinus12.IsSetp = false;
+            this.radioCheckButton_SensMinus12.LinkControlId = 0;
+            this.radioCheckButton_SensMinus12.Location = new System.Drawing.Point(32, 85);
+            this.radioCheckButton_SensMinus12.MyText = "-12";
+            this.radioCheckButton_SensMinus12.Name = "radioCheckButton_SensMinus12";
+            this.radioCheckButton_SensMinus12.ShowCheckedPic = true;
+            this.radioCheckButton_SensMinus12.ShowMytext = true;
+            this.radioCheckButton_SensMinus12.ShowPic = true;
+            this.radioCheckButton_SensMinus12.ShowRound = false;
+            this.radioCheckButton_SensMinus12.ShowText = true;
+            this.radioCheckButton_SensMinus12.Size = new System.Drawing.Size(24, 20);
+            this.radioCheckButton_SensMinus12.TabIndex = 32;
+            this.radioCheckButton_SensMinus12.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.radioCheckButton_SensMinus12.TextHAlign = System.Drawing.StringAlignment.Center;
+            this.radioCheckButton_SensMinus12.TextVAlign = System.Drawing.StringAlignment.Center;
+            this.radioCheckButton_SensMinus12.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton_SensMinus12.UnCheckedBackPic")));
+            this.radioCheckButton_SensMinus12.UnCheckedColor = System.Drawing.Color.DarkGray;
+            this.radioCheckButton_SensMinus12.UnCheckText = null;
+            this.radioCheckButton_SensMinus12.UnEnabledColor = System.Drawing.Color.DimGray;
+            this.radioCheckButton_SensMinus12.UnEnabledColors = null;
+            this.radioCheckButton_SensMinus12.UnEnablePic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton_SensMinus12.UnEnablePic")));
+            this.radioCheckButton_SensMinus12.UnEnableText = null;
             // 
             // myTextBox_Sensitivity
             // 
@@ -849,79 +849,79 @@ namespace Ixdenex.app.View.SimpleView
             this.label_Sensitivity.Text = "灵敏度";
             this.label_Sensitivity.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
-            // radioCheckButton7
+            // radioCheckButton_Sens0
             // 
-            this.radioCheckButton7.BackColor = System.Drawing.Color.Transparent;
-            this.radioCheckButton7.Checked = false;
-            this.radioCheckButton7.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton7.CheckedBackPic")));
-            this.radioCheckButton7.CheckedColor = System.Drawing.Color.FromArgb(231, 217, 144);
-            this.radioCheckButton7.CheckText = null;
-            this.radioCheckButton7.ControlId = 0;
-            this.radioCheckButton7.DesiredValue = null;
-            this.radioCheckButton7.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.radioCheckButton7.ForeColor = System.Drawing.Color.Black;
-            this.radioCheckButton7.ImageLeftRightSpiltWidth = 5;
-            this.radioCheckButton7.IsAutoSpiltStretchGb = true;
-            this.radioCheckButton7.IsExternalPaint = false;
-            this.radioCheckButton7.IsSetp = false;
-            this.radioCheckButton7.LinkControlId = 0;
-            this.radioCheckButton7.Location = new System.Drawing.Point(86, 59);
-            this.radioCheckButton7.MyText = "0";
-            this.radioCheckButton7.Name = "radioCheckButton7";
-            this.radioCheckButton7.ShowCheckedPic = true;
-            this.radioCheckButton7.ShowMytext = true;
-            this.radioCheckButton7.ShowPic = true;
-            this.radioCheckButton7.ShowRound = false;
-            this.radioCheckButton7.ShowText = true;
-            this.radioCheckButton7.Size = new System.Drawing.Size(24, 20);
-            this.radioCheckButton7.TabIndex = 31;
-            this.radioCheckButton7.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.radioCheckButton7.TextHAlign = System.Drawing.StringAlignment.Center;
-            this.radioCheckButton7.TextVAlign = System.Drawing.StringAlignment.Center;
-            this.radioCheckButton7.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton7.UnCheckedBackPic")));
-            this.radioCheckButton7.UnCheckedColor = System.Drawing.Color.DarkGray;
-            this.radioCheckButton7.UnCheckText = null;
-            this.radioCheckButton7.UnEnabledColor = System.Drawing.Color.DimGray;
-            this.radioCheckButton7.UnEnabledColors = null;
-            this.radioCheckButton7.UnEnablePic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton7.UnEnablePic")));
-            this.radioCheckButton7.UnEnableText = null;
+            this.radioCheckButton_Sens0.BackColor = System.Drawing.Color.Transparent;
+            this.radioCheckButton_Sens0.Checked = false;
+            this.radioCheckButton_Sens0.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton_Sens0.CheckedBackPic")));
+            this.radioCheckButton_Sens0.CheckedColor = System.Drawing.Color.FromArgb(231, 217, 144);
+            this.radioCheckButton_Sens0.CheckText = null;
+            this.radioCheckButton_Sens0.ControlId = 0;
+            this.radioCheckButton_Sens0.DesiredValue = null;
+            this.radioCheckButton_Sens0.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.radioCheckButton_Sens0.ForeColor = System.Drawing.Color.Black;
+            this.radioCheckButton_Sens0.ImageLeftRightSpiltWidth = 5;
+            this.radioCheckButton_Sens0.IsAutoSpiltStretchGb = true;
+            this.radioCheckButton_Sens0.IsExternalPaint = false;
+            this.radioCheckButton_Sens0.IsSetp = false;
+            this.radioCheckButton_Sens0.LinkControlId = 0;
+            this.radioCheckButton_Sens0.Location = new System.Drawing.Point(86, 59);
+            this.radioCheckButton_Sens0.MyText = "0";
+            this.radioCheckButton_Sens0.Name = "radioCheckButton_Sens0";
+            this.radioCheckButton_Sens0.ShowCheckedPic = true;
+            this.radioCheckButton_Sens0.ShowMytext = true;
+            this.radioCheckButton_Sens0.ShowPic = true;
+            this.radioCheckButton_Sens0.ShowRound = false;
+            this.radioCheckButton_Sens0.ShowText = true;
+            this.radioCheckButton_Sens0.Size = new System.Drawing.Size(24, 20);
+            this.radioCheckButton_Sens0.TabIndex = 31;
+            this.radioCheckButton_Sens0.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.radioCheckButton_Sens0.TextHAlign = System.Drawing.StringAlignment.Center;
+            this.radioCheckButton_Sens0.TextVAlign = System.Drawing.StringAlignment.Center;
+            this.radioCheckButton_Sens0.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton_Sens0.UnCheckedBackPic")));
+            this.radioCheckButton_Sens0.UnCheckedColor = System.Drawing.Color.DarkGray;
+            this.radioCheckButton_Sens0.UnCheckText = null;
+            this.radioCheckButton_Sens0.UnEnabledColor = System.Drawing.Color.DimGray;
+            this.radioCheckButton_Sens0.UnEnabledColors = null;
+            this.radioCheckButton_Sens0.UnEnablePic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton_Sens0.UnEnablePic")));
+            this.radioCheckButton_Sens0.UnEnableText = null;
             // 
-            // radioCheckButton6
+            // radioCheckButton_Sens6
             // 
-            this.radioCheckButton6.BackColor = System.Drawing.Color.Transparent;
-            this.radioCheckButton6.Checked = false;
-            this.radioCheckButton6.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton6.CheckedBackPic")));
-            this.radioCheckButton6.CheckedColor = System.Drawing.Color.FromArgb(231, 217, 144);
-            this.radioCheckButton6.CheckText = null;
-            this.radioCheckButton6.ControlId = 0;
-            this.radioCheckButton6.DesiredValue = null;
-            this.radioCheckButton6.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.radioCheckButton6.ForeColor = System.Drawing.Color.Black;
-            this.radioCheckButton6.ImageLeftRightSpiltWidth = 5;
-            this.radioCheckButton6.IsAutoSpiltStretchGb = true;
-            this.radioCheckButton6.IsExternalPaint = false;
-            this.radioCheckButton6.IsSetp = false;
-            this.radioCheckButton6.LinkControlId = 0;
-            this.radioCheckButton6.Location = new System.Drawing.Point(59, 59);
-            this.radioCheckButton6.MyText = "6";
-            this.radioCheckButton6.Name = "radioCheckButton6";
-            this.radioCheckButton6.ShowCheckedPic = true;
-            this.radioCheckButton6.ShowMytext = true;
-            this.radioCheckButton6.ShowPic = true;
-            this.radioCheckButton6.ShowRound = false;
-            this.radioCheckButton6.ShowText = true;
-            this.radioCheckButton6.Size = new System.Drawing.Size(24, 20);
-            this.radioCheckButton6.TabIndex = 30;
-            this.radioCheckButton6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.radioCheckButton6.TextHAlign = System.Drawing.StringAlignment.Center;
-            this.radioCheckButton6.TextVAlign = System.Drawing.StringAlignment.Center;
-            this.radioCheckButton6.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton6.UnCheckedBackPic")));
-            this.radioCheckButton6.UnCheckedColor = System.Drawing.Color.DarkGray;
-            this.radioCheckButton6.UnCheckText = null;
-            this.radioCheckButton6.UnEnabledColor = System.Drawing.Color.DimGray;
-            this.radioCheckButton6.UnEnabledColors = null;
-            this.radioCheckButton6.UnEnablePic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton6.UnEnablePic")));
-            this.radioCheckButton6.UnEnableText = null;
+            this.radioCheckButton_Sens6.BackColor = System.Drawing.Color.Transparent;
+            this.radioCheckButton_Sens6.Checked = false;
+            this.radioCheckButton_Sens6.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton_Sens6.CheckedBackPic")));
+            this.radioCheckButton_Sens6.CheckedColor = System.Drawing.Color.FromArgb(231, 217, 144);
+            this.radioCheckButton_Sens6.CheckText = null;
+            this.radioCheckButton_Sens6.ControlId = 0;
+            this.radioCheckButton_Sens6.DesiredValue = null;
+            this.radioCheckButton_Sens6.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.radioCheckButton_Sens6.ForeColor = System.Drawing.Color.Black;
+            this.radioCheckButton_Sens6.ImageLeftRightSpiltWidth = 5;
+            this.radioCheckButton_Sens6.IsAutoSpiltStretchGb = true;
+            this.radioCheckButton_Sens6.IsExternalPaint = false;
+            this.radioCheckButton_Sens6.IsSetp = false;
+            this.radioCheckButton_Sens6.LinkControlId = 0;
+            this.radioCheckButton_Sens6.Location = new System.Drawing.Point(59, 59);
+            this.radioCheckButton_Sens6.MyText = "6";
+            this.radioCheckButton_Sens6.Name = "radioCheckButton_Sens6";
+            this.radioCheckButton_Sens6.ShowCheckedPic = true;
+            this.radioCheckButton_Sens6.ShowMytext = true;
+            this.radioCheckButton_Sens6.ShowPic = true;
+            this.radioCheckButton_Sens6.ShowRound = false;
+            this.radioCheckButton_Sens6.ShowText = true;
+            this.radioCheckButton_Sens6.Size = new System.Drawing.Size(24, 20);
+            this.radioCheckButton_Sens6.TabIndex = 30;
+            this.radioCheckButton_Sens6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.radioCheckButton_Sens6.TextHAlign = System.Drawing.StringAlignment.Center;
+            this.radioCheckButton_Sens6.TextVAlign = System.Drawing.StringAlignment.Center;
+            this.radioCheckButton_Sens6.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton_Sens6.UnCheckedBackPic")));
+            this.radioCheckButton_Sens6.UnCheckedColor = System.Drawing.Color.DarkGray;
+            this.radioCheckButton_Sens6.UnCheckText = null;
+            this.radioCheckButton_Sens6.UnEnabledColor = System.Drawing.Color.DimGray;
+            this.radioCheckButton_Sens6.UnEnabledColors = null;
+            this.radioCheckButton_Sens6.UnEnablePic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton_Sens6.UnEnablePic")));
+            this.radioCheckButton_Sens6.UnEnableText = null;
             // 
             // checkedButton_Invert
             // 
@@ -963,42 +963,42 @@ namespace Ixdenex.app.View.SimpleView
             this.checkedButton_Invert.UnEnablePic = ((System.Drawing.Image)(resources.GetObject("checkedButton_Invert.UnEnablePic")));
             this.checkedButton_Invert.UnEnableText = null;
             // 
-            // radioCheckButton5
+            // radioCheckButton_Sens12
             // 
-            this.radioCheckButton5.BackColor = System.Drawing.Color.Transparent;
-            this.radioCheckButton5.Checked = false;
-            this.radioCheckButton5.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton5.CheckedBackPic")));
-            this.radioCheckButton5.CheckedColor = System.Drawing.Color.FromArgb(231, 217, 144);
-            this.radioCheckButton5.CheckText = null;
-            this.radioCheckButton5.ControlId = 0;
-            this.radioCheckButton5.DesiredValue = null;
-            this.radioCheckButton5.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.radioCheckButton5.ForeColor = System.Drawing.Color.Black;
-            this.radioCheckButton5.ImageLeftRightSpiltWidth = 5;
-            this.radioCheckButton5.IsAutoSpiltStretchGb = true;
-            this.radioCheckButton5.IsExternalPaint = false;
-            this.radioCheckButton5.IsSetp = false;
-            this.radioCheckButton5.LinkControlId = 0;
-            this.radioCheckButton5.Location = new System.Drawing.Point(32, 59);
-            this.radioCheckButton5.MyText = "12";
-            this.radioCheckButton5.Name = "radioCheckButton5";
-            this.radioCheckButton5.ShowCheckedPic = true;
-            this.radioCheckButton5.ShowMytext = true;
-            this.radioCheckButton5.ShowPic = true;
-            this.radioCheckButton5.ShowRound = false;
-            this.radioCheckButton5.ShowText = true;
-            this.radioCheckButton5.Size = new System.Drawing.Size(24, 20);
-            this.radioCheckButton5.TabIndex = 29;
-            this.radioCheckButton5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.radioCheckButton5.TextHAlign = System.Drawing.StringAlignment.Center;
-            this.radioCheckButton5.TextVAlign = System.Drawing.StringAlignment.Center;
-            this.radioCheckButton5.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton5.UnCheckedBackPic")));
-            this.radioCheckButton5.UnCheckedColor = System.Drawing.Color.DarkGray;
-            this.radioCheckButton5.UnCheckText = null;
-            this.radioCheckButton5.UnEnabledColor = System.Drawing.Color.DimGray;
-            this.radioCheckButton5.UnEnabledColors = null;
-            this.radioCheckButton5.UnEnablePic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton5.UnEnablePic")));
-            this.radioCheckButton5.UnEnableText = null;
+            this.radioCheckButton_Sens12.BackColor = System.Drawing.Color.Transparent;
+            this.radioCheckButton_Sens12.Checked = false;
+            this.radioCheckButton_Sens12.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton_Sens12.CheckedBackPic")));
+            this.radioCheckButton_Sens12.CheckedColor = System.Drawing.Color.FromArgb(231, 217, 144);
+            this.radioCheckButton_Sens12.CheckText = null;
+            this.radioCheckButton_Sens12.ControlId = 0;
+            this.radioCheckButton_Sens12.DesiredValue = null;
+            this.radioCheckButton_Sens12.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.radioCheckButton_Sens12.ForeColor = System.Drawing.Color.Black;
+            this.radioCheckButton_Sens12.ImageLeftRightSpiltWidth = 5;
+            this.radioCheckButton_Sens12.IsAutoSpiltStretchGb = true;
+            this.radioCheckButton_Sens12.IsExternalPaint = false;
+            this.radioCheckButton_Sens12.IsSetp = false;
+            this.radioCheckButton_Sens12.LinkControlId = 0;
+            this.radioCheckButton_Sens12.Location = new System.Drawing.Point(32, 59);
+            this.radioCheckButton_Sens12.MyText = "12";
+            this.radioCheckButton_Sens12.Name = "radioCheckButton_Sens12";
+            this.radioCheckButton_Sens12.ShowCheckedPic = true;
+            this.radioCheckButton_Sens12.ShowMytext = true;
+            this.radioCheckButton_Sens12.ShowPic = true;
+            this.radioCheckButton_Sens12.ShowRound = false;
+            this.radioCheckButton_Sens12.ShowText = true;
+            this.radioCheckButton_Sens12.Size = new System.Drawing.Size(24, 20);
+            this.radioCheckButton_Sens12.TabIndex = 29;
+            this.radioCheckButton_Sens12.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.radioCheckButton_Sens12.TextHAlign = System.Drawing.StringAlignment.Center;
+            this.radioCheckButton_Sens12.TextVAlign = System.Drawing.StringAlignment.Center;
+            this.radioCheckButton_Sens12.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton_Sens12.UnCheckedBackPic")));
+            this.radioCheckButton_Sens12.UnCheckedColor = System.Drawing.Color.DarkGray;
+            this.radioCheckButton_Sens12.UnCheckText = null;
+            this.radioCheckButton_Sens12.UnEnabledColor = System.Drawing.Color.DimGray;
+            this.radioCheckButton_Sens12.UnEnabledColors = null;
+            this.radioCheckButton_Sens12.UnEnablePic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton_Sens12.UnEnablePic")));
+            this.radioCheckButton_Sens12.UnEnableText = null;
             // 
             // checkedButton_Mute
             // 
@@ -1040,42 +1040,42 @@ namespace Ixdenex.app.View.SimpleView
             this.checkedButton_Mute.UnEnablePic = ((System.Drawing.Image)(resources.GetObject("checkedButton_Mute.UnEnablePic")));
             this.checkedButton_Mute.UnEnableText = null;
             // 
-            // radioCheckButton4
+            // radioCheckButton_Sens18
             // 
-            this.radioCheckButton4.BackColor = System.Drawing.Color.Transparent;
-            this.radioCheckButton4.Checked = false;
-            this.radioCheckButton4.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton4.CheckedBackPic")));
-            this.radioCheckButton4.CheckedColor = System.Drawing.Color.FromArgb(231, 217, 144);
-            this.radioCheckButton4.CheckText = null;
-            this.radioCheckButton4.ControlId = 0;
-            this.radioCheckButton4.DesiredValue = null;
-            this.radioCheckButton4.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.radioCheckButton4.ForeColor = System.Drawing.Color.Black;
-            this.radioCheckButton4.ImageLeftRightSpiltWidth = 5;
-            this.radioCheckButton4.IsAutoSpiltStretchGb = true;
-            this.radioCheckButton4.IsExternalPaint = false;
-            this.radioCheckButton4.IsSetp = false;
-            this.radioCheckButton4.LinkControlId = 0;
-            this.radioCheckButton4.Location = new System.Drawing.Point(5, 59);
-            this.radioCheckButton4.MyText = "18";
-            this.radioCheckButton4.Name = "radioCheckButton4";
-            this.radioCheckButton4.ShowCheckedPic = true;
-            this.radioCheckButton4.ShowMytext = true;
-            this.radioCheckButton4.ShowPic = true;
-            this.radioCheckButton4.ShowRound = false;
-            this.radioCheckButton4.ShowText = true;
-            this.radioCheckButton4.Size = new System.Drawing.Size(24, 20);
-            this.radioCheckButton4.TabIndex = 28;
-            this.radioCheckButton4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.radioCheckButton4.TextHAlign = System.Drawing.StringAlignment.Center;
-            this.radioCheckButton4.TextVAlign = System.Drawing.StringAlignment.Center;
-            this.radioCheckButton4.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton4.UnCheckedBackPic")));
-            this.radioCheckButton4.UnCheckedColor = System.Drawing.Color.DarkGray;
-            this.radioCheckButton4.UnCheckText = null;
-            this.radioCheckButton4.UnEnabledColor = System.Drawing.Color.DimGray;
-            this.radioCheckButton4.UnEnabledColors = null;
-            this.radioCheckButton4.UnEnablePic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton4.UnEnablePic")));
-            this.radioCheckButton4.UnEnableText = null;
+            this.radioCheckButton_Sens18.BackColor = System.Drawing.Color.Transparent;
+            this.radioCheckButton_Sens18.Checked = false;
+            this.radioCheckButton_Sens18.CheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton_Sens18.CheckedBackPic")));
+            this.radioCheckButton_Sens18.CheckedColor = System.Drawing.Color.FromArgb(231, 217, 144);
+            this.radioCheckButton_Sens18.CheckText = null;
+            this.radioCheckButton_Sens18.ControlId = 0;
+            this.radioCheckButton_Sens18.DesiredValue = null;
+            this.radioCheckButton_Sens18.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.radioCheckButton_Sens18.ForeColor = System.Drawing.Color.Black;
+            this.radioCheckButton_Sens18.ImageLeftRightSpiltWidth = 5;
+            this.radioCheckButton_Sens18.IsAutoSpiltStretchGb = true;
+            this.radioCheckButton_Sens18.IsExternalPaint = false;
+            this.radioCheckButton_Sens18.IsSetp = false;
+            this.radioCheckButton_Sens18.LinkControlId = 0;
+            this.radioCheckButton_Sens18.Location = new System.Drawing.Point(5, 59);
+            this.radioCheckButton_Sens18.MyText = "18";
+            this.radioCheckButton_Sens18.Name = "radioCheckButton_Sens18";
+            this.radioCheckButton_Sens18.ShowCheckedPic = true;
+            this.radioCheckButton_Sens18.ShowMytext = true;
+            this.radioCheckButton_Sens18.ShowPic = true;
+            this.radioCheckButton_Sens18.ShowRound = false;
+            this.radioCheckButton_Sens18.ShowText = true;
+            this.radioCheckButton_Sens18.Size = new System.Drawing.Size(24, 20);
+            this.radioCheckButton_Sens18.TabIndex = 28;
+            this.radioCheckButton_Sens18.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.radioCheckButton_Sens18.TextHAlign = System.Drawing.StringAlignment.Center;
+            this.radioCheckButton_Sens18.TextVAlign = System.Drawing.StringAlignment.Center;
+            this.radioCheckButton_Sens18.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton_Sens18.UnCheckedBackPic")));
+            this.radioCheckButton_Sens18.UnCheckedColor = System.Drawing.Color.DarkGray;
+            this.radioCheckButton_Sens18.UnCheckText = null;
+            this.radioCheckButton_Sens18.UnEnabledColor = System.Drawing.Color.DimGray;
+            this.radioCheckButton_Sens18.UnEnabledColors = null;
+            this.radioCheckButton_Sens18.UnEnablePic = ((System.Drawing.Image)(resources.GetObject("radioCheckButton_Sens18.UnEnablePic")));
+            this.radioCheckButton_Sens18.UnEnableText = null;
             // 
             // checkedButton_Phant
             // 
@@ -1166,27 +1166,27 @@ namespace Ixdenex.app.View.SimpleView
             this.comboFormBox1.UnCheckedBackPic = ((System.Drawing.Image)(resources.GetObject("comboFormBox1.UnCheckedBackPic")));
             this.comboFormBox1.UnEnablePic = null;
             // 
-            // label4
+            // label_Gain
             // 
-            this.label4.BackColor = System.Drawing.Color.Transparent;
-            this.label4.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label4.Location = new System.Drawing.Point(3, 113);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(45, 17);
-            this.label4.TabIndex = 36;
-            this.label4.Text = "增益";
-            this.label4.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.label_Gain.BackColor = System.Drawing.Color.Transparent;
+            this.label_Gain.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_Gain.Location = new System.Drawing.Point(3, 113);
+            this.label_Gain.Name = "label_Gain";
+            this.label_Gain.Size = new System.Drawing.Size(45, 17);
+            this.label_Gain.TabIndex = 36;
+            this.label_Gain.Text = "增益";
+            this.label_Gain.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
-            // label5
+            // label_GainUnit
             // 
-            this.label5.AutoSize = true;
-            this.label5.BackColor = System.Drawing.Color.Transparent;
-            this.label5.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label5.Location = new System.Drawing.Point(89, 113);
-            this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(29, 12);
-            this.label5.TabIndex = 37;
-            this.label5.Text = "(dB)";
+            this.label_GainUnit.AutoSize = true;
+            this.label_GainUnit.BackColor = System.Drawing.Color.Transparent;
+            this.label_GainUnit.Font = new System.Drawing.Font("SimSun", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label_GainUnit.Location = new System.Drawing.Point(89, 113);
+            this.label_GainUnit.Name = "label_GainUnit";
+            this.label_GainUnit.Size = new System.Drawing.Size(29, 12);
+            this.label_GainUnit.TabIndex = 37;
+            this.label_GainUnit.Text = "(dB)";
             // 
             // InputSourceView
             // 
@@ -1232,28 +1232,28 @@ namespace Ixdenex.app.View.SimpleView
         private Ixdenex.gui.UserControls.ComboFormBox comboFormBox1;
         private Ixdenex.gui.UserControls.TurnKnob turnKnob_Sensitivity;
         private Ixdenex.gui.UserControls.MyTextBox myTextBox_Sensitivity;
-        private System.Windows.Forms.Label label1_AnalogSign;
+        private System.Windows.Forms.Label label_AnalogSign;
         private Ixdenex.gui.UserControls.RadioCheckButton radioCheckButton_TestSign;
         private Ixdenex.gui.UserControls.RadioCheckButton radioCheckButton_AnalogSign;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label_SensitivityUnit;
+        private System.Windows.Forms.Label label_LevelUnit;
+        private System.Windows.Forms.Label label_FreqUnit;
         private FastChannels fastChannels1;
         private Ixdenex.gui.UserControls.UPanel dantePanel;
         private System.Windows.Forms.Label labelcDev;
         private Ixdenex.gui.Controls.ComboBoxTree danteBox;
         private Ixdenex.gui.UserControls.CheckedButton checkedButton_Mute2;
         private Ixdenex.gui.UserControls.CheckedButton checkedButton_Invert2;
-        private System.Windows.Forms.Panel panel1;
-        private Ixdenex.gui.UserControls.RadioCheckButton radioCheckButton11;
-        private Ixdenex.gui.UserControls.RadioCheckButton radioCheckButton8;
-        private Ixdenex.gui.UserControls.RadioCheckButton radioCheckButton10;
-        private Ixdenex.gui.UserControls.RadioCheckButton radioCheckButton9;
-        private Ixdenex.gui.UserControls.RadioCheckButton radioCheckButton7;
-        private Ixdenex.gui.UserControls.RadioCheckButton radioCheckButton6;
-        private Ixdenex.gui.UserControls.RadioCheckButton radioCheckButton5;
-        private Ixdenex.gui.UserControls.RadioCheckButton radioCheckButton4;
-        private System.Windows.Forms.Label label5;
-        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Panel panel_Warning;
+        private Ixdenex.gui.UserControls.RadioCheckButton radioCheckButton_SensMinus24;
+        private Ixdenex.gui.UserControls.RadioCheckButton radioCheckButton_SensMinus6;
+        private Ixdenex.gui.UserControls.RadioCheckButton radioCheckButton_SensMinus18;
+        private Ixdenex.gui.UserControls.RadioCheckButton radioCheckButton_SensMinus12;
+        private Ixdenex.gui.UserControls.RadioCheckButton radioCheckButton_Sens0;
+        private Ixdenex.gui.UserControls.RadioCheckButton radioCheckButton_Sens6;
+        private Ixdenex.gui.UserControls.RadioCheckButton radioCheckButton_Sens12;
+        private Ixdenex.gui.UserControls.RadioCheckButton radioCheckButton_Sens18;
+        private System.Windows.Forms.Label label_GainUnit;
+        private System.Windows.Forms.Label label_Gain;
     }
 }

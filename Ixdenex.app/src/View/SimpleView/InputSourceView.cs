@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Ixdenex.app.View.SimpleView;
 using Ixdenex.app.Service;
 using Ixdenex.app.Presenters;
 using Ixdenex.gui;
@@ -64,7 +63,7 @@ namespace Ixdenex.app.View.SimpleView
             // Dante panel.
             CurDanteChnNum = 8 - _danteEndIndex + Service.CurrentIoView.CurrentInNumber;
             _noselectnode = new TreeNode(Properties.Resources.Dante_NoSel) { Tag = "noselect" };
-            danteBox.NodeDClicked += new TreeNodeMouseClickEventHandler(DanteDevSelectChanged2);
+            danteBox.NodeDClicked += new TreeNodeMouseClickEventHandler(DanteBox_NodeDClicked);
             DevManager.DanteEvent += DanteEventPro;
             DevManager.DeviceLogined += DevLoginedHandle;
             DevManager.DeviceLogoff += DevLogoffedHandle;
@@ -267,7 +266,7 @@ namespace Ixdenex.app.View.SimpleView
         }
 
         //双击
-        private void DanteDevSelectChanged2(object sender, TreeNodeMouseClickEventArgs e)
+        private void DanteBox_NodeDClicked(object sender, TreeNodeMouseClickEventArgs e)
         {
             // Only leaf nodes (channels) trigger routing. Double-clicking a device that has
             // channels does nothing.
@@ -404,14 +403,14 @@ namespace Ixdenex.app.View.SimpleView
             radioCheckButton_Sine.DesiredValue = GenType.Sine;
             radioCheckButton_White.DesiredValue = GenType.White;
             _radioCheckButtons.Clear();
-            _radioCheckButtons.Add(radioCheckButton4);
-            _radioCheckButtons.Add(radioCheckButton5);
-            _radioCheckButtons.Add(radioCheckButton6);
-            _radioCheckButtons.Add(radioCheckButton7);
-            _radioCheckButtons.Add(radioCheckButton8);
-            _radioCheckButtons.Add(radioCheckButton9);
-            _radioCheckButtons.Add(radioCheckButton10);
-            _radioCheckButtons.Add(radioCheckButton11);
+            _radioCheckButtons.Add(radioCheckButton_Sens18);
+            _radioCheckButtons.Add(radioCheckButton_Sens12);
+            _radioCheckButtons.Add(radioCheckButton_Sens6);
+            _radioCheckButtons.Add(radioCheckButton_Sens0);
+            _radioCheckButtons.Add(radioCheckButton_SensMinus6);
+            _radioCheckButtons.Add(radioCheckButton_SensMinus12);
+            _radioCheckButtons.Add(radioCheckButton_SensMinus18);
+            _radioCheckButtons.Add(radioCheckButton_SensMinus24);
             // The frequency knob moves through these ten stops in Hz.
             int[] range = { 20, 50, 100, 200, 500, 1000, 2000, 5000, 10000, 20000 };
             turnKnob_Freq.InitTurnKnob(range);
@@ -440,14 +439,14 @@ namespace Ixdenex.app.View.SimpleView
             // Stored sensitivity value for each preset button, from the 18 button down to the -24
             // button. After the rounding in Sensitivity_Changed they display as 0, 6, 12 ... 42,
             // so each label equals 18 minus the displayed value.
-            radioCheckButton4.DesiredValue = 0;
-            radioCheckButton5.DesiredValue = 6;
-            radioCheckButton6.DesiredValue = 12;
-            radioCheckButton7.DesiredValue = 17;
-            radioCheckButton8.DesiredValue = 23;
-            radioCheckButton9.DesiredValue = 29;
-            radioCheckButton10.DesiredValue = 35;
-            radioCheckButton11.DesiredValue = 42;
+            radioCheckButton_Sens18.DesiredValue = 0;
+            radioCheckButton_Sens12.DesiredValue = 6;
+            radioCheckButton_Sens6.DesiredValue = 12;
+            radioCheckButton_Sens0.DesiredValue = 17;
+            radioCheckButton_SensMinus6.DesiredValue = 23;
+            radioCheckButton_SensMinus12.DesiredValue = 29;
+            radioCheckButton_SensMinus18.DesiredValue = 35;
+            radioCheckButton_SensMinus24.DesiredValue = 42;
         }
 
         /// <summary>
@@ -517,10 +516,10 @@ namespace Ixdenex.app.View.SimpleView
                 NotifyValueBinding.UnBindingRadio(_inputSViewData.GType,
                     radioCheckButton_Sine, radioCheckButton_Pink, radioCheckButton_White);
 
-                NotifyValueBinding.UnBindingRadio(_inputSViewData.Sensitivity, radioCheckButton4,
-                    radioCheckButton5, radioCheckButton6,
-                    radioCheckButton7, radioCheckButton8,
-                    radioCheckButton9, radioCheckButton10, radioCheckButton11);
+                NotifyValueBinding.UnBindingRadio(_inputSViewData.Sensitivity, radioCheckButton_Sens18,
+                    radioCheckButton_Sens12, radioCheckButton_Sens6,
+                    radioCheckButton_Sens0, radioCheckButton_SensMinus6,
+                    radioCheckButton_SensMinus12, radioCheckButton_SensMinus18, radioCheckButton_SensMinus24);
                 
                 _inputSViewData.GAvail.PropertyChanged -= Avail_PropertyChanged;
                 _inputSViewData.Sensitivity.PropertyChanged -= Sensitivity_PropertyChanged;
@@ -562,10 +561,10 @@ namespace Ixdenex.app.View.SimpleView
                 NotifyValueBinding.BindingRadio(_inputSViewData.GType,
                     default(GenType), radioCheckButton_Sine, radioCheckButton_Pink, radioCheckButton_White);
 
-                NotifyValueBinding.BindingRadio(_inputSViewData.Sensitivity, radioCheckButton4,
-                    radioCheckButton5, radioCheckButton6,
-                    radioCheckButton7, radioCheckButton8,
-                    radioCheckButton9, radioCheckButton10, radioCheckButton11);
+                NotifyValueBinding.BindingRadio(_inputSViewData.Sensitivity, radioCheckButton_Sens18,
+                    radioCheckButton_Sens12, radioCheckButton_Sens6,
+                    radioCheckButton_Sens0, radioCheckButton_SensMinus6,
+                    radioCheckButton_SensMinus12, radioCheckButton_SensMinus18, radioCheckButton_SensMinus24);
                 //绑定测试信号下的设备通道
                 if (BasicConfig.ModuleConfig.ModuleInfo.IsDante1616)
                 {
@@ -701,9 +700,9 @@ namespace Ixdenex.app.View.SimpleView
             label_Freq.Text = Properties.Resources.InputSourceView_Freq;
             label_Sensitivity.Text = Properties.Resources.InputSourceView_Sensitivity;
             label_TestSign.Text = Properties.Resources.InputSourceView_TestSign;
-            label1_AnalogSign.Text = Properties.Resources.InputSourceView_AnalogSign;
+            label_AnalogSign.Text = Properties.Resources.InputSourceView_AnalogSign;
             label_Level.Text = Properties.Resources.InputSourceView_Level;
-            label4.Text = Properties.Resources.EQView_Gain;
+            label_Gain.Text = Properties.Resources.EQView_Gain;
             Title = Properties.Resources.InputSourceView_Text;
             labelcDev.Text = Properties.Resources.InputSourceView_DanteLbl;
         }
