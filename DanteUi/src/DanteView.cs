@@ -34,9 +34,7 @@ namespace DanteUi
 
             {
                 //初始化网格
-                int RowOrColumns = InfoRows;
-
-                for (int i = 0; i < RowOrColumns; i++)
+                for (int i = 0; i < InfoRows; i++)
                 {
                     // Even tracks are 1-pixel line tracks and odd ones auto-size for labels. The
                     // same pattern is used for rows and columns, so both axes share index math.
@@ -213,12 +211,12 @@ namespace DanteUi
                 Margin = new Thickness(1),
                 Tag = name
             };
-            label.Click += Button_Click;
-            // Overwrites the name Tag with the Device itself, which DelDevice and Button_Click
-            // read back.
+            label.Click += DeviceButton_Click;
+            // Overwrites the name Tag with the Device itself, which DelDevice and
+            // DeviceButton_Click read back.
             label.Tag = device;
 
-            WpfUtil.SetGrid(label, isX ? 1 : RowToGridRow(index), isX ? RowToGridRow(index) : 1,
+            WpfUtil.SetGrid(label, isX ? DevRow : RowToGridRow(index), isX ? RowToGridRow(index) : DevRow,
                               isX ? 1 : ports * 2,
                               isX ? ports * 2 : 1);
             grid_.Children.Add(label);
@@ -230,7 +228,7 @@ namespace DanteUi
         /// Shows the rename dialog bound to this view. The device is renamed only if the dialog
         /// returns true.
         /// </summary>
-        private void Button_Click(object sender, RoutedEventArgs e)
+        private void DeviceButton_Click(object sender, RoutedEventArgs e)
         {
             var device = ((Button)sender).Tag as Device;
             var window = new DeviceWindow();
@@ -377,14 +375,14 @@ namespace DanteUi
             int maxColumn = -1;
             int minColumn = -1;
 
-            var delDevices = new List<UIElement>();
+            var delElements = new List<UIElement>();
             foreach (UIElement ctrl in grid_.Children)
             {
                 if (ctrl is Label)
                 {
                     if ((ctrl as Label).Tag as string == name)
                     {
-                        delDevices.Add(ctrl);
+                        delElements.Add(ctrl);
 
                         //计算行列的范围
                         int r = Grid.GetRow(ctrl);
@@ -415,7 +413,7 @@ namespace DanteUi
                     var borderTag = border.Tag as BorderTag;
                     if (borderTag != null && borderTag.DeviceName == name)
                     {
-                        delDevices.Add(ctrl);
+                        delElements.Add(ctrl);
                     }
                 }
                 else if (ctrl is CheckBox)
@@ -427,7 +425,7 @@ namespace DanteUi
                     {
                         if (cbTag.src == name || cbTag.dst == name)
                         {
-                            delDevices.Add(checkBox);
+                            delElements.Add(checkBox);
                         }
                     }
                 }
@@ -436,12 +434,12 @@ namespace DanteUi
                     var tagDevice = (ctrl as Button).Tag as Device;
                     if (tagDevice != null && tagDevice.GetName() == name)
                     {
-                        delDevices.Add(ctrl);
+                        delElements.Add(ctrl);
                     }
                 }
             }
 
-            foreach (var c in delDevices)
+            foreach (var c in delElements)
                 grid_.Children.Remove(c); //删除设备
 
             int rowDiff = maxRow - minRow + PortRows;
@@ -474,7 +472,7 @@ namespace DanteUi
 
             uiDevices_.Remove(device);
 
-            return delDevices.Count != 0;
+            return delElements.Count != 0;
         }
         #endregion
         #region /*****其他*****/

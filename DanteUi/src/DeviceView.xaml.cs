@@ -100,7 +100,7 @@ namespace DanteUi
         {
             //-----------语言切换与界面初始化基线-----------//
             //界面显示语言
-            String currLang = XDocument.Load(AppDomain.CurrentDomain.BaseDirectory + "Config\\sys.xml").Root.Element("Language").Value.ToString();
+            String currLang = XDocument.Load(AppDomain.CurrentDomain.BaseDirectory + "Config\\sys.xml").Root.Element("Language").Value;
             //设置所有界面(RE的UI，包括.xaml和.cs混合)的资源字典到相应的资源文件，如StringResource.en-US.xaml
             ResourceDictionary langRd = new ResourceDictionary();
             langRd.Source = new Uri(AppDomain.CurrentDomain.BaseDirectory + "Resources\\" + "StringResource." + currLang + ".xaml", UriKind.Absolute);
@@ -116,21 +116,21 @@ namespace DanteUi
         {
         }
 
-        private void ComboBox_SelectionChanged_1(object sender, SelectionChangedEventArgs e)
+        private void EncodingComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            var temp = e.Source as ComboBox;
+            var comboBox = e.Source as ComboBox;
             if (this.DataContext != null)
             {
                var devViewModel = this.DataContext as DeviceViewModel;
                // SelectedIndex is -1 when the selection is cleared; that case is ignored.
-               if (temp.SelectedIndex >= 0)
+               if (comboBox.SelectedIndex >= 0)
                {
-                    devViewModel.SetEnc(temp.SelectedIndex);
+                    devViewModel.SetEnc(comboBox.SelectedIndex);
                }
             }
         }
 
-        private void Button_Click(object sender, RoutedEventArgs e)
+        private void CloseButton_Click(object sender, RoutedEventArgs e)
         {
             this.Close();
         }

@@ -23,7 +23,7 @@ namespace DanteUi
         {
             //-----------语言切换与界面初始化基线-----------//
             //界面显示语言
-            String currLang = XDocument.Load(AppDomain.CurrentDomain.BaseDirectory + "Config\\sys.xml").Root.Element("Language").Value.ToString();
+            String currLang = XDocument.Load(AppDomain.CurrentDomain.BaseDirectory + "Config\\sys.xml").Root.Element("Language").Value;
             //设置所有界面(RE的UI，包括.xaml和.cs混合)的资源字典到相应的资源文件，如StringResource.en-US.xaml
             ResourceDictionary langRd = new ResourceDictionary();
             langRd.Source = new Uri(AppDomain.CurrentDomain.BaseDirectory + "Resources\\" + "StringResource." + currLang + ".xaml", UriKind.Absolute);

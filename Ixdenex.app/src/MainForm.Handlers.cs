@@ -627,7 +627,7 @@ namespace Ixdenex.app
 #if !MONO
             if (danteControl == null)
             {
-                danteControl = new DanteUi.UserControl1();
+                danteControl = new DanteUi.DanteRouteControl();
                 danteHost.Child = danteControl;
             }
 #endif

@@ -668,7 +668,7 @@ namespace Ixdenex.app
         private ToolStripButton mainViewTool;
         private Panel panelDante;
 #if !MONO
-        private DanteUi.UserControl1 danteControl;
+        private DanteUi.DanteRouteControl danteControl;
 #endif
         private LoginView _myLoginView;
 #if !MONO

@@ -7,7 +7,7 @@ using GenLibrary.MVVM.Base;
 namespace DanteUi.ViewModel
 {
     /// <summary>
-    /// Details of one Dante device, filled from its query replies on the UI thread. UserControl1
+    /// Details of one Dante device, filled from its query replies on the UI thread. DanteRouteControl
     /// and DeviceView share the instance, so an open DeviceView follows every reply.
     /// </summary>
     public class DeviceModel : ViewModelBase

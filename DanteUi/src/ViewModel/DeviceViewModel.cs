@@ -64,16 +64,16 @@ namespace DanteUi.ViewModel
                     Model.RebootVisibility = itf.DanteNetwork.All(n => n.IsReboot == 0) ? Visibility.Collapsed : Visibility.Visible;
                     var pri = itf.DanteNetwork[0];
                     var sec = itf.DanteNetwork[1];
-                    Model.IpAddr = UserControl1.IntToIp(pri.IsReboot != 0 ? pri.reboot_ip : pri.IP);
-                    Model.Mask = UserControl1.IntToIp(pri.IsReboot != 0 ? pri.reboot_netmask : pri.netmask);
-                    Model.Gateway = UserControl1.IntToIp(pri.IsReboot != 0 ? pri.reboot_gateway : pri.gateway);
+                    Model.IpAddr = DanteRouteControl.IntToIp(pri.IsReboot != 0 ? pri.reboot_ip : pri.IP);
+                    Model.Mask = DanteRouteControl.IntToIp(pri.IsReboot != 0 ? pri.reboot_netmask : pri.netmask);
+                    Model.Gateway = DanteRouteControl.IntToIp(pri.IsReboot != 0 ? pri.reboot_gateway : pri.gateway);
                     Model.Dhcp1 = ((pri.IsReboot != 0 ? pri.reboot_flags : pri.Flags) & 2) == 0;
-                    Model.Mac = UserControl1.byteToMac(pri.Mac);
-                    Model.IpAddr2 = UserControl1.IntToIp(sec.IsReboot != 0 ? sec.reboot_ip : sec.IP);
-                    Model.Mask2 = UserControl1.IntToIp(sec.IsReboot != 0 ? sec.reboot_netmask : sec.netmask);
-                    Model.Gateway2 = UserControl1.IntToIp(sec.IsReboot != 0 ? sec.reboot_gateway : sec.gateway);
+                    Model.Mac = DanteRouteControl.byteToMac(pri.Mac);
+                    Model.IpAddr2 = DanteRouteControl.IntToIp(sec.IsReboot != 0 ? sec.reboot_ip : sec.IP);
+                    Model.Mask2 = DanteRouteControl.IntToIp(sec.IsReboot != 0 ? sec.reboot_netmask : sec.netmask);
+                    Model.Gateway2 = DanteRouteControl.IntToIp(sec.IsReboot != 0 ? sec.reboot_gateway : sec.gateway);
                     Model.Dhcp2 = ((sec.IsReboot != 0 ? sec.reboot_flags : sec.Flags) & 2) == 0;
-                    Model.Mac2 = UserControl1.byteToMac(sec.Mac);
+                    Model.Mac2 = DanteRouteControl.byteToMac(sec.Mac);
                     break;
                 case QueryType.Ifstats:
                     var stats = ((DanteIfstats)DataPack.ToStruct(data, typeof(DanteIfstats))).DtIfstats;

@@ -1,7 +1,7 @@
 namespace DanteUi.ViewModel
 {
     /// <summary>
-    /// Model of the InterfaceInfo window; the window shows nothing from it yet.
+    /// Model of the InterfaceInfo window; the window shows nothing from it.
     /// </summary>
     public class InterfaceInfoModel
     {

@@ -15,16 +15,15 @@ using System.Windows.Threading;
 using System.Xml.Linq;
 using DanteDll;
 using DanteUi.ViewModel;
-using Control = System.Windows.Controls.Control;
 
 #endregion
 
 namespace DanteUi
 {
     /// <summary>
-    ///     UserControl1.xaml 的交互逻辑
+    ///     DanteRouteControl.xaml 的交互逻辑
     /// </summary>
-    public partial class UserControl1 : UserControl
+    public partial class DanteRouteControl : UserControl
     {
         #region Private Fields
 
@@ -56,8 +55,8 @@ namespace DanteUi
         #region Private Properties
 
         private DispatcherTimer timer_ { get; set; }
-        private double width1 { get; set; }
-        private double height1 { get; set; }
+        private double contentWidth { get; set; }
+        private double contentHeight { get; set; }
         /// <summary>
         /// Side of one grid cell in pixels. The cell pitch used everywhere is len + lpadding, which
         /// is 15.
@@ -129,7 +128,7 @@ namespace DanteUi
         private Brush fbrush = new SolidColorBrush(Color.FromArgb(255, 255, 0, 0));
         private Brush backBrush = new SolidColorBrush(Color.FromArgb(255, 204, 221, 240));
         private Brush overBrush = new SolidColorBrush(Color.FromArgb(255, 125, 147, 173));
-        private Brush backBursh2 = new SolidColorBrush(Color.FromArgb(255, 255, 255, 255));
+        private Brush whiteBrush = new SolidColorBrush(Color.FromArgb(255, 255, 255, 255));
 
         /// <summary>
         /// Top edge of the routing grid. It is 225 (namelen + padding) until the vertical scroll
@@ -257,7 +256,7 @@ namespace DanteUi
         /// <summary>
         ///     构造函数
         /// </summary>
-        public UserControl1()
+        public DanteRouteControl()
         {
             // ItemsSource must be set after InitializeComponent, because listItems does not exist
             // before it.
@@ -281,13 +280,13 @@ namespace DanteUi
             // Init subscribes to devices.CollectionChanged and starts the timer. It must run after
             // NetWorkInstance is created, because the timer tick uses it at once.
             Init();
-            SizeChanged += UserControl1_SizeChanged;
+            SizeChanged += DanteRouteControl_SizeChanged;
             rBar.Scroll += RBar_Scroll;
             bBar.Scroll += BBar_Scroll;
-            Loaded += UserControl1_Loaded;
+            Loaded += DanteRouteControl_Loaded;
         }
 
-        private void UserControl1_Loaded(object sender, RoutedEventArgs e)
+        private void DanteRouteControl_Loaded(object sender, RoutedEventArgs e)
         {
             // Language is applied on Loaded rather than in the constructor, so the resource swap
             // happens once the control is part of the tree.
@@ -356,7 +355,7 @@ namespace DanteUi
             // Reads the Language element of Config\sys.xml next to the executable. A missing file
             // or element throws here.
             string lang = XDocument.Load(AppDomain.CurrentDomain.BaseDirectory + "Config\\sys.xml")
-                .Root.Element("Language").Value.ToString();
+                .Root.Element("Language").Value;
            ResourceDictionary skinDictionary = new ResourceDictionary();
             skinDictionary.Source = new Uri(AppDomain.CurrentDomain.BaseDirectory + "Resources\\StringResource."
             +lang + ".xaml", UriKind.Absolute);
@@ -540,12 +539,12 @@ namespace DanteUi
                             }
                             // The current encoding is selected by its position in the rate array.
                             // If the value is not found (-1), the previous selection is kept.
-                            var indexof=Array.IndexOf(strEncoding.rate, strEncoding.CurrentValue);
-                            if (indexof >= 0)
+                            var encIndex=Array.IndexOf(strEncoding.rate, strEncoding.CurrentValue);
+                            if (encIndex >= 0)
                             {
-                                dev.DevModel.CurEncrate = indexof;
+                                dev.DevModel.CurEncrate = encIndex;
                             }
-                            Console.WriteLine($@"index====={indexof}");
+                            Console.WriteLine($@"index====={encIndex}");
                             break;
                         case QueryType.Samplerate:
                             var strSamplerate =
@@ -562,12 +561,12 @@ namespace DanteUi
                             }
                             // As with encoding, the current sample rate is matched by index, and
                             // no match keeps the old selection.
-                            var   index2=Array.IndexOf(strSamplerate.Samplerate, strSamplerate.CurrentValue);
-                            if (index2 >= 0)
+                            var   rateIndex=Array.IndexOf(strSamplerate.Samplerate, strSamplerate.CurrentValue);
+                            if (rateIndex >= 0)
                             {
-                                dev.DevModel.CurSamplerate = index2;
+                                dev.DevModel.CurSamplerate = rateIndex;
                             }
-                            Console.WriteLine($@"index2====={index2}");
+                            Console.WriteLine($@"index2====={rateIndex}");
                             break;
                         case QueryType.Clock:
                             var strClock =
@@ -621,7 +620,7 @@ namespace DanteUi
         {
             // Recomputes content size, scroll bars, startX and startY before laying out cells, so
             // the grid follows the latest expand state.
-            UserControl1_SizeChanged(null, null);
+            DanteRouteControl_SizeChanged(null, null);
             // Accumulates the extra height of rows above that are expanded, pushing later rows
             // down.
             int needY = 0; // 消除展开行数的空白
@@ -731,22 +730,22 @@ namespace DanteUi
                 for (int j = 0; j < routeControls[i].Count; j++)
                 {
                     
-                    bool haveExpand = false;
-                    bool hasExpand = false;
+                    bool vtlExpanded = false;
+                    bool htlExpanded = false;
                     //横向展开数
                     if (routeControls.Select(d => d[j]).Any(c => c.IsHtlExpand))
                     {
-                        hasExpand = true;
+                        htlExpanded = true;
                     }
                     //纵向展开数
                     if (routeControls[i].Exists(d => d.IsVtlExpand))
                     {
-                        haveExpand = true;
+                        vtlExpanded = true;
                     }
                     
                     //收缩
                     if (!routeControls[i][j].IsHtlExpand && !routeControls[i][j].IsVtlExpand
-                        && !hasExpand && !haveExpand)
+                        && !htlExpanded && !vtlExpanded)
                     {
                         if (IsContain(routeControls[i][j].MainRect, true, _movePoint.X))
                         {
@@ -760,12 +759,12 @@ namespace DanteUi
                     }
                     //完全展开
                     if ((routeControls[i][j].IsHtlExpand && routeControls[i][j].IsVtlExpand)
-                        || (hasExpand && haveExpand))
+                        || (htlExpanded && vtlExpanded))
                     {
                         // When only the row and column are expanded but not this block, a
                         // rectangle of full expanded size is built from MainRect, because
                         // RouteRect is just the header cell.
-                        var rect = (hasExpand && haveExpand) ? new Rect(routeControls[i][j].MainRect.X, routeControls[i][j].MainRect.Y,
+                        var rect = (htlExpanded && vtlExpanded) ? new Rect(routeControls[i][j].MainRect.X, routeControls[i][j].MainRect.Y,
                         (routeControls[i][j].ColNum + 1) * (len + lpadding), (routeControls[i][j].RowNum + 1)* (len + lpadding))
                             : routeControls[i][j].RouteRect;
                         if (IsContain(rect, true, _movePoint.X))
@@ -847,8 +846,8 @@ namespace DanteUi
 
             // A white background column 200 px wide covers grid content scrolled under the name
             // area.
-            Rect bgRect = new Rect(start_x, startY, 200, this.ActualHeight - startY);
-            drawingContext.DrawRectangle(backBursh2,null,bgRect);
+            Rect bgRect = new Rect(start_x, startY, namelen, this.ActualHeight - startY);
+            drawingContext.DrawRectangle(whiteBrush,null,bgRect);
 
             for (int j = 0; j < rDeviceControls.Count; j++)
             {
@@ -859,7 +858,7 @@ namespace DanteUi
                         // Channel rows start one pitch below their device row, matching the (p +
                         // 1) offset used by the grid.
                         Rect rect = new Rect(start_x + wpadding + len,
-                            startY + j * (len + lpadding) + needY + hpadding * j + (k + 1) * (len + lpadding), 200, len);
+                            startY + j * (len + lpadding) + needY + hpadding * j + (k + 1) * (len + lpadding), namelen, len);
                         if (IsContain(rect,false,_movePoint.Y))
                         {
                             drawingContext.DrawRectangle(overBrush,null,rect);
@@ -883,7 +882,7 @@ namespace DanteUi
                     len);
                 rDeviceControls[j].MainRect = mainRect;
                 Rect nameRect = new Rect(start_x + wpadding + len,
-                    startY + j * (len + lpadding) + needY + hpadding * j, 200, len);
+                    startY + j * (len + lpadding) + needY + hpadding * j, namelen, len);
                 rDeviceControls[j].NameRect = nameRect;
 
                 //主矩形
@@ -937,7 +936,7 @@ namespace DanteUi
                     for (int k = 0; k < tDeviceControls[j].ChnNum; k++)
                     {
                         Rect rect = new Rect(startX + j * (len + lpadding) + needXS + wpadding * j + (k + 1) * (len + lpadding),
-                            topY + len + hpadding, len, 200);
+                            topY + len + hpadding, len, namelen);
                         if (IsContain(rect,true,_movePoint.X))
                         {
                             drawingContext.DrawRectangle(overBrush,null,rect);
@@ -967,7 +966,7 @@ namespace DanteUi
                 // Uses hpadding where the header cell uses wpadding. The two are both 4, so name
                 // and header stay aligned.
                 Rect nameRect = new Rect(startX + j * (len+lpadding) + needXS+hpadding * j,
-                    topY + len + hpadding, len, 200);
+                    topY + len + hpadding, len, namelen);
                 tDeviceControls[j].NameRect = nameRect;
 
                 //主矩形
@@ -1019,8 +1018,8 @@ namespace DanteUi
         /// </summary>
         private void GetWidthAndHeight()
         {
-            width1 = 0;
-            height1 = 0;
+            contentWidth = 0;
+            contentHeight = 0;
             double wid = 0;
             double hei = 0;
             for (int i = 0; i < tDeviceControls.Count; i++)
@@ -1031,7 +1030,7 @@ namespace DanteUi
                 }
             }
 
-            width1 = namelen + len + tDeviceControls.Count * (len + lpadding) + wid +
+            contentWidth = namelen + len + tDeviceControls.Count * (len + lpadding) + wid +
                      (double)
                      wpadding*tDeviceControls.Count + len;
 
@@ -1042,7 +1041,7 @@ namespace DanteUi
                     hei += rDeviceControls[j].ChnNum * (len + lpadding);
                 }
             }
-            height1 = namelen + len + rDeviceControls.Count * (len + lpadding) + hei +
+            contentHeight = namelen + len + rDeviceControls.Count * (len + lpadding) + hei +
                       (double) hpadding*rDeviceControls.Count + len;
         }
 
@@ -1052,16 +1051,16 @@ namespace DanteUi
         /// <param name="drawingContext"></param>
         private void DrawRect(DrawingContext drawingContext)
         {
-            double start_x = isDevPnlExpand ? devicePnlWidth : 20;
+            double start_x = isDevPnlExpand ? devicePnlWidth : foldWidth;
             //灰色矩形
             Rect lRect = new Rect(0 + start_x, 0, namelen + padding, namelen + padding);
             Rect rRect = new Rect(namelen + padding + start_x, 0, ActualWidth - (namelen + padding),
                 namelen + padding);
             Rect bRect = new Rect(0 + start_x, namelen + padding, namelen + padding,
                 ActualHeight - (namelen + padding));
-            drawingContext.DrawRectangle(backBursh2, null, lRect);
-            drawingContext.DrawRectangle(backBursh2, null, rRect);
-            drawingContext.DrawRectangle(backBursh2, null, bRect);
+            drawingContext.DrawRectangle(whiteBrush, null, lRect);
+            drawingContext.DrawRectangle(whiteBrush, null, rRect);
+            drawingContext.DrawRectangle(whiteBrush, null, bRect);
         }
 
         /// <summary>
@@ -1092,7 +1091,7 @@ namespace DanteUi
             ////向ObservableCollection添加事件
             devices.CollectionChanged += Devices_CollectionChanged;
             MouseDown += DanteRouteControl_MouseDown;
-            MouseDoubleClick+=UserControl1_MouseDoubleClick;
+            MouseDoubleClick+=DanteRouteControl_MouseDoubleClick;
             PreviewMouseMove += DanteRouteControl_MouseMove;
 
             // Polls the network every second at Background priority on the UI thread, so handlers
@@ -1131,7 +1130,7 @@ namespace DanteUi
 
         #region 原功能
 
-        private void UserControl1_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+        private void DanteRouteControl_MouseDoubleClick(object sender, MouseButtonEventArgs e)
         {
             // A double click on a device name opens that device's settings window.
             int i = GetDeviceControlIndex(e.GetPosition(this));
@@ -1151,7 +1150,7 @@ namespace DanteUi
                 InvalidateVisual();
             }
             // Updates the route tooltip on every move, including inside curRect.
-            GetConnectBase(_movePoint);
+            UpdateRouteTip(_movePoint);
         }
 
         #endregion
@@ -1263,7 +1262,7 @@ namespace DanteUi
             return true;
         }
 
-        private void GetConnectBase(Point point)
+        private void UpdateRouteTip(Point point)
         {
             bool isGet = false;
             string text = "";
@@ -1283,8 +1282,8 @@ namespace DanteUi
                         }
                         // Closing and reopening makes a Mouse-placed popup recompute its position
                         // at the current pointer.
-                        pop1.IsOpen = false;
-                        pop1.IsOpen = true;
+                        routePopup.IsOpen = false;
+                        routePopup.IsOpen = true;
                         // Bounds are checked against the label lists, so a pointer past the last
                         // channel leaves the text unchanged.
                         if (row < rDeviceControls[i].ChnNames.Count && col < tDeviceControls[j].ChnNames.Count)
@@ -1293,7 +1292,7 @@ namespace DanteUi
                                    + tDeviceControls[j].ChnNames[col] + "@" + tDeviceControls[j].DeviceName;
                         }
 
-                        txt.Text = text;
+                        routeText.Text = text;
                         isGet = true;
                         break;
                     }
@@ -1302,10 +1301,10 @@ namespace DanteUi
 
             if (!isGet)
             {
-                pop1.IsOpen = false;
-                pop1.IsOpen = true;
+                routePopup.IsOpen = false;
+                routePopup.IsOpen = true;
                 text = "";
-                txt.Text = text;
+                routeText.Text = text;
             }
         }
         private void DanteRouteControl_MouseDown(object sender, MouseButtonEventArgs e)
@@ -1332,17 +1331,16 @@ namespace DanteUi
                             routeControls[i][j].IsVtlExpand = true;
                         }
 
-                        bool haveExpand = false;
+                        bool noneOpenInColumn = false;
                         List<RouteControl> rControls = new List<RouteControl>{ routeControls [i][j] };
-                        // Despite the names, hasExpand is true when no other block in this row is
-                        // fully open, and haveExpand when none in this column is. Only then do the
-                        // row or column follow this block.
-                        bool hasExpand = !(routeControls[i].Except(rControls)).Any(d => d.IsVtlExpand && d.IsHtlExpand);
-                        haveExpand =
+                        // Only when no other block in this row (column) is fully open does the row
+                        // (column) follow this block.
+                        bool noneOpenInRow = !(routeControls[i].Except(rControls)).Any(d => d.IsVtlExpand && d.IsHtlExpand);
+                        noneOpenInColumn =
                             !(routeControls.Select(c => c[j]).Except(rControls)).Any(
                                 d => d.IsVtlExpand && d.IsHtlExpand);
                         //检测一列是否含有展开的，没有展开则设备折叠
-                        if (hasExpand)
+                        if (noneOpenInRow)
                         {
                             rDeviceControls[i].IsExpand = routeControls[i][j].IsVtlExpand;
                             for (int k = 0; k < routeControls[i].Count; k++)
@@ -1353,7 +1351,7 @@ namespace DanteUi
                         }
 
                         //检测一行是否含有展开的
-                        if (haveExpand)
+                        if (noneOpenInColumn)
                         {
                             tDeviceControls[j].IsExpand = routeControls[i][j].IsHtlExpand;
                             for (int k = 0; k < routeControls[i].Count; k++)
@@ -1437,11 +1435,11 @@ namespace DanteUi
 
         private void SetSize()
         {
-            if (width1 > MinWidth)
+            if (contentWidth > MinWidth)
             {
-                if (Width != width1)
+                if (Width != contentWidth)
                 {
-                    Width = width1;
+                    Width = contentWidth;
                 }
             }
             else
@@ -1452,11 +1450,11 @@ namespace DanteUi
                 }
             }
 
-            if (height1 > MinHeight)
+            if (contentHeight > MinHeight)
             {
-                if (Height != height1)
+                if (Height != contentHeight)
                 {
-                    Height = height1;
+                    Height = contentHeight;
                 }
             }
             else
@@ -1524,7 +1522,7 @@ namespace DanteUi
 
         private void BBar_Scroll(object sender, ScrollEventArgs e)
         {
-            startX = (int) GetStartValue(e.NewValue, width1, ActualWidth - (isDevPnlExpand ? devicePnlWidth : foldWidth))
+            startX = (int) GetStartValue(e.NewValue, contentWidth, ActualWidth - (isDevPnlExpand ? devicePnlWidth : foldWidth))
                         + (int) (isDevPnlExpand ? devicePnlWidth : foldWidth);
             InvalidateVisual();
         }
@@ -1548,11 +1546,11 @@ namespace DanteUi
         /// <param name="e"></param>
         private void RBar_Scroll(object sender, ScrollEventArgs e)
         {
-            startY = (int) GetStartValue(e.NewValue, height1, ActualHeight);
+            startY = (int) GetStartValue(e.NewValue, contentHeight, ActualHeight);
             InvalidateVisual();
         }
 
-        private void UserControl1_SizeChanged(object sender, SizeChangedEventArgs e)
+        private void DanteRouteControl_SizeChanged(object sender, SizeChangedEventArgs e)
         {
             //更新绝对值
             wPanel.Margin = new Thickness(isDevPnlExpand ? devicePnlWidth : foldWidth, 0, 0, 0);
@@ -1568,26 +1566,26 @@ namespace DanteUi
             double ww = ActualWidth - headLen - (isDevPnlExpand ? devicePnlWidth : foldWidth);
             bBar.Width = ww;
 
-            if (width1 + (isDevPnlExpand ? devicePnlWidth : foldWidth) > ActualWidth)
+            if (contentWidth + (isDevPnlExpand ? devicePnlWidth : foldWidth) > ActualWidth)
             {
                 bBar.Visibility = Visibility.Visible;
-                // num1 is content over view. The thumb shrinks in proportion, minus 40 px.
+                // ratio is content over view. The thumb shrinks in proportion, minus 40 px.
                 // ViewportSize NaN lets the manual thumb size apply.
-                double num1 = (width1 - headLen) / ww;
+                double ratio = (contentWidth - headLen) / ww;
                 bBar.Track.ViewportSize = Double.NaN;
-                bBar.Track.Thumb.Width = ww / num1 - 40;
+                bBar.Track.Thumb.Width = ww / ratio - 40;
             }
             else
             {
                 bBar.Visibility = Visibility.Hidden;
             }
 
-            if (height1 > ActualHeight)
+            if (contentHeight > ActualHeight)
             {
-                double num1 = (height1 - headLen) / (ActualHeight - headLen);
+                double ratio = (contentHeight - headLen) / (ActualHeight - headLen);
                 rBar.Visibility = Visibility.Visible;
                 rBar.Track.ViewportSize = Double.NaN;
-                rBar.Track.Thumb.Height = (ActualHeight - headLen) / num1 - 40;
+                rBar.Track.Thumb.Height = (ActualHeight - headLen) / ratio - 40;
             }
             else
             {
@@ -1602,7 +1600,7 @@ namespace DanteUi
             }
             else
             {
-                startY = (int)GetStartValue(rBar.Value, height1, ActualHeight - 20);
+                startY = (int)GetStartValue(rBar.Value, contentHeight, ActualHeight - 20);
             }
 
             if (bBar.Visibility == Visibility.Hidden)
@@ -1611,7 +1609,7 @@ namespace DanteUi
             }
             else
             {
-                startX = (int) GetStartValue(bBar.Value, width1 + 20, ActualWidth - (isDevPnlExpand ? devicePnlWidth : foldWidth))
+                startX = (int) GetStartValue(bBar.Value, contentWidth + 20, ActualWidth - (isDevPnlExpand ? devicePnlWidth : foldWidth))
                          + (int) (isDevPnlExpand ? devicePnlWidth : foldWidth);
             }
         }
@@ -1625,7 +1623,7 @@ namespace DanteUi
             // to its left edge.
             isDevPnlExpand = !cb.IsChecked.Value ;
             listItems.Visibility = isDevPnlExpand ? Visibility.Visible : Visibility.Collapsed;
-            listGrid.Width = isDevPnlExpand ? devicePnlWidth : 20;
+            listGrid.Width = isDevPnlExpand ? devicePnlWidth : foldWidth;
             eCheckbox.Margin = isDevPnlExpand ?  new Thickness(320, 0, 0,0) : new Thickness(0, 0, 0, 0);
             InvalidateVisual();
         }
